@@ -345,11 +345,11 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
                             }
                             lock (m_filteredList.SyncRoot)
                             {
-                                if (m_listChangedEventHandler != null)
+                                if (m_listChangedEventHandler != null && range.Count > 0)
                                 {
                                     // Reports progress: the identifier of the last record in this
                                     // block, the total count to synchronize, and the filtered
-                                    // count. This fails if the range came back empty.
+                                    // count. An empty range reports nothing.
                                     m_listChangedEventHandler(this, new ListChangedEventArgs(range[range.Count-1].Identifier, m_lastIdentifierToSynchronize, m_filteredList.Count));
                                 }
                             }

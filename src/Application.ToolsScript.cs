@@ -157,7 +157,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100 {
               // ASCII.
               string template = Encoding.ASCII.GetString(modeByte);
 
-            template.Replace("\n\r",Environment.NewLine);
+            template = template.Replace("\r\n",Environment.NewLine);
             m_rtxtScript.Text = template;
         }
 

@@ -93,8 +93,8 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 						createTabButton();		// Create the Tabs
 						createTopFolder();
 
-						if (m_bttnTopFolder[AppConstants8100.FolderIndex.Test0] != null)
-							m_bttnTopFolder[AppConstants8100.FolderIndex.Test0].Select();
+						if (m_bttnTopFolder[(int)AppConstants8100.FolderIndex.Test0] != null)
+							m_bttnTopFolder[(int)AppConstants8100.FolderIndex.Test0].Select();
 
 						m_mainPanel.SendToBack();
 						m_toolBar.SendToBack();
@@ -493,11 +493,11 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 						if(null != topFold)
 						{
 							// Running tests are restored with their running state, then shown on
-							// the injection page.
+							// the test summary page.
 							SuiPowerUpPersistMgr.UpdateDataModel(topFold, topFold.IsTestRunning());
 							if (topFold.IsTestRunning())
 							{
-								topFold.ShowPage((int)TestFolderManager8100.TestIndex.injection, true);
+								topFold.ShowPage((int)PageType.TestSummary, true);
 							}
 
 							// Power-up load mode is left only after that folder's data model has
@@ -603,7 +603,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 								InstrumentInterface statistic = InstrumentInterface.Request(InstrumentInstance, string.Format("/Instrument8100/Test[@id='{0}']", i + 1) + "/Statistic", false);
 								try
 								{
-									if (injection != null && injection.InterfaceInstance != null)
+									if (injection != null && injection.InterfaceInstance != null && statistic != null)
 									{
 										ITestInjection testInjection = (ITestInjection)injection.InterfaceInstance;
 										ITestStatistic testStatistic = (ITestStatistic)statistic.InterfaceInstance;
@@ -611,9 +611,9 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 										if(testInjection.RunningStatus)
 										{
 											testInjection.RunningStatus = false;
-											// Blocks the UI thread with no timeout until the
+											// Blocks the UI thread, at most ten seconds, until the
 											// instrument reports the test stopped.
-											while(testStatistic.TestState != ETestState.eStopped)
+											for(int wait = 0; wait < 100 && testStatistic.TestState != ETestState.eStopped; wait++)
 											{
 												Thread.Sleep(100);
 											}
@@ -627,6 +627,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 									InstrumentInterface.Release(injection);
 								}
 							}
+						}
 
 							// The time fields are not zero-padded, for example
 							// hightemperature_2024_3_5_9_7_2.cfg, and each one is read from the
@@ -635,9 +636,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 								DateTime.Now.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second));
 							RequestSuiPersistencyMgr().Save(fileName, ObjectPaths.Test1);
 
-							// This reuses the outer loop variable, so the outer loop body runs
-							// only once.
-							for(i = 0; i < MaxTestTopFolderAvailable; i++)
+							for(int i = 0; i < MaxTestTopFolderAvailable; i++)
 							{
 								if(InstrumentInstance != null)
 								{	
@@ -661,7 +660,6 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 							string s = String.Format(this.ProtocolTranslator.GetString(AppConstants8100.WarningHighTemperatureMessage),
 													Environment.NewLine, fileName);
 							MessageBox.Show(this, s, this.ProtocolTranslator.GetString(AppConstants8100.WarningHighTemperatureTitle), MessageBoxButtons.OK, MessageBoxIcon.Warning);
-						}
 					}
 					finally
 					{

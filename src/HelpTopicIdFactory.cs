@@ -170,10 +170,8 @@ public class HelpTopicIdFactory : HelpTopicIdFactoryBase
     /// <summary>
     /// Fills the shared association table that maps a screen key to a help topic. There are two
     /// kinds of keys. Literal names such as "FOLDER_TEST" are used for screens identified by name.
-    /// Decimal strings of command or panel enum values are used for everything else. Because every
-    /// numeric key is a plain string, values from PopupPanelCommandId, GoNoGoSubPanelTest and
-    /// PanelPage share one key space. Two members of different enums with the same integer would
-    /// produce the same key.
+    /// Decimal strings of PageType values are used for everything else; two members with the same
+    /// integer would produce the same key.
     /// </summary>
     private HelpTopicIdFactory()
     {
@@ -195,94 +193,94 @@ public class HelpTopicIdFactory : HelpTopicIdFactoryBase
         // member whose value is 42, not its name. A caller must look up with the same
         // int-to-string form. The same help topic can be reached both by name and by number, as
         // with POPUP_PANEL_CONFIGURATION above.
-        s_helpTopicIdAssociation.Add(((int)SUISonetSdh8100.PopupPanelCommandId.POPUP_PANEL_CONFIGURATION).ToString(), HelpTopicID.IDH_ContextId_PopupPanelConfiguration);
-        s_helpTopicIdAssociation.Add(((int)SUISonetSdh8100.PopupPanelCommandId.SCRIPT_MANAGER).ToString(), HelpTopicID.IDH_ContextId_Script);
-        s_helpTopicIdAssociation.Add(((int)SUISonetSdh8100.PopupPanelCommandId.DIAGNOSTIC).ToString(), HelpTopicID.IDH_ContextId_Diagnostic);
-        s_helpTopicIdAssociation.Add(((int)SUISonetSdh8100.PopupPanelCommandId.ABOUT_PANEL).ToString(), HelpTopicID.IDH_ContextId_About);
-        s_helpTopicIdAssociation.Add(((int)SUISonetSdh8100.PopupPanelCommandId.CLOCK_SYNCHRONIZATION).ToString(), HelpTopicID.IDH_ContextId_ClockSynchronization);                        
-        s_helpTopicIdAssociation.Add(((int)SUISonetSdh8100.PopupPanelCommandId.PREFERENCES).ToString(), HelpTopicID.IDH_ContextId_SUIPreferences);                        
-        s_helpTopicIdAssociation.Add(((int)SUISonetSdh8100.PopupPanelCommandId.SOFTWARE_OPTIONS).ToString(), HelpTopicID.IDH_ContextId_SoftwareOptions);                        
-        s_helpTopicIdAssociation.Add(((int)SUISonetSdh8100.PopupPanelCommandId.MODULE_INFORMATIONS).ToString(), HelpTopicID.IDH_ContextId_ModuleInformations);                        
+        s_helpTopicIdAssociation.Add(((int)PageType.PopupPanelConfiguration).ToString(), HelpTopicID.IDH_ContextId_PopupPanelConfiguration);
+        s_helpTopicIdAssociation.Add(((int)PageType.ScriptRunner).ToString(), HelpTopicID.IDH_ContextId_Script);
+        s_helpTopicIdAssociation.Add(((int)PageType.Diagnostic).ToString(), HelpTopicID.IDH_ContextId_Diagnostic);
+        s_helpTopicIdAssociation.Add(((int)PageType.About).ToString(), HelpTopicID.IDH_ContextId_About);
+        s_helpTopicIdAssociation.Add(((int)PageType.SYNC_CLOCK_PAGE).ToString(), HelpTopicID.IDH_ContextId_ClockSynchronization);                        
+        s_helpTopicIdAssociation.Add(((int)PageType.PreferencesSystem).ToString(), HelpTopicID.IDH_ContextId_SUIPreferences);                        
+        s_helpTopicIdAssociation.Add(((int)PageType.SoftwareOptions).ToString(), HelpTopicID.IDH_ContextId_SoftwareOptions);                        
+        s_helpTopicIdAssociation.Add(((int)PageType.ModuleInformation).ToString(), HelpTopicID.IDH_ContextId_ModuleInformations);                        
 
         // Panels help
-        s_helpTopicIdAssociation.Add(((int)SUI8100.GoNoGoSubPanelTest.TEST_SETUP).ToString(), HelpTopicID.IDH_ContextId_TestSetup);
-        s_helpTopicIdAssociation.Add(((int)SUI8100.GoNoGoSubPanelTest.TEST_SUMMARY).ToString(), HelpTopicID.IDH_ContextId_TestSummary);
-        s_helpTopicIdAssociation.Add(((int)SUI8100.GoNoGoSubPanelTest.ALARM_SUMMARY).ToString(), HelpTopicID.IDH_ContextId_AlarmSummary);
+        s_helpTopicIdAssociation.Add(((int)PageType.TestSetup).ToString(), HelpTopicID.IDH_ContextId_TestSetup);
+        s_helpTopicIdAssociation.Add(((int)PageType.TestSummary).ToString(), HelpTopicID.IDH_ContextId_TestSummary);
+        s_helpTopicIdAssociation.Add(((int)PageType.AlarmSum).ToString(), HelpTopicID.IDH_ContextId_AlarmSummary);
 
         // Main Panels help
-        s_helpTopicIdAssociation.Add(((int)SonetSdh8100Sui.PanelPage.SERVICE_DISRUPTION_TIME).ToString(), HelpTopicID.IDH_ContextId_ServiceDisruptionTime);
+        s_helpTopicIdAssociation.Add(((int)PageType.SERVICE_DISRUPTION_TIME).ToString(), HelpTopicID.IDH_ContextId_ServiceDisruptionTime);
 
-        s_helpTopicIdAssociation.Add(((int)SonetSdh8100Sui.PanelPage.SDH_NODE_OPTICAL_PORT_TX).ToString(),          HelpTopicID.IDH_ContextId_SDHNode_OpticalPortTx);
-        s_helpTopicIdAssociation.Add(((int)SonetSdh8100Sui.PanelPage.SDH_NODE_OPTICAL_PORT_RX).ToString(),          HelpTopicID.IDH_ContextId_SDHNode_OpticalPortRx);
-        s_helpTopicIdAssociation.Add(((int)SonetSdh8100Sui.PanelPage.ELECTRICAL_CONNECTOR_TX).ToString(), HelpTopicID.IDH_ContextId_ElectricalConnectorTx);
-        s_helpTopicIdAssociation.Add(((int)SonetSdh8100Sui.PanelPage.ELECTRICAL_CONNECTOR_RX).ToString(), HelpTopicID.IDH_ContextId_ElectricalConnectorRx);
+        s_helpTopicIdAssociation.Add(((int)PageType.OPTICAL_PORT_TX).ToString(),          HelpTopicID.IDH_ContextId_SDHNode_OpticalPortTx);
+        s_helpTopicIdAssociation.Add(((int)PageType.OPTICAL_PORT_RX).ToString(),          HelpTopicID.IDH_ContextId_SDHNode_OpticalPortRx);
+        s_helpTopicIdAssociation.Add(((int)PageType.ELECTRICAL_PORT_TX).ToString(), HelpTopicID.IDH_ContextId_ElectricalConnectorTx);
+        s_helpTopicIdAssociation.Add(((int)PageType.ELECTRICAL_PORT_RX).ToString(), HelpTopicID.IDH_ContextId_ElectricalConnectorRx);
         
-        s_helpTopicIdAssociation.Add(((int)SonetSdh8100Sui.PanelPage.SDH_NODE_SECTION_TX).ToString(),    HelpTopicID.IDH_ContextId_SDHNode_SectionTx);
-        s_helpTopicIdAssociation.Add(((int)SonetSdh8100Sui.PanelPage.SDH_NODE_SECTION_RX).ToString(),    HelpTopicID.IDH_ContextId_SDHNode_SectionRx);
-        s_helpTopicIdAssociation.Add(((int)SonetSdh8100Sui.PanelPage.SDH_NODE_SECTION_OH_TX).ToString(), HelpTopicID.IDH_ContextId_SDHNode_SectionOHTx);
-        s_helpTopicIdAssociation.Add(((int)SonetSdh8100Sui.PanelPage.SDH_NODE_SECTION_OH_RX).ToString(), HelpTopicID.IDH_ContextId_SDHNode_SectionOHRx);
+        s_helpTopicIdAssociation.Add(((int)PageType.RS_TX).ToString(),    HelpTopicID.IDH_ContextId_SDHNode_SectionTx);
+        s_helpTopicIdAssociation.Add(((int)PageType.RS_RX).ToString(),    HelpTopicID.IDH_ContextId_SDHNode_SectionRx);
+        s_helpTopicIdAssociation.Add(((int)PageType.RS_OH_TX).ToString(), HelpTopicID.IDH_ContextId_SDHNode_SectionOHTx);
+        s_helpTopicIdAssociation.Add(((int)PageType.RS_OH_RX).ToString(), HelpTopicID.IDH_ContextId_SDHNode_SectionOHRx);
 
-        s_helpTopicIdAssociation.Add(((int)SonetSdh8100Sui.PanelPage.SDH_NODE_LINE_TX).ToString(),    HelpTopicID.IDH_ContextId_SDHNode_LineTx);
-        s_helpTopicIdAssociation.Add(((int)SonetSdh8100Sui.PanelPage.SDH_NODE_LINE_RX).ToString(),    HelpTopicID.IDH_ContextId_SDHNode_LineRx);
-        s_helpTopicIdAssociation.Add(((int)SonetSdh8100Sui.PanelPage.SDH_NODE_LINE_OH_TX).ToString(), HelpTopicID.IDH_ContextId_SDHNode_LineOHTx);
-        s_helpTopicIdAssociation.Add(((int)SonetSdh8100Sui.PanelPage.SDH_NODE_LINE_OH_RX).ToString(), HelpTopicID.IDH_ContextId_SDHNode_LineOHRx);
+        s_helpTopicIdAssociation.Add(((int)PageType.MS_TX).ToString(),    HelpTopicID.IDH_ContextId_SDHNode_LineTx);
+        s_helpTopicIdAssociation.Add(((int)PageType.MS_RX).ToString(),    HelpTopicID.IDH_ContextId_SDHNode_LineRx);
+        s_helpTopicIdAssociation.Add(((int)PageType.MS_OH_TX).ToString(), HelpTopicID.IDH_ContextId_SDHNode_LineOHTx);
+        s_helpTopicIdAssociation.Add(((int)PageType.MS_OH_RX).ToString(), HelpTopicID.IDH_ContextId_SDHNode_LineOHRx);
 
-        s_helpTopicIdAssociation.Add(((int)SonetSdh8100Sui.PanelPage.SDH_NODE_HOP_TX).ToString(),    HelpTopicID.IDH_ContextId_SDHNode_HOPTx);
-        s_helpTopicIdAssociation.Add(((int)SonetSdh8100Sui.PanelPage.SDH_NODE_HOP_RX).ToString(),    HelpTopicID.IDH_ContextId_SDHNode_HOPRx);
-        s_helpTopicIdAssociation.Add(((int)SonetSdh8100Sui.PanelPage.SDH_NODE_HOP_OH_TX).ToString(), HelpTopicID.IDH_ContextId_SDHNode_HOPOHTx);
-        s_helpTopicIdAssociation.Add(((int)SonetSdh8100Sui.PanelPage.SDH_NODE_HOP_OH_RX).ToString(), HelpTopicID.IDH_ContextId_SDHNode_HOPOHRx);
+        s_helpTopicIdAssociation.Add(((int)PageType.SDH_HOP_TX).ToString(),    HelpTopicID.IDH_ContextId_SDHNode_HOPTx);
+        s_helpTopicIdAssociation.Add(((int)PageType.SDH_HOP_RX).ToString(),    HelpTopicID.IDH_ContextId_SDHNode_HOPRx);
+        s_helpTopicIdAssociation.Add(((int)PageType.SDH_HOP_OH_TX).ToString(), HelpTopicID.IDH_ContextId_SDHNode_HOPOHTx);
+        s_helpTopicIdAssociation.Add(((int)PageType.SDH_HOP_OH_RX).ToString(), HelpTopicID.IDH_ContextId_SDHNode_HOPOHRx);
 
-        s_helpTopicIdAssociation.Add(((int)SonetSdh8100Sui.PanelPage.SDH_NODE_LOP_TX).ToString(),    HelpTopicID.IDH_ContextId_SDHNode_LOPTx);
-        s_helpTopicIdAssociation.Add(((int)SonetSdh8100Sui.PanelPage.SDH_NODE_LOP_RX).ToString(),    HelpTopicID.IDH_ContextId_SDHNode_LOPRx);
-        s_helpTopicIdAssociation.Add(((int)SonetSdh8100Sui.PanelPage.SDH_NODE_LOP_OH_TX).ToString(), HelpTopicID.IDH_ContextId_SDHNode_LOPOHTx);
-        s_helpTopicIdAssociation.Add(((int)SonetSdh8100Sui.PanelPage.SDH_NODE_LOP_OH_RX).ToString(), HelpTopicID.IDH_ContextId_SDHNode_LOPOHRx);
+        s_helpTopicIdAssociation.Add(((int)PageType.SDH_LOP_TX).ToString(),    HelpTopicID.IDH_ContextId_SDHNode_LOPTx);
+        s_helpTopicIdAssociation.Add(((int)PageType.SDH_LOP_RX).ToString(),    HelpTopicID.IDH_ContextId_SDHNode_LOPRx);
+        s_helpTopicIdAssociation.Add(((int)PageType.SDH_LOP_OH_TX).ToString(), HelpTopicID.IDH_ContextId_SDHNode_LOPOHTx);
+        s_helpTopicIdAssociation.Add(((int)PageType.SDH_LOP_OH_RX).ToString(), HelpTopicID.IDH_ContextId_SDHNode_LOPOHRx);
         
-        s_helpTopicIdAssociation.Add(((int)SonetSdh8100Sui.PanelPage.SDH_NODE_POINTER_ADJUST_TX).ToString(), HelpTopicID.IDH_ContextId_SDHNode_PointerAdjustTx);
-        s_helpTopicIdAssociation.Add(((int)SonetSdh8100Sui.PanelPage.SDH_NODE_POINTER_ADJUST_RX).ToString(), HelpTopicID.IDH_ContextId_SDHNode_PointerAdjustRx);
+        s_helpTopicIdAssociation.Add(((int)PageType.POINTER_ADJUST_TX).ToString(), HelpTopicID.IDH_ContextId_SDHNode_PointerAdjustTx);
+        s_helpTopicIdAssociation.Add(((int)PageType.POINTER_ADJUST_RX).ToString(), HelpTopicID.IDH_ContextId_SDHNode_PointerAdjustRx);
 
-        s_helpTopicIdAssociation.Add(((int)SonetSdh8100Sui.PanelPage.GFP_TX).ToString(),                    HelpTopicID.IDH_ContextId_GFPTx);
-        s_helpTopicIdAssociation.Add(((int)SonetSdh8100Sui.PanelPage.GFP_RX).ToString(),                    HelpTopicID.IDH_ContextId_GFPRx);
-        s_helpTopicIdAssociation.Add(((int)SonetSdh8100Sui.PanelPage.GFP_FRAME_CHANNEL_TX).ToString(),       HelpTopicID.IDH_ContextId_GFPChannelTx);
-        s_helpTopicIdAssociation.Add(((int)SonetSdh8100Sui.PanelPage.GFP_FRAME_CHANNEL_RX).ToString(),       HelpTopicID.IDH_ContextId_GFPChannelRx);
-        s_helpTopicIdAssociation.Add(((int)SonetSdh8100Sui.PanelPage.GFP_FRAME_CHANNEL_STATS_TX).ToString(), HelpTopicID.IDH_ContextId_GFPChannelStatsTx);
-        s_helpTopicIdAssociation.Add(((int)SonetSdh8100Sui.PanelPage.GFP_FRAME_CHANNEL_STATS_RX).ToString(), HelpTopicID.IDH_ContextId_GFPChannelStatsRx);
-        s_helpTopicIdAssociation.Add(((int)SonetSdh8100Sui.PanelPage.GFP_FRAME_TX).ToString(),               HelpTopicID.IDH_ContextId_GFPFrameTx);
-        s_helpTopicIdAssociation.Add(((int)SonetSdh8100Sui.PanelPage.GFP_FRAME_RX).ToString(),               HelpTopicID.IDH_ContextId_GFPFrameRx);
-        s_helpTopicIdAssociation.Add(((int)SonetSdh8100Sui.PanelPage.GFP_FRAME_STATS_TX).ToString(),         HelpTopicID.IDH_ContextId_GFPFrameStatsTx);
-        s_helpTopicIdAssociation.Add(((int)SonetSdh8100Sui.PanelPage.GFP_FRAME_STATS_RX).ToString(),         HelpTopicID.IDH_ContextId_GFPFrameStatsRx);
-        s_helpTopicIdAssociation.Add(((int)SonetSdh8100Sui.PanelPage.GFP_FRAME_OH_TX).ToString(),            HelpTopicID.IDH_ContextId_GFPOHTx);
-        s_helpTopicIdAssociation.Add(((int)SonetSdh8100Sui.PanelPage.GFP_FRAME_OH_RX).ToString(),            HelpTopicID.IDH_ContextId_GFPOHRx);
-        s_helpTopicIdAssociation.Add(((int)SonetSdh8100Sui.PanelPage.GFP_FRAME_VCAT_TX).ToString(),    HelpTopicID.IDH_ContextId_VCATTx);
-        s_helpTopicIdAssociation.Add(((int)SonetSdh8100Sui.PanelPage.GFP_FRAME_VCAT_RX).ToString(),    HelpTopicID.IDH_ContextId_VCATRx);
+        s_helpTopicIdAssociation.Add(((int)PageType.GFP_TX).ToString(),                    HelpTopicID.IDH_ContextId_GFPTx);
+        s_helpTopicIdAssociation.Add(((int)PageType.GFP_RX).ToString(),                    HelpTopicID.IDH_ContextId_GFPRx);
+        s_helpTopicIdAssociation.Add(((int)PageType.GFP_CHANNEL_TX).ToString(),       HelpTopicID.IDH_ContextId_GFPChannelTx);
+        s_helpTopicIdAssociation.Add(((int)PageType.GFP_CHANNEL_RX).ToString(),       HelpTopicID.IDH_ContextId_GFPChannelRx);
+        s_helpTopicIdAssociation.Add(((int)PageType.GFP_CHANNEL_STATS_TX).ToString(), HelpTopicID.IDH_ContextId_GFPChannelStatsTx);
+        s_helpTopicIdAssociation.Add(((int)PageType.GFP_CHANNEL_STATS_RX).ToString(), HelpTopicID.IDH_ContextId_GFPChannelStatsRx);
+        s_helpTopicIdAssociation.Add(((int)PageType.GFP_FRAME_TX).ToString(),               HelpTopicID.IDH_ContextId_GFPFrameTx);
+        s_helpTopicIdAssociation.Add(((int)PageType.GFP_FRAME_RX).ToString(),               HelpTopicID.IDH_ContextId_GFPFrameRx);
+        s_helpTopicIdAssociation.Add(((int)PageType.GFP_FRAME_STATS_TX).ToString(),         HelpTopicID.IDH_ContextId_GFPFrameStatsTx);
+        s_helpTopicIdAssociation.Add(((int)PageType.GFP_FRAME_STATS_RX).ToString(),         HelpTopicID.IDH_ContextId_GFPFrameStatsRx);
+        s_helpTopicIdAssociation.Add(((int)PageType.GFP_OH_TX).ToString(),            HelpTopicID.IDH_ContextId_GFPOHTx);
+        s_helpTopicIdAssociation.Add(((int)PageType.GFP_OH_RX).ToString(),            HelpTopicID.IDH_ContextId_GFPOHRx);
+        s_helpTopicIdAssociation.Add(((int)PageType.VCAT_TX).ToString(),    HelpTopicID.IDH_ContextId_VCATTx);
+        s_helpTopicIdAssociation.Add(((int)PageType.VCAT_RX).ToString(),    HelpTopicID.IDH_ContextId_VCATRx);
         // The differential delay panel opens the Rx-only VCAT topic.
-        s_helpTopicIdAssociation.Add(((int)SonetSdh8100Sui.PanelPage.VCAT_DIFFERENTIAL_DELAY).ToString(),    HelpTopicID.IDH_ContextId_VCATDiffDelayRx);
+        s_helpTopicIdAssociation.Add(((int)PageType.VCAT_DIFF_DELAY_RX).ToString(),    HelpTopicID.IDH_ContextId_VCATDiffDelayRx);
 
         // Performance monitoring panels for each tributary rate open that rate's Tx/Rx topic from
         // the 11000 and 12000 ranges. Only the general performance monitoring page opens topic
         // 16001.
-        s_helpTopicIdAssociation.Add(((int)SonetSdh8100Sui.PanelPage.PERFORMANCE_MONITORING).ToString(),    HelpTopicID.IDH_ContextId_PerformanceMonitoring);
-        s_helpTopicIdAssociation.Add(((int)SonetSdh8100Sui.PanelPage.PERFORMANCE_MONITORING_E4_TX).ToString(),    HelpTopicID.IDH_ContextId_E4Tx);
-        s_helpTopicIdAssociation.Add(((int)SonetSdh8100Sui.PanelPage.PERFORMANCE_MONITORING_E4_RX).ToString(),    HelpTopicID.IDH_ContextId_E4Rx);
-        s_helpTopicIdAssociation.Add(((int)SonetSdh8100Sui.PanelPage.PERFORMANCE_MONITORING_E3_TX).ToString(),       HelpTopicID.IDH_ContextId_E3Tx);
-        s_helpTopicIdAssociation.Add(((int)SonetSdh8100Sui.PanelPage.PERFORMANCE_MONITORING_E3_RX).ToString(),       HelpTopicID.IDH_ContextId_E3Rx);
-        s_helpTopicIdAssociation.Add(((int)SonetSdh8100Sui.PanelPage.PERFORMANCE_MONITORING_DS3_TX).ToString(),    HelpTopicID.IDH_ContextId_DS3Tx);
-        s_helpTopicIdAssociation.Add(((int)SonetSdh8100Sui.PanelPage.PERFORMANCE_MONITORING_DS3_RX).ToString(),    HelpTopicID.IDH_ContextId_DS3Rx);
-        s_helpTopicIdAssociation.Add(((int)SonetSdh8100Sui.PanelPage.PERFORMANCE_MONITORING_E2_TX).ToString(),       HelpTopicID.IDH_ContextId_E2Tx);
-        s_helpTopicIdAssociation.Add(((int)SonetSdh8100Sui.PanelPage.PERFORMANCE_MONITORING_E2_RX).ToString(),       HelpTopicID.IDH_ContextId_E2Rx);
-        s_helpTopicIdAssociation.Add(((int)SonetSdh8100Sui.PanelPage.PERFORMANCE_MONITORING_E1_TX).ToString(),       HelpTopicID.IDH_ContextId_E1Tx);
-        s_helpTopicIdAssociation.Add(((int)SonetSdh8100Sui.PanelPage.PERFORMANCE_MONITORING_E1_RX).ToString(),       HelpTopicID.IDH_ContextId_E1Rx);
-        s_helpTopicIdAssociation.Add(((int)SonetSdh8100Sui.PanelPage.PERFORMANCE_MONITORING_DS1_TX).ToString(),    HelpTopicID.IDH_ContextId_DS1Tx);
-        s_helpTopicIdAssociation.Add(((int)SonetSdh8100Sui.PanelPage.PERFORMANCE_MONITORING_DS1_RX).ToString(),    HelpTopicID.IDH_ContextId_DS1Rx);
+        s_helpTopicIdAssociation.Add(((int)PageType.PERFORMANCE_MONITORING).ToString(),    HelpTopicID.IDH_ContextId_PerformanceMonitoring);
+        s_helpTopicIdAssociation.Add(((int)PageType.E4_TX).ToString(),    HelpTopicID.IDH_ContextId_E4Tx);
+        s_helpTopicIdAssociation.Add(((int)PageType.E4_RX).ToString(),    HelpTopicID.IDH_ContextId_E4Rx);
+        s_helpTopicIdAssociation.Add(((int)PageType.E3_TX).ToString(),       HelpTopicID.IDH_ContextId_E3Tx);
+        s_helpTopicIdAssociation.Add(((int)PageType.E3_RX).ToString(),       HelpTopicID.IDH_ContextId_E3Rx);
+        s_helpTopicIdAssociation.Add(((int)PageType.DS3_TX).ToString(),    HelpTopicID.IDH_ContextId_DS3Tx);
+        s_helpTopicIdAssociation.Add(((int)PageType.DS3_RX).ToString(),    HelpTopicID.IDH_ContextId_DS3Rx);
+        s_helpTopicIdAssociation.Add(((int)PageType.E2_TX).ToString(),       HelpTopicID.IDH_ContextId_E2Tx);
+        s_helpTopicIdAssociation.Add(((int)PageType.E2_RX).ToString(),       HelpTopicID.IDH_ContextId_E2Rx);
+        s_helpTopicIdAssociation.Add(((int)PageType.E1_TX).ToString(),       HelpTopicID.IDH_ContextId_E1Tx);
+        s_helpTopicIdAssociation.Add(((int)PageType.E1_RX).ToString(),       HelpTopicID.IDH_ContextId_E1Rx);
+        s_helpTopicIdAssociation.Add(((int)PageType.DS1_TX).ToString(),    HelpTopicID.IDH_ContextId_DS1Tx);
+        s_helpTopicIdAssociation.Add(((int)PageType.DS1_RX).ToString(),    HelpTopicID.IDH_ContextId_DS1Rx);
 
-        s_helpTopicIdAssociation.Add(((int)SonetSdh8100Sui.PanelPage.PATTERN_TX).ToString(),    HelpTopicID.IDH_ContextId_PatternTx);
-        s_helpTopicIdAssociation.Add(((int)SonetSdh8100Sui.PanelPage.PATTERN_RX).ToString(),    HelpTopicID.IDH_ContextId_PatternRx);
+        s_helpTopicIdAssociation.Add(((int)PageType.PATTERN_TX).ToString(),    HelpTopicID.IDH_ContextId_PatternTx);
+        s_helpTopicIdAssociation.Add(((int)PageType.PATTERN_RX).ToString(),    HelpTopicID.IDH_ContextId_PatternRx);
 
         // TU3 panels share the SDH numbering range. Their topics follow directly after the SDH
         // pointer adjust pair.
-        s_helpTopicIdAssociation.Add(((int)SonetSdh8100Sui.PanelPage.SDH_NODE_TU3LOP_TX).ToString(),       HelpTopicID.IDH_ContextId_TU3LOPTx);
-        s_helpTopicIdAssociation.Add(((int)SonetSdh8100Sui.PanelPage.SDH_NODE_TU3LOP_RX).ToString(),       HelpTopicID.IDH_ContextId_TU3LOPRx);
-        s_helpTopicIdAssociation.Add(((int)SonetSdh8100Sui.PanelPage.SDH_NODE_TU3LOP_OH_TX).ToString(),    HelpTopicID.IDH_ContextId_TU3LOPOHTx);
-        s_helpTopicIdAssociation.Add(((int)SonetSdh8100Sui.PanelPage.SDH_NODE_TU3LOP_OH_RX).ToString(),    HelpTopicID.IDH_ContextId_TU3LOPOHRx);
+        s_helpTopicIdAssociation.Add(((int)PageType.SDH_TU3_LOP_TX).ToString(),       HelpTopicID.IDH_ContextId_TU3LOPTx);
+        s_helpTopicIdAssociation.Add(((int)PageType.SDH_TU3_LOP_RX).ToString(),       HelpTopicID.IDH_ContextId_TU3LOPRx);
+        s_helpTopicIdAssociation.Add(((int)PageType.SDH_TU3_LOP_OH_TX).ToString(),    HelpTopicID.IDH_ContextId_TU3LOPOHTx);
+        s_helpTopicIdAssociation.Add(((int)PageType.SDH_TU3_LOP_OH_RX).ToString(),    HelpTopicID.IDH_ContextId_TU3LOPOHRx);
     }
 
     #endregion Table associating Ids and commands Ids

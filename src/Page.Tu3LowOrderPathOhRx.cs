@@ -263,9 +263,8 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
         {
             bool isSdh = DataPathBuilder.IsSdh(this.PageInfo.PagePath);
 
-            // For SONET this yields "SonetSdh.PathSignalLabel.Sonet" with no trailing dot.
-            // setStatisticRx builds "SonetSdh.PathSignalLabel.Sonet." with one, so keep the two
-            // forms distinct.
+            // For SONET this yields "SonetSdh.PathSignalLabel.Sonet" with no trailing dot, the
+            // same prefix setStatisticRx builds.
             String pathStringTableKey = "SonetSdh.PathSignalLabel";
             if (!isSdh)
             {
@@ -311,11 +310,11 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
         {
             bool isSdh = DataPathBuilder.IsSdh(this.PageInfo.PagePath);
 
-            // For SONET this yields "SonetSdh.PathSignalLabel.Sonet.", with a trailing dot.
-            String pathStringTableKey = "SonetSdh.PathSignalLabel.";
+            // For SONET this yields "SonetSdh.PathSignalLabel.Sonet"; the enum member name is appended.
+            String pathStringTableKey = "SonetSdh.PathSignalLabel";
             if (!isSdh)
             {
-                pathStringTableKey += "Sonet.";
+                pathStringTableKey += ".Sonet";
             }
 
             this.m_tbPathSignalLabel.Text = StringManipulations.GetStringFromEnumValue(typeof(EPathSignalLabelSdh), (int)statsRx.PathSignalLabel, ((Application8100)SuiBase.Instance).SonetSdhTranslator, pathStringTableKey);
@@ -442,7 +441,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 
             // set the binary settings
             m_chkBinary.SettingElement = GetSettingsElement("Tu3OhRx_Binary") as SettingElementBool;
-            if (m_chkBinary != null)
+            if (m_chkBinary.SettingElement != null)
             {
                 // The stored setting's value is cast to bool, so it must hold a bool.
                 m_chkBinary.Checked = (bool)m_chkBinary.SettingElement.Value;

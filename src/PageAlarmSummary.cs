@@ -6,6 +6,7 @@ using Ralsanex.Protocol.Services.Presentation;
 using Ralsanex.Protocol.Services.Presentation.UI;
 using Ralsanex.Protocol.SonetSdh.Instrument8100;
 using Ralsanex.Protocol.SonetSdh.Instrument8100.Interop;
+using Interop = Ralsanex.Protocol.SonetSdh.Instrument8100.Interop;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -1737,11 +1738,11 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 			setControlsStates(logFullAlarm, m_lblLogFull, m_ledHLogFull, m_ledCLogFull);
 
 			EObjectState firstRowOthersState = EObjectState.Available;
-			setControlsStates(firstRowOthersState, m_gbOthers);
 			if (sdtAlarm.Equals(EObjectState.NotAvailable) && logFullAlarm.Equals(EObjectState.NotAvailable))
 			{
 				firstRowOthersState = EObjectState.NotAvailable;
 			}
+			setControlsStates(firstRowOthersState, m_gbOthers);
 			EObjectState physicalLosAlarm = alarmSummary.GetMemberState("PhysicalLos");
 			setControlsStates(physicalLosAlarm, m_lblPhysLos, m_ledHPhysLos, m_ledCPhysLos);
 			EObjectState physFreqAlarm = alarmSummary.GetMemberState("Frequency");
@@ -1803,12 +1804,12 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 			setControlsStates(gfpLinkLossAlarm, m_lblLinkLoss, m_ledHLinkLoss, m_ledCLinkLoss);
 
 			EObjectState groupNextGenerationState = EObjectState.Available;
-			setControlsStates(groupNextGenerationState, m_gbNextGeneration);
 			if (vcatAlarm.Equals(EObjectState.NotAvailable) && gfpAlarm.Equals(EObjectState.NotAvailable) &&
 				lapsAlarm.Equals(EObjectState.NotAvailable) && gfpLinkLossAlarm.Equals(EObjectState.NotAvailable))
 			{
 				groupNextGenerationState = EObjectState.NotAvailable;
 			}
+			setControlsStates(groupNextGenerationState, m_gbNextGeneration);
 
 			EObjectState ds1Alarm = alarmSummary.GetMemberState("Ds1");
 			setControlsStates(ds1Alarm, m_lblDs1, m_ledHDs1, m_ledCDs1);
@@ -1830,6 +1831,34 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 				groupPDHState = EObjectState.NotAvailable;
 			}
 			setControlsStates(groupPDHState, m_gbDsnPdh);
+		}
+
+		/// <summary>
+		/// Refreshes the LED pairs that have no layer (Global, SDT, Log Full and LOC) from their
+		/// own alarms, then every layer of the summary through updateAlarmSummaryLayer.
+		/// </summary>
+		private void updateAlarmSummary(IAlarmSummary alarmSummary)
+		{
+			IAlarm globalAlarm = alarmSummary.GetGlobalAlarm();
+			m_ledHGlobal.LedState = globalAlarm.HistoryState;
+			m_ledCGlobal.LedState = globalAlarm.CurrentState;
+
+			IAlarm sdtAlarm = alarmSummary.GetSdtAlarm();
+			m_ledHSdt.LedState = sdtAlarm.HistoryState;
+			m_ledCSdt.LedState = sdtAlarm.CurrentState;
+
+			IAlarm logFullAlarm = alarmSummary.GetLogFullAlarm();
+			m_ledHLogFull.LedState = logFullAlarm.HistoryState;
+			m_ledCLogFull.LedState = logFullAlarm.CurrentState;
+
+			IAlarm locAlarm = alarmSummary.GetLocAlarm();
+			m_ledHLoc.LedState = locAlarm.HistoryState;
+			m_ledCLoc.LedState = locAlarm.CurrentState;
+
+			foreach (IAlarmSummaryLayer alarmSummaryLayer in alarmSummary.Layers)
+			{
+				updateAlarmSummaryLayer(alarmSummaryLayer, ref alarmSummary);
+			}
 		}
 
 		private void updateAlarmSummaryLayer(IAlarmSummaryLayer alarmSummaryLayer, ref IAlarmSummary alarmSummary)
@@ -2107,6 +2136,25 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 				}
 			}
 			adjustLogScroller();
+		}
+
+		/// <summary>
+		/// Shows one log record as a new row. A record already shown (same identifier) is not
+		/// added twice, and nothing is added once the list shows m_logEntriesToDisplay rows.
+		/// </summary>
+		private void addNewItem(ILogRecord logRecord)
+		{
+			for (int i = 0; i < m_logEntriesList.Items.Count; i++)
+			{
+				if (int.Parse(m_logEntriesList.Items[i].Text) == logRecord.Identifier)
+				{
+					return;
+				}
+			}
+			if (m_logEntriesList.Items.Count < m_logEntriesToDisplay)
+			{
+				m_logEntriesList.Items.Add(createItem(ref logRecord));
+			}
 		}
 
 		public delegate ListViewItem listViewAddCallback(ListViewItem item);

@@ -997,12 +997,12 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 			// One state drives the frequency and offset labels and boxes together, since both
 			// values come from the same measurement.
 			setControlsStates(FrequencyStateRx, m_lblFrequencyRx, m_tbFrequencyRx,m_lblFrequencyOffsetRx,m_tbFrequencyOffsetRx);
-			// The unit combo follows the state of the Frequency member. Only a state other than
-			// Visible, NotAvailable or VisibleInactive recomputes the offset text. In the other
-			// states the offset box keeps whatever it showed last.
+			// The unit combo follows the state of the Frequency member. Only NotAvailable or
+			// VisibleInactive leave the offset box with whatever it showed last.
 			if (FrequencyStateRx.Equals(EObjectState.Visible))
 			{
 				m_cbFrequencyOffsetUnit.ObjectState = EObjectState.Visible;
+				updateFrequencyOffset(ref externalTimingStatisticRx);
 			}
 			else if (FrequencyStateRx.Equals(EObjectState.NotAvailable) || 
 				FrequencyStateRx.Equals(EObjectState.VisibleInactive))

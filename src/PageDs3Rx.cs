@@ -926,8 +926,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
             EObjectState aisState = statisticRx.GetMemberState ("AlarmAis");
             setControlsStates (aisState, m_lblAlarmAnalysisAis, m_ledCurrentAis, m_ledHistoryAis, m_tbAisSeconds);
 
-            // The instrument member is named "AlarmRdi", but it drives the controls labelled RAI.
-            EObjectState raiState = statisticRx.GetMemberState ("AlarmRdi");
+            EObjectState raiState = statisticRx.GetMemberState ("AlarmRai");
             setControlsStates (raiState, m_lblAlarmAnalysisRai, m_ledCurrentRai, m_ledHistoryRai, m_tbRaiSeconds);
 
             EObjectState oofState = statisticRx.GetMemberState ("AlarmOof");

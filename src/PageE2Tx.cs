@@ -456,6 +456,23 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 			{
 			}
 		}
+		/// <summary>
+		/// Same rule as the configuration handler: a change to the injection object reloads every
+		/// injection control, unless the page is already disposed.
+		/// </summary>
+		private void m_e2Injection_NotifyObjectChanged(object sender, System.EventArgs e)
+		{
+			try
+			{
+				if (!IsDisposed)
+				{
+					updateInjection((IE2Injection)m_e2Injection.InterfaceInstance);
+				}
+			}
+			catch (System.NullReferenceException)
+			{
+			}
+		}
 		#endregion
 		#region Virtual keyboards validations procedures
 		protected override void manualErrorAmountValidateProc(object sender, ValidationArgs v)

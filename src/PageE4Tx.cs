@@ -548,6 +548,24 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
             }
         }
 
+        /// <summary>
+        /// Runs when the instrument reports a change to the injection object; the injection
+        /// controls are reloaded with the same guards as the configuration handler.
+        /// </summary>
+        private void m_e4Injection_NotifyObjectChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                if (!this.IsDisposed)
+                {
+                    updateInjection((IE4Injection)m_e4Injection.InterfaceInstance);
+                }
+            }
+            catch (NullReferenceException)
+            {
+            }
+        }
+
         #endregion
 
         #region UI events

@@ -928,7 +928,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 			m_tbCid.EditLabel			=  ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.InputDialog.EditLabel.EnterCid");
 			m_tbCid.InputDialogTitle	=  ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString ("SonetSdh.InputDialog.Title.Cid");
 			// This overrides the NumPad keyboard set in InitializeComponent.
-			m_tbCid.KeyboardType		=  KeyboardType.HexPad;
+			m_tbCid.KeyboardType		=  KeyboardType.DecExp099;
 			m_tbCid.ValidationMethod	=  new ValidateFromExternalSourceCallback(cidValidateProc);
 			// The limits come from the instrument each time the configuration refreshes, so they
 			// follow whatever range the current configuration reports.

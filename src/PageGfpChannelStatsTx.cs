@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Ralsanex.Protocol.Design.Sui;
 using Ralsanex.Protocol.Services.Presentation;
 using Ralsanex.Protocol.SonetSdh.Instrument8100;
+using Interop = Ralsanex.Protocol.SonetSdh.Instrument8100.Interop;
 
 namespace Ralsanex.Protocol.SonetSdh.Sui8100
 {

@@ -590,7 +590,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 		{
 			// Get list of available alarm types
 			IGfpChannelCmfUpiList cmfUpiList = injection.GetAvailableChannelCmfUpis();
-			m_cbAlarmType.FillFromList(cmfUpiList, typeof(EGfpChannelCmfUpi), ((Application8100)SuiBase.Instance).SonetSdhTranslator, "SonetSdh.Channel.CmfUpi");
+			m_cbAlarmType.FillFromList(cmfUpiList, typeof(EGfpChannelCmfUpi), ((Application8100)SuiBase.Instance).SonetSdhTranslator, "SonetSdh.Gfp.Channel.CmfUpi");
 
 			// Get list of available manual error injection types
 			IErrorTypeList errorTypeManualList = injection.GetAvailableErrorTypes(EErrorGenerationMode.eErrorGenerationModeManual);

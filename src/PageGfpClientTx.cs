@@ -157,6 +157,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 			this.m_cbRate.Size = new System.Drawing.Size(136, 22);
 			this.m_cbRate.TabIndex = 3;
 			this.m_cbRate.TextTrimMode = System.Drawing.StringTrimming.EllipsisWord;
+			this.m_cbRate.SelectionChangeCommitted += new System.EventHandler(this.m_cbRate_SelectionChangeCommitted);
 			// 
 			// m_lblInterface
 			// 
@@ -180,6 +181,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 			this.m_cbInterface.Size = new System.Drawing.Size(136, 22);
 			this.m_cbInterface.TabIndex = 1;
 			this.m_cbInterface.TextTrimMode = System.Drawing.StringTrimming.EllipsisWord;
+			this.m_cbInterface.SelectionChangeCommitted += new System.EventHandler(this.m_cbInterface_SelectionChangeCommitted);
 			// 
 			// m_gbStatistics
 			// 
@@ -397,7 +399,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 		protected virtual void setVirtualKeyboards(IGfpFAdapterConfigurationTx configuration)
 		{
 			m_tbPayloadInformationSize.EditLabel				= ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.InputDialog.EditLabel.EnterPayloadInformationSize");
-			m_tbPayloadInformationSize.InputDialogTitle			= ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.InputDialog.Title.PeriodInformationSize");
+			m_tbPayloadInformationSize.InputDialogTitle			= ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.InputDialog.Title.PayloadInformationSize");
 			m_tbPayloadInformationSize.KeyboardType				= Ralsanex.Kernos.UI.VirtualKeyboard.KeyboardType.NumericWithIncDecUpDown;
 			// Every entry on the keypad is written straight to the instrument. A COMException from
 			// that write rejects the entry and keeps the dialog open with the error message.
@@ -477,6 +479,38 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 			}
 		}
 			
+		/// <summary>
+		/// The chosen interface is written to the instrument; a refused value reloads the combos.
+		/// </summary>
+		private void m_cbInterface_SelectionChangeCommitted(object sender, EventArgs e)
+		{
+			IExternalEthernetConfigurationTx configuration = (IExternalEthernetConfigurationTx)m_externalEthernetConfigurationTx.InterfaceInstance;
+			try
+			{
+				configuration.SignalInterface = (EExternalEthernetSignalInterface)m_cbInterface.SelectedEnumValue;
+			}
+			catch(System.Runtime.InteropServices.COMException)
+			{
+				updateExternalConfiguration(configuration);
+			}
+		}
+
+		/// <summary>
+		/// The chosen rate is written to the instrument; a refused value reloads the combos.
+		/// </summary>
+		private void m_cbRate_SelectionChangeCommitted(object sender, EventArgs e)
+		{
+			IExternalEthernetConfigurationTx configuration = (IExternalEthernetConfigurationTx)m_externalEthernetConfigurationTx.InterfaceInstance;
+			try
+			{
+				configuration.SignalRate = (EExternalEthernetSignalRate)m_cbRate.SelectedEnumValue;
+			}
+			catch(System.Runtime.InteropServices.COMException)
+			{
+				updateExternalConfiguration(configuration);
+			}
+		}
+
 		#region Validate method
 
 		/// <summary>

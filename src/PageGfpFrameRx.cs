@@ -199,7 +199,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
             // 
             this.m_ledCurrentLfd.BorderColor = System.Drawing.SystemColors.ControlDark;
             this.m_ledCurrentLfd.LedBorder = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.m_ledCurrentLfd.LedShape = Ralsanex.Selnerix.UI.Controls.Win.XLedShape.Round;
+            this.m_ledCurrentLfd.LedShape = Ralsanex.Kernos.UI.Controls.Win.XLedShape.Round;
             this.m_ledCurrentLfd.LedState = Ralsanex.Protocol.SonetSdh.Instrument8100.Interop.EAlarmState.eNotAvailable;
             this.m_ledCurrentLfd.Location = new System.Drawing.Point(32, 36);
             this.m_ledCurrentLfd.Name = "m_ledCurrentLfd";
@@ -212,7 +212,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
             // 
             this.m_ledHistoryLfd.BorderColor = System.Drawing.SystemColors.ControlDark;
             this.m_ledHistoryLfd.LedBorder = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.m_ledHistoryLfd.LedShape = Ralsanex.Selnerix.UI.Controls.Win.XLedShape.Round;
+            this.m_ledHistoryLfd.LedShape = Ralsanex.Kernos.UI.Controls.Win.XLedShape.Round;
             this.m_ledHistoryLfd.LedState = Ralsanex.Protocol.SonetSdh.Instrument8100.Interop.EAlarmState.eNotAvailable;
             this.m_ledHistoryLfd.Location = new System.Drawing.Point(12, 36);
             this.m_ledHistoryLfd.Name = "m_ledHistoryLfd";
@@ -390,7 +390,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
             // 
             this.m_ledCurrentChecCorr.BorderColor = System.Drawing.SystemColors.ControlDark;
             this.m_ledCurrentChecCorr.LedBorder = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.m_ledCurrentChecCorr.LedShape = Ralsanex.Selnerix.UI.Controls.Win.XLedShape.Round;
+            this.m_ledCurrentChecCorr.LedShape = Ralsanex.Kernos.UI.Controls.Win.XLedShape.Round;
             this.m_ledCurrentChecCorr.LedState = Ralsanex.Protocol.SonetSdh.Instrument8100.Interop.EAlarmState.eNotAvailable;
             this.m_ledCurrentChecCorr.Location = new System.Drawing.Point(32, 32);
             this.m_ledCurrentChecCorr.Name = "m_ledCurrentChecCorr";
@@ -403,7 +403,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
             // 
             this.m_ledHistoryChecCorr.BorderColor = System.Drawing.SystemColors.ControlDark;
             this.m_ledHistoryChecCorr.LedBorder = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.m_ledHistoryChecCorr.LedShape = Ralsanex.Selnerix.UI.Controls.Win.XLedShape.Round;
+            this.m_ledHistoryChecCorr.LedShape = Ralsanex.Kernos.UI.Controls.Win.XLedShape.Round;
             this.m_ledHistoryChecCorr.LedState = Ralsanex.Protocol.SonetSdh.Instrument8100.Interop.EAlarmState.eNotAvailable;
             this.m_ledHistoryChecCorr.Location = new System.Drawing.Point(12, 32);
             this.m_ledHistoryChecCorr.Name = "m_ledHistoryChecCorr";
@@ -454,7 +454,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
             // 
             this.m_ledCurrentChecUncorr.BorderColor = System.Drawing.SystemColors.ControlDark;
             this.m_ledCurrentChecUncorr.LedBorder = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.m_ledCurrentChecUncorr.LedShape = Ralsanex.Selnerix.UI.Controls.Win.XLedShape.Round;
+            this.m_ledCurrentChecUncorr.LedShape = Ralsanex.Kernos.UI.Controls.Win.XLedShape.Round;
             this.m_ledCurrentChecUncorr.LedState = Ralsanex.Protocol.SonetSdh.Instrument8100.Interop.EAlarmState.eNotAvailable;
             this.m_ledCurrentChecUncorr.Location = new System.Drawing.Point(32, 56);
             this.m_ledCurrentChecUncorr.Name = "m_ledCurrentChecUncorr";
@@ -467,7 +467,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
             // 
             this.m_ledHistoryChecUncorr.BorderColor = System.Drawing.SystemColors.ControlDark;
             this.m_ledHistoryChecUncorr.LedBorder = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.m_ledHistoryChecUncorr.LedShape = Ralsanex.Selnerix.UI.Controls.Win.XLedShape.Round;
+            this.m_ledHistoryChecUncorr.LedShape = Ralsanex.Kernos.UI.Controls.Win.XLedShape.Round;
             this.m_ledHistoryChecUncorr.LedState = Ralsanex.Protocol.SonetSdh.Instrument8100.Interop.EAlarmState.eNotAvailable;
             this.m_ledHistoryChecUncorr.Location = new System.Drawing.Point(12, 56);
             this.m_ledHistoryChecUncorr.Name = "m_ledHistoryChecUncorr";

@@ -473,16 +473,15 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 		#region Private member methods
 
 		/// <summary>
-		/// Fills the UPI and EXI lists from what the instrument offers. Note the cross-wiring: the
-		/// UPI list is filled or cleared by the state of "ExtensionMode", and the EXI list by the
-		/// state of "CdfUpi", while setConfiguration pairs each combo with its own member. Keep
-		/// both sides in step when changing either.
+		/// Fills the UPI and EXI lists from what the instrument offers. The UPI list is filled or
+		/// cleared by the state of "CdfUpi", and the EXI list by the state of "ExtensionMode", as
+		/// setConfiguration pairs each combo with its own member.
 		/// </summary>
 		private void loadConfiguration(IGfpConfigurationTx configuration)
 		{
 			EObjectState objectState;
 
-			objectState = configuration.GetMemberState("ExtensionMode");
+			objectState = configuration.GetMemberState("CdfUpi");
 
 			if (objectState == EObjectState.DISABLED)
 				m_cbUpi.Items.Clear();
@@ -495,7 +494,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 									"SonetSdh.Global.CdfUpi");
 			}
 
-			objectState = configuration.GetMemberState("CdfUpi");
+			objectState = configuration.GetMemberState("ExtensionMode");
 
 			if (objectState == EObjectState.DISABLED)
 				m_cbExi.Items.Clear();

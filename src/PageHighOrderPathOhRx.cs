@@ -77,9 +77,9 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 
         private void InitializeComponent()
         {
-            this.m_tbPathSignalLabel = new KernosControls.SuiTextBox8100();
-            this.m_chkPlmpUneqp = new Ralsanex.Protocol.SonetSdh.KernosControls.SuiCheckBox8100();
-            this.m_lblExpectedPathSignalLabel = new KernosControls.SuiLabel8100();
+            this.m_tbPathSignalLabel = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiTextBox8100();
+            this.m_chkPlmpUneqp = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiCheckBox8100();
+            this.m_lblExpectedPathSignalLabel = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiLabel8100();
             this.m_cbExpectedPathSignalLabel = new SuiComboBox8100();
             this.m_gbPathOverhead.SuspendLayout();
             this.SuspendLayout();
@@ -275,7 +275,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
             if (!DataPathBuilder.IsSdh(this.PageInfo.PagePath))
                 szMember += ".Sonet";
 
-            this.m_cbExpectedPathSignalLabel.FillFromList(availablePathSignalLabels, typeof(XInstr.EPathSignalLabelSdh), Application8100.Instance.SonetSdhTranslator, szMember); 
+            this.m_cbExpectedPathSignalLabel.FillFromList(availablePathSignalLabels, typeof(XInstr.EPathSignalLabelSdh), ((Application8100)Application8100.Instance).SonetSdhTranslator, szMember); 
         }
 
         /// <summary>
@@ -311,12 +311,12 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 
         private void setStatisticRx(XInstr.IHopStatisticRx statsRx)
         {
-            // This prefix ends with a dot because the enum member name is appended to it.
-            String szMember = "SonetSdh.PathSignalLabel.";
+            // Same key prefix as the expected label list above; the enum member name is appended.
+            String szMember = "SonetSdh.PathSignalLabel";
             if (!DataPathBuilder.IsSdh(this.PageInfo.PagePath))
-                szMember += "Sonet.";
+                szMember += ".Sonet";
 
-            this.m_tbPathSignalLabel.Text = StringManipulations.GetStringFromEnumValue(typeof(XInstr.EPathSignalLabelSdh), (int)statsRx.PathSignalLabel, Application8100.Instance.SonetSdhTranslator, szMember);
+            this.m_tbPathSignalLabel.Text = StringManipulations.GetStringFromEnumValue(typeof(XInstr.EPathSignalLabelSdh), (int)statsRx.PathSignalLabel, ((Application8100)Application8100.Instance).SonetSdhTranslator, szMember);
 
             // The instrument's member state for PathSignalLabel decides the state of the text box
             // and its label together.
@@ -420,13 +420,13 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 
             // Each instrument object path is the page path plus a suffix, for example PagePath +
             // "Statistic".
-            m_hopOhStatsRx = InstrumentInterface.Request(Application8100.Instance.InstrumentInstance, this.PageInfo.PagePath + "OhStatistic");
+            m_hopOhStatsRx = InstrumentInterface.Request(((Application8100)Application8100.Instance).InstrumentInstance, this.PageInfo.PagePath + "OhStatistic");
             m_hopOhStatsRx.NotifyObjectChanged += new EventHandler(m_hopOhStatsRx_NotifyObjectChanged);
 
-            m_hopStatsRx = InstrumentInterface.Request(Application8100.Instance.InstrumentInstance, this.PageInfo.PagePath + "Statistic");
+            m_hopStatsRx = InstrumentInterface.Request(((Application8100)Application8100.Instance).InstrumentInstance, this.PageInfo.PagePath + "Statistic");
             m_hopStatsRx.NotifyObjectChanged += new EventHandler(m_hopStatsRx_NotifyObjectChanged);
 
-            m_hopInjectionRx = InstrumentInterface.Request(Application8100.Instance.InstrumentInstance, this.PageInfo.PagePath + "Injection");
+            m_hopInjectionRx = InstrumentInterface.Request(((Application8100)Application8100.Instance).InstrumentInstance, this.PageInfo.PagePath + "Injection");
             m_hopInjectionRx.NotifyObjectChanged += new EventHandler(m_hopInjectionRx_NotifyObjectChanged);
 
             // Each view is filled once here, because NotifyObjectChanged only reports later
@@ -494,13 +494,13 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
             // SDH and SONET pages use different translation keys for the same check box.
             if (DataPathBuilder.IsSdh(PageInfo.PagePath) == true)
             {
-                this.m_chkPlmpUneqp.Text = Application8100.Instance.SonetSdhTranslator.GetString("SonetSdh.Path.EnablePlmpUneqp");
+                this.m_chkPlmpUneqp.Text = ((Application8100)Application8100.Instance).SonetSdhTranslator.GetString("SonetSdh.Path.EnablePlmpUneqp");
             }
             else
             {
-                this.m_chkPlmpUneqp.Text = Application8100.Instance.SonetSdhTranslator.GetString("SonetSdh.Path.Sonet.EnablePlmpUneqp");
+                this.m_chkPlmpUneqp.Text = ((Application8100)Application8100.Instance).SonetSdhTranslator.GetString("SonetSdh.Path.Sonet.EnablePlmpUneqp");
             }
-            this.m_lblExpectedPathSignalLabel.Text = Application8100.Instance.SonetSdhTranslator.GetString("SonetSdh.Path.ExpectedPathSignalLabel");
+            this.m_lblExpectedPathSignalLabel.Text = ((Application8100)Application8100.Instance).SonetSdhTranslator.GetString("SonetSdh.Path.ExpectedPathSignalLabel");
         }
 
         #endregion

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using Ralsanex.Kernos.UI.Controls.Win;
 using Ralsanex.Kernos.UI.VirtualKeyboard;
-using Ralsanex.Protocol.SonetSdh.Sui8100.Properties;
 using Ralsanex.Protocol.Design.Sui;
 using Ralsanex.Protocol.Services.Presentation;
 using Ralsanex.Protocol.SonetSdh.Instrument8100;

@@ -559,6 +559,17 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 			setStatisticRx(statsRx);
 		}
 
+		private void m_msStatisticRx_NotifyObjectChanged(object sender, System.EventArgs e)
+		{
+			try
+			{
+				// Notifications can come in after the page is disposed; updates are skipped then.
+				if (!IsDisposed)
+					updateStatisticRx((IMultiplexSectionStatisticRx)m_msStatisticRx.InterfaceInstance);
+			}
+			catch (NullReferenceException) {}
+		}
+
 		#endregion Event Processing
 
 

@@ -169,79 +169,79 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
         /// </summary>
         private void InitializeComponent()
         {
-            this.m_gbErrorAnalysis = new Ralsanex.Protocol.Design.Sui.SuiGroupBox8100();
-            this.m_lblReiV = new Ralsanex.Protocol.Design.Sui.SuiLabel8100();
-            this.m_tbReiVSeconds = new Ralsanex.Protocol.Design.Sui.SuiTextBox8100();
-            this.m_ledHistoryReiV = new Ralsanex.Protocol.Design.Sui.SuiLed8100();
-            this.m_ledCurrentReiV = new Ralsanex.Protocol.Design.Sui.SuiLed8100();
-            this.m_tbReiVRate = new Ralsanex.Protocol.Design.Sui.SuiTextBox8100();
-            this.m_tbReiVCount = new Ralsanex.Protocol.Design.Sui.SuiTextBox8100();
-            this.m_lblBip2 = new Ralsanex.Protocol.Design.Sui.SuiLabel8100();
-            this.m_tbBip2Seconds = new Ralsanex.Protocol.Design.Sui.SuiTextBox8100();
-            this.m_ledHistoryBip2 = new Ralsanex.Protocol.Design.Sui.SuiLed8100();
-            this.m_ledCurrentBip2 = new Ralsanex.Protocol.Design.Sui.SuiLed8100();
-            this.m_tbBip2Rate = new Ralsanex.Protocol.Design.Sui.SuiTextBox8100();
-            this.m_tbBip2Count = new Ralsanex.Protocol.Design.Sui.SuiTextBox8100();
-            this.m_lblErrorAnalysisRate = new Ralsanex.Protocol.Design.Sui.SuiLabel8100();
-            this.m_lblErrorAnalysisCount = new Ralsanex.Protocol.Design.Sui.SuiLabel8100();
-            this.m_lblErrorAnalysisSeconds = new Ralsanex.Protocol.Design.Sui.SuiLabel8100();
-            this.m_lblErrorAnalysisC = new Ralsanex.Protocol.Design.Sui.SuiLabel8100();
-            this.m_lblErrorAnalysisH = new Ralsanex.Protocol.Design.Sui.SuiLabel8100();
-            this.m_gbAlarmAnalysis = new Ralsanex.Protocol.Design.Sui.SuiGroupBox8100();
-            this.m_lblAlarmAnalysisErdiVpd = new Ralsanex.Protocol.Design.Sui.SuiLabel8100();
-            this.m_ledCurrentErdiVpd = new Ralsanex.Protocol.Design.Sui.SuiLed8100();
-            this.m_ledHistoryErdiVpd = new Ralsanex.Protocol.Design.Sui.SuiLed8100();
-            this.m_tbErdiVpdSeconds = new Ralsanex.Protocol.Design.Sui.SuiTextBox8100();
-            this.m_lblAlarmAnalysisErdiVcd = new Ralsanex.Protocol.Design.Sui.SuiLabel8100();
-            this.m_ledCurrentErdiVcd = new Ralsanex.Protocol.Design.Sui.SuiLed8100();
-            this.m_ledHistoryErdiVcd = new Ralsanex.Protocol.Design.Sui.SuiLed8100();
-            this.m_tbErdiVcdSeconds = new Ralsanex.Protocol.Design.Sui.SuiTextBox8100();
-            this.m_lblAlarmAnalysisC2 = new Ralsanex.Protocol.Design.Sui.SuiLabel8100();
-            this.m_lblAlarmAnalysisH2 = new Ralsanex.Protocol.Design.Sui.SuiLabel8100();
-            this.m_lblAlarmAnalysisSeconds2 = new Ralsanex.Protocol.Design.Sui.SuiLabel8100();
-            this.m_ledHistoryErdiVsd = new Ralsanex.Protocol.Design.Sui.SuiLed8100();
-            this.m_ledCurrentErdiVsd = new Ralsanex.Protocol.Design.Sui.SuiLed8100();
-            this.m_lblAlarmAnalysisErdiVsd = new Ralsanex.Protocol.Design.Sui.SuiLabel8100();
-            this.m_tbErdiVsdSeconds = new Ralsanex.Protocol.Design.Sui.SuiTextBox8100();
-            this.m_ledHistoryPlmV = new Ralsanex.Protocol.Design.Sui.SuiLed8100();
-            this.m_ledCurrentPlmV = new Ralsanex.Protocol.Design.Sui.SuiLed8100();
-            this.m_lblAlarmAnalysisTimV = new Ralsanex.Protocol.Design.Sui.SuiLabel8100();
-            this.m_tbTimVSeconds = new Ralsanex.Protocol.Design.Sui.SuiTextBox8100();
-            this.m_lblAlarmAnalysisUneqV = new Ralsanex.Protocol.Design.Sui.SuiLabel8100();
-            this.m_ledHistoryTimV = new Ralsanex.Protocol.Design.Sui.SuiLed8100();
-            this.m_ledCurrentTimV = new Ralsanex.Protocol.Design.Sui.SuiLed8100();
-            this.m_ledCurrentUneqV = new Ralsanex.Protocol.Design.Sui.SuiLed8100();
-            this.m_ledHistoryUneqV = new Ralsanex.Protocol.Design.Sui.SuiLed8100();
-            this.m_lblAlarmAnalysisPlmV = new Ralsanex.Protocol.Design.Sui.SuiLabel8100();
-            this.m_tbPlmVSeconds = new Ralsanex.Protocol.Design.Sui.SuiTextBox8100();
-            this.m_tbUneqVSeconds = new Ralsanex.Protocol.Design.Sui.SuiTextBox8100();
-            this.m_ledHistoryRdiV = new Ralsanex.Protocol.Design.Sui.SuiLed8100();
-            this.m_ledCurrentRdiV = new Ralsanex.Protocol.Design.Sui.SuiLed8100();
-            this.m_lblAlarmAnalysisRdiV = new Ralsanex.Protocol.Design.Sui.SuiLabel8100();
-            this.m_tbRdiVSeconds = new Ralsanex.Protocol.Design.Sui.SuiTextBox8100();
-            this.m_ledHistoryLopV = new Ralsanex.Protocol.Design.Sui.SuiLed8100();
-            this.m_ledCurrentLopV = new Ralsanex.Protocol.Design.Sui.SuiLed8100();
-            this.m_lblAlarmAnalysisAisV = new Ralsanex.Protocol.Design.Sui.SuiLabel8100();
-            this.m_tbAisVSeconds = new Ralsanex.Protocol.Design.Sui.SuiTextBox8100();
-            this.m_lblAlarmAnalysisRfiV = new Ralsanex.Protocol.Design.Sui.SuiLabel8100();
-            this.m_ledHistoryAisV = new Ralsanex.Protocol.Design.Sui.SuiLed8100();
-            this.m_ledCurrentAisV = new Ralsanex.Protocol.Design.Sui.SuiLed8100();
-            this.m_ledCurrentRfiV = new Ralsanex.Protocol.Design.Sui.SuiLed8100();
-            this.m_ledHistoryRfiV = new Ralsanex.Protocol.Design.Sui.SuiLed8100();
-            this.m_lblAlarmAnalysisLopV = new Ralsanex.Protocol.Design.Sui.SuiLabel8100();
-            this.m_tbLopVSeconds = new Ralsanex.Protocol.Design.Sui.SuiTextBox8100();
-            this.m_tbRfiVSeconds = new Ralsanex.Protocol.Design.Sui.SuiTextBox8100();
-            this.m_lblAlarmAnalysisC = new Ralsanex.Protocol.Design.Sui.SuiLabel8100();
-            this.m_lblAlarmAnalysisH = new Ralsanex.Protocol.Design.Sui.SuiLabel8100();
-            this.m_lblAlarmAnalysisSeconds = new Ralsanex.Protocol.Design.Sui.SuiLabel8100();
-            this.m_gbJ2Trace = new Ralsanex.Protocol.Design.Sui.SuiGroupBox8100();
-            this.m_tbReceivedMessage = new Ralsanex.Protocol.Design.Sui.SuiTextBox8100();
-            this.m_lblReceivedMessage = new Ralsanex.Protocol.Design.Sui.SuiLabel8100();
-            this.m_chkTimVEnable = new Ralsanex.Protocol.Design.Sui.SuiCheckBox8100();
-            this.m_tbExpectedMessageEntry = new Ralsanex.Protocol.Design.Sui.SuiInputTextBox8100();
-            this.m_lblExpectedMessageEntry = new Ralsanex.Protocol.Design.Sui.SuiLabel8100();
-            this.m_cbExpectedFormatSelection = new Ralsanex.Protocol.Design.Sui.SuiComboBox8100();
-            this.m_lblExpectedFormatSelection = new Ralsanex.Protocol.Design.Sui.SuiLabel8100();
+            this.m_gbErrorAnalysis = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiGroupBox8100();
+            this.m_lblReiV = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiLabel8100();
+            this.m_tbReiVSeconds = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiTextBox8100();
+            this.m_ledHistoryReiV = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiLed8100();
+            this.m_ledCurrentReiV = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiLed8100();
+            this.m_tbReiVRate = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiTextBox8100();
+            this.m_tbReiVCount = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiTextBox8100();
+            this.m_lblBip2 = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiLabel8100();
+            this.m_tbBip2Seconds = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiTextBox8100();
+            this.m_ledHistoryBip2 = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiLed8100();
+            this.m_ledCurrentBip2 = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiLed8100();
+            this.m_tbBip2Rate = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiTextBox8100();
+            this.m_tbBip2Count = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiTextBox8100();
+            this.m_lblErrorAnalysisRate = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiLabel8100();
+            this.m_lblErrorAnalysisCount = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiLabel8100();
+            this.m_lblErrorAnalysisSeconds = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiLabel8100();
+            this.m_lblErrorAnalysisC = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiLabel8100();
+            this.m_lblErrorAnalysisH = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiLabel8100();
+            this.m_gbAlarmAnalysis = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiGroupBox8100();
+            this.m_lblAlarmAnalysisErdiVpd = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiLabel8100();
+            this.m_ledCurrentErdiVpd = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiLed8100();
+            this.m_ledHistoryErdiVpd = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiLed8100();
+            this.m_tbErdiVpdSeconds = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiTextBox8100();
+            this.m_lblAlarmAnalysisErdiVcd = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiLabel8100();
+            this.m_ledCurrentErdiVcd = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiLed8100();
+            this.m_ledHistoryErdiVcd = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiLed8100();
+            this.m_tbErdiVcdSeconds = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiTextBox8100();
+            this.m_lblAlarmAnalysisC2 = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiLabel8100();
+            this.m_lblAlarmAnalysisH2 = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiLabel8100();
+            this.m_lblAlarmAnalysisSeconds2 = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiLabel8100();
+            this.m_ledHistoryErdiVsd = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiLed8100();
+            this.m_ledCurrentErdiVsd = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiLed8100();
+            this.m_lblAlarmAnalysisErdiVsd = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiLabel8100();
+            this.m_tbErdiVsdSeconds = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiTextBox8100();
+            this.m_ledHistoryPlmV = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiLed8100();
+            this.m_ledCurrentPlmV = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiLed8100();
+            this.m_lblAlarmAnalysisTimV = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiLabel8100();
+            this.m_tbTimVSeconds = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiTextBox8100();
+            this.m_lblAlarmAnalysisUneqV = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiLabel8100();
+            this.m_ledHistoryTimV = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiLed8100();
+            this.m_ledCurrentTimV = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiLed8100();
+            this.m_ledCurrentUneqV = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiLed8100();
+            this.m_ledHistoryUneqV = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiLed8100();
+            this.m_lblAlarmAnalysisPlmV = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiLabel8100();
+            this.m_tbPlmVSeconds = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiTextBox8100();
+            this.m_tbUneqVSeconds = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiTextBox8100();
+            this.m_ledHistoryRdiV = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiLed8100();
+            this.m_ledCurrentRdiV = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiLed8100();
+            this.m_lblAlarmAnalysisRdiV = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiLabel8100();
+            this.m_tbRdiVSeconds = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiTextBox8100();
+            this.m_ledHistoryLopV = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiLed8100();
+            this.m_ledCurrentLopV = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiLed8100();
+            this.m_lblAlarmAnalysisAisV = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiLabel8100();
+            this.m_tbAisVSeconds = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiTextBox8100();
+            this.m_lblAlarmAnalysisRfiV = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiLabel8100();
+            this.m_ledHistoryAisV = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiLed8100();
+            this.m_ledCurrentAisV = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiLed8100();
+            this.m_ledCurrentRfiV = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiLed8100();
+            this.m_ledHistoryRfiV = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiLed8100();
+            this.m_lblAlarmAnalysisLopV = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiLabel8100();
+            this.m_tbLopVSeconds = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiTextBox8100();
+            this.m_tbRfiVSeconds = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiTextBox8100();
+            this.m_lblAlarmAnalysisC = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiLabel8100();
+            this.m_lblAlarmAnalysisH = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiLabel8100();
+            this.m_lblAlarmAnalysisSeconds = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiLabel8100();
+            this.m_gbJ2Trace = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiGroupBox8100();
+            this.m_tbReceivedMessage = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiTextBox8100();
+            this.m_lblReceivedMessage = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiLabel8100();
+            this.m_chkTimVEnable = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiCheckBox8100();
+            this.m_tbExpectedMessageEntry = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiInputTextBox8100();
+            this.m_lblExpectedMessageEntry = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiLabel8100();
+            this.m_cbExpectedFormatSelection = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiComboBox8100();
+            this.m_lblExpectedFormatSelection = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiLabel8100();
             this.m_gbErrorAnalysis.SuspendLayout();
             this.m_gbAlarmAnalysis.SuspendLayout();
             this.m_gbJ2Trace.SuspendLayout();
@@ -1317,6 +1317,20 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
         #endregion
 
         #region Event Handlers
+        private void m_lopStatisticRx_NotifyObjectChanged(object sender, EventArgs e)
+        {
+            // Same guards as the injection handler below.
+            try
+            {
+                if ( !IsDisposed )
+                    updateStatisticRx((ILopStatisticRx)m_lopStatisticRx.InterfaceInstance);
+            }
+            catch (System.NullReferenceException)
+            {
+
+            }
+        }
+
         private void m_lopInjectionRx_NotifyObjectChanged(object sender, EventArgs e)
         {
             // A NullReferenceException raised during the update is swallowed, so a notification

@@ -600,6 +600,18 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 
 
 
+        #region m_opticalConnectorStatisticsRx_NotifyObjectChanged
+        private void m_opticalConnectorStatisticsRx_NotifyObjectChanged(object sender, EventArgs e)
+        {
+            // Ignore statistics notifications once the page is disposed or the interface is gone,
+            // so no disposed control is updated.
+            if(!IsDisposed && m_opticalConnectorStatisticsRx!=null && m_opticalConnectorStatisticsRx.InterfaceInstance!=null)
+            {
+                updateStatisticsRx((IOpticalConnectorStatisticRx)m_opticalConnectorStatisticsRx.InterfaceInstance);
+            }
+        }
+        #endregion
+
         #region updateStatisticsRx
         private void updateStatisticsRx(IOpticalConnectorStatisticRx statsRx)
         {

@@ -100,17 +100,17 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.m_gbAlarmGeneration = new Ralsanex.Protocol.Design.Sui.SuiGroupBox8100();
-			this.m_btnAlarmGenerationOnOff = new Ralsanex.Protocol.Design.Sui.SuiLedButton8100();
-			this.m_cbAlarmType = new Ralsanex.Protocol.Design.Sui.SuiComboBox8100();
-			this.m_lblAlarmType = new Ralsanex.Protocol.Design.Sui.SuiLabel8100();
-			this.m_tbWavelength = new Ralsanex.Protocol.Design.Sui.SuiTextBox8100();
-			this.m_lblWavelength = new Ralsanex.Protocol.Design.Sui.SuiLabel8100();
-			this.m_gbConfiguration = new Ralsanex.Protocol.Design.Sui.SuiGroupBox8100();
-			this.m_chkLaserOn = new Ralsanex.Protocol.Design.Sui.SuiCheckBox8100();
-			this.m_gbSignalAnalysis = new Ralsanex.Protocol.Design.Sui.SuiGroupBox8100();
-			this.m_ledOutputPresence = new Ralsanex.Protocol.Design.Sui.SuiPresenceLed8100();
-			this.m_lblOutputPresence = new Ralsanex.Protocol.Design.Sui.SuiLabel8100();
+			this.m_gbAlarmGeneration = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiGroupBox8100();
+			this.m_btnAlarmGenerationOnOff = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiLedButton8100();
+			this.m_cbAlarmType = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiComboBox8100();
+			this.m_lblAlarmType = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiLabel8100();
+			this.m_tbWavelength = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiTextBox8100();
+			this.m_lblWavelength = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiLabel8100();
+			this.m_gbConfiguration = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiGroupBox8100();
+			this.m_chkLaserOn = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiCheckBox8100();
+			this.m_gbSignalAnalysis = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiGroupBox8100();
+			this.m_ledOutputPresence = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiPresenceLed8100();
+			this.m_lblOutputPresence = new Ralsanex.Protocol.SonetSdh.Sui8100.SuiLabel8100();
 			this.m_gbAlarmGeneration.SuspendLayout();
 			this.m_gbConfiguration.SuspendLayout();
 			this.m_gbSignalAnalysis.SuspendLayout();

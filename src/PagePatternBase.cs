@@ -121,7 +121,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 			
 			// The hardware object is requested here and not in the constructor. It stays
 			// subscribed until Dispose releases it.
-			m_userPatternConfiguration = InstrumentInterface.Request(Application8100.Instance.InstrumentInstance,
+			m_userPatternConfiguration = InstrumentInterface.Request(((Application8100)Application8100.Instance).InstrumentInstance,
 			        "/Instrument8100/Test[@id='1']/UserPattern");
 
 			
@@ -307,21 +307,21 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 
 		
         /// <summary>
-        /// Does nothing unless the pattern-number combo is in a hardware or software object state,
-        /// so the pattern is neither read nor shown while that combo is in any other state.
+        /// Does nothing unless the pattern-number combo is in a hardware or software object state
+        /// and has a pattern selected (Page_Load of this class runs before the derived page selects
+        /// one), so the pattern is neither read nor shown otherwise.
         /// </summary>
         private void updateConfiguration(HardDef.IUserPatternConfiguration confUserPattern)
 		{
 			
 			HardDef.EObjectState state = m_cbPatternNb.ObjectState;
-			if (state.Equals(HardDef.EObjectState.eObjectState_Hardware) ||
-				    state.Equals(HardDef.EObjectState.eObjectState_Software))
+			if ((state.Equals(HardDef.EObjectState.eObjectState_Hardware) ||
+				    state.Equals(HardDef.EObjectState.eObjectState_Software)) && m_cbPatternNb.SelectedItem != null)
 			{                
 				setVirtualKeyboards(confUserPattern);
                 
 				// The combo items are "1" to "10" and that text is passed to the hardware as the
-				// pattern index, so an empty selection makes SelectedItem null and this line
-				// throws.
+				// pattern index.
 				uint UserPattern = (uint) confUserPattern.GetUserPattern(int.Parse(m_cbPatternNb.SelectedItem.ToString()));
                 
 				// Hex is the default. With 32 bits the box holds 8 hex digits or 32 binary digits,
@@ -434,8 +434,8 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 		}
 		private void setVirtualKeyboards(HardDef.IUserPatternConfiguration patternConf)
 		{
-			m_tbValue.EditLabel = Application8100.Instance.SonetSdhTranslator.GetString("SonetSdh.InputDialog.EditLabel.EnterUserPattern");
-			m_tbValue.InputDialogTitle = Application8100.Instance.SonetSdhTranslator.GetString("SonetSdh.InputDialog.Title.UserPattern");
+			m_tbValue.EditLabel = ((Application8100)Application8100.Instance).SonetSdhTranslator.GetString("SonetSdh.InputDialog.EditLabel.EnterUserPattern");
+			m_tbValue.InputDialogTitle = ((Application8100)Application8100.Instance).SonetSdhTranslator.GetString("SonetSdh.InputDialog.Title.UserPattern");
                 
 			// The limit member names are "UserPattern" followed by the combo text, giving
 			// "UserPattern1" to "UserPattern10".

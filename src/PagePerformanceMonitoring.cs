@@ -411,10 +411,10 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 		
 			// With no active standard the combo box is disabled.
 			m_cbStandard.Enabled = (m_cbStandard.Items.Count > 0);
-			// The combo box index is taken straight from the stored setting, but the list holds
-			// only the standards whose near or far statistic is active, so an index saved while a
-			// different set was listed can land on another standard or fall outside the list.
-			m_cbStandard.SelectedIndex = (int)m_epmsStandardSelectionSetting.Value;
+			// The combo box index is taken from the stored setting; the list holds only the
+			// standards whose near or far statistic is active, so an index outside it selects the
+			// first standard.
+			m_cbStandard.SelectedIndex = ((int)m_epmsStandardSelectionSetting.Value < m_cbStandard.Items.Count) ? (int)m_epmsStandardSelectionSetting.Value : (m_cbStandard.Items.Count > 0 ? 0 : -1);
 		}
 
 		protected virtual void requestEpmsInstrumentInterface()

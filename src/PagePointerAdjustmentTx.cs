@@ -499,22 +499,22 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
         private void initializeVirtualKeyboards()
         {
             // The virtual keyboard for the Increment editBox.
-            m_tbIncrement.EditLabel = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.InputDialog.Title.IncrementCount");
-            m_tbIncrement.InputDialogTitle = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.InputDialog.EditLabel.EnterIncrementCount");
+            m_tbIncrement.EditLabel = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.InputDialog.EditLabel.EnterIncrementCount");
+            m_tbIncrement.InputDialogTitle = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.InputDialog.Title.IncrementCount");
             // Increment and decrement counts use a four-digit mask, and the new pointer value
             // below uses a three-digit mask.
             m_tbIncrement.MaskString = StringManipulations.FourDigitsMask;
             m_tbIncrement.KeyboardType = KeyboardType.NumericFull;
             m_tbIncrement.ValidationMethod = new ValidateFromExternalSourceCallback(m_tbIncrement_Validate);
             // The virtual keyboard for the Decrement editBox
-            m_tbDecrement.EditLabel = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.InputDialog.Title.DecrementCount");
-            m_tbDecrement.InputDialogTitle = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.InputDialog.EditLabel.EnterDecrementCount");
+            m_tbDecrement.EditLabel = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.InputDialog.EditLabel.EnterDecrementCount");
+            m_tbDecrement.InputDialogTitle = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.InputDialog.Title.DecrementCount");
             m_tbDecrement.MaskString = StringManipulations.FourDigitsMask;
             m_tbDecrement.KeyboardType = KeyboardType.NumericFull;
             m_tbDecrement.ValidationMethod = new ValidateFromExternalSourceCallback(m_tbDecrement_Validate);
             // The virtual keyboard for the New Pointer Value editBox
-            m_tbNewPointerValue.EditLabel = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.InputDialog.Title.NewPointerValue");
-            m_tbNewPointerValue.InputDialogTitle = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.InputDialog.EditLabel.EnterNewPointerValue");
+            m_tbNewPointerValue.EditLabel = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.InputDialog.EditLabel.EnterNewPointerValue");
+            m_tbNewPointerValue.InputDialogTitle = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.InputDialog.Title.NewPointerValue");
             m_tbNewPointerValue.MaskString = StringManipulations.ThreeDigitsMask;
             m_tbNewPointerValue.KeyboardType = KeyboardType.NumericFull;
             m_tbNewPointerValue.ValidationMethod = new ValidateFromExternalSourceCallback(this.m_tbDesiredValue_Validate);

@@ -42,10 +42,12 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 
         protected override void Dispose(bool disposing)
         {
-            // The handler is detached before the interface is released, so no notification reaches
+            // The handlers are detached before the interfaces are released, so no notification reaches
             // a page being torn down.
             if (m_softwareOptionStatistic != null)
                 m_softwareOptionStatistic.NotifyObjectChanged -= new EventHandler(m_softwareOptionStatistic_NotifyObjectChanged);
+            if (m_softwareOptionConfiguration != null)
+                m_softwareOptionConfiguration.NotifyObjectChanged -= new EventHandler(m_softwareOptionConfiguration_NotifyObjectChanged);
 
             InstrumentInterface.Release(m_softwareOptionStatistic);
             InstrumentInterface.Release(m_softwareOptionConfiguration);

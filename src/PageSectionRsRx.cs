@@ -877,7 +877,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
             // Error Analysis group
 
             m_gbErrorAnalysis.Text					 = protocolTranslator.GetString("Protocol.Statistics.ErrorAnalysis");
-			m_lblB1.Text							 = translator.GetString("SonetSdh.Section.Errors.RegSectionErrorTypeB1");
+			m_lblB1.Text							 = translator.GetString("SonetSdh.Errors.RegeneratorSection.RegSectionErrorTypeB1");
 			m_lblErrorAnalysisCount.Text			 = protocolTranslator.GetString("Protocol.Statistics.Count");
 			m_lblErrorAnalysisRate.Text				 = protocolTranslator.GetString("Protocol.Common.Rate");
 			m_lblErrorAnalysisSeconds.Text			 = protocolTranslator.GetString("Protocol.Statistics.Seconds");

@@ -742,8 +742,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
                 // but still updates the control state.
                 if (m_testPeriodUnitSelection >= 0 && m_testPeriodUnitSelection < SuiConversion.ConvertFromMicroSecToTimeUnit.Length)
                 {
-                    if (configRx.TestPeriod / SuiConversion.ConvertFromMicroSecToTimeUnit[m_testPeriodUnitSelection] < Convert.ToDouble(m_tbTestPeriod.MinValue))
-                        configRx.TestPeriod = (int)(0.1 * SuiConversion.ConvertFromMicroSecToTimeUnit[m_testPeriodUnitSelection]);
+                    // A display refresh only shows the instrument's value; it writes nothing back.
                     // The division result is formatted with DisplayAccordingToTimeUnit, indexed by
                     // the same unit value as the conversion table, so both arrays must stay in the
                     // order of SuiConversion.TimeUnit.
@@ -763,10 +762,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
             {
                 if (m_noDefectTimeUnitSelection >= 0 && m_noDefectTimeUnitSelection < SuiConversion.ConvertFromMicroSecToTimeUnit.Length)
                 {
-                    // Same rule as for the test period: a value under the box minimum is raised to
-                    // 0.1 of the selected unit and written back to the instrument.
-                    if (configRx.NoDefectTime / SuiConversion.ConvertFromMicroSecToTimeUnit[m_noDefectTimeUnitSelection] < Convert.ToDouble(m_tbNoDefectTime.MinValue))
-                        configRx.NoDefectTime = (int)(0.1 * SuiConversion.ConvertFromMicroSecToTimeUnit[m_noDefectTimeUnitSelection]);
+                    // Same rule as for the test period: the value is only shown.
                     m_tbNoDefectTime.Text = (configRx.NoDefectTime / SuiConversion.ConvertFromMicroSecToTimeUnit[m_noDefectTimeUnitSelection]).ToString(DisplayAccordingToTimeUnit[m_noDefectTimeUnitSelection]);
                 }
                 EObjectState periodState;

@@ -37,6 +37,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
         private bool m_loadButtonState = false;
         private bool m_clearButtonState = false;
         private bool m_setupButtonState = false;
+        private bool m_clearButtonStateBeforeMove = false;
 		
 		#endregion
 		#region CONSTRUCTION
@@ -530,9 +531,9 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
         protected virtual void m_TestDocument_BeginTestNodeMoved(object sender, TestElementChangedEventArgs e)
         {
             m_setupButtonState = this.m_bttnSetup.Enabled;
-            // This overwrites m_clearButtonState, which the unlock handler also uses to keep the
-            // page disabled after Clear.
-            m_clearButtonState = this.m_bttnClear.Enabled;
+            // Kept apart from m_clearButtonState, which the unlock handler uses to keep the page
+            // disabled after Clear.
+            m_clearButtonStateBeforeMove = this.m_bttnClear.Enabled;
             m_loadButtonState = this.m_bttnLoadConfig.Enabled;
             this.m_bttnSetup.Enabled = false;
             this.m_bttnClear.Enabled = false;
@@ -542,7 +543,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
         protected virtual void m_TestDocument_EndTestNodeMoved(object sender, TestElementChangedEventArgs e)
         {
             this.m_bttnSetup.Enabled = m_setupButtonState;
-            this.m_bttnClear.Enabled = m_clearButtonState;
+            this.m_bttnClear.Enabled = m_clearButtonStateBeforeMove;
             this.m_bttnLoadConfig.Enabled = m_loadButtonState;
         }
 

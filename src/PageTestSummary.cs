@@ -589,7 +589,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 			// Set the state for the StartTime controls
 			EObjectState stateStartTime = testStat.GetMemberState("StartTime");
 			setControlsStates (stateStartTime, m_lblStartTime, m_lblTime);
-			if (stateStartTime.Equals(EObjectState.StateUnAvailable))
+			if (stateStartTime.Equals(EObjectState.NotAvailable))
  			{
 				// When StartTime is unavailable, a placeholder is shown instead of a formatted
 				// time.
@@ -655,7 +655,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 
 
 			// Set all the states for the preferences controls
-			EObjectState enableBulkFilled = testPrefs.GetMemberState ("Sts1StuffColumnsStatus");
+			EObjectState enableBulkFilled = testPrefs.GetMemberState ("Sts1StuffColumnStatus");
 			setControlsStates (enableBulkFilled, m_chkBulkFilledOverrideEnable);
 
 			EObjectState stateDsnPdh = testPrefs.GetMemberState ("PdhBackground");

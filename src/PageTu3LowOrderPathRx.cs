@@ -21,6 +21,7 @@ using Ralsanex.Protocol.SonetSdh.Sui8100.Definitions;
 using Ralsanex.Protocol.SonetSdh.ReportGenerator8100;
 using Ralsanex.Protocol.SonetSdh.Instrument8100;
 using Ralsanex.Protocol.SonetSdh.Instrument8100.Interop;
+using Interop = Ralsanex.Protocol.SonetSdh.Instrument8100.Interop;
 
 namespace Ralsanex.Protocol.SonetSdh.Sui8100
 {

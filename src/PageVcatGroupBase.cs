@@ -21,7 +21,7 @@ using Ralsanex.Kernos.UI.Controls.PrintPreview;
 using Ralsanex.Protocol.Design.CommonControls;
 using Ralsanex.Kernos.UI.Controls.Taps;
 using Ralsanex.Protocol.SonetSdh.Sui8100.Definitions;
-using Ralsanex.Protocol.SonetSdh.Sui8100.Interop;
+using Ralsanex.Protocol.SonetSdh.Instrument8100.Interop;
 using Ralsanex.Kernos.UI.Controls.Win.Implementation;
 
 namespace Ralsanex.Protocol.SonetSdh.Sui8100

@@ -160,7 +160,6 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 			// 
 			this.m_btnResequenceSq.Location = new System.Drawing.Point(132, 196);
 			this.m_btnResequenceSq.Name = "m_btnResequenceSq";
-			this.m_btnResequenceSq.Click += new System.EventHandler(this.m_btnResequenceSq_Click);
 			this.m_gbVcatGroup.Name = "m_gbVcatGroup";
 			this.m_lblVcatGroup.Name = "m_lblVcatGroup";
 			// 

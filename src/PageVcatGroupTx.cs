@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Ralsanex.Kernos.UI.Controls.Win;
 using Ralsanex.Protocol.SonetSdh.Instrument8100;
 using Ralsanex.Protocol.SonetSdh.Instrument8100.Interop;
+using Interop = Ralsanex.Protocol.SonetSdh.Instrument8100.Interop;
 using Ralsanex.Protocol.Services.Presentation.UI;
 using Ralsanex.Protocol.Services.Presentation;
 using Ralsanex.Protocol.Design.Sui;

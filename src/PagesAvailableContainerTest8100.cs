@@ -45,11 +45,11 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 			}
 			else // use seperated tx and rx paths
 			{
-				split = (ArrayList) NodePathList[Interop.ETestTreeNodeDirection.edirRx.ToString()];
+				split = (ArrayList) NodePathList[Interop.ETestTreeNodeDirection.edirTx.ToString()];
 				if(split != null)
 					txNodePaths = split;
 				
-				split = (ArrayList) NodePathList[Interop.ETestTreeNodeDirection.edirTx.ToString()];
+				split = (ArrayList) NodePathList[Interop.ETestTreeNodeDirection.edirRx.ToString()];
 				if(split != null)
 					rxNodePaths = split;
 			}
@@ -111,11 +111,11 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 			}
 			else // use seperated tx and rx paths
 			{
-				split = (ArrayList) NodePathList[Interop.ETestTreeNodeDirection.edirRx.ToString()];
+				split = (ArrayList) NodePathList[Interop.ETestTreeNodeDirection.edirTx.ToString()];
 				if(split != null)
 					txNodePaths = split;
 				
-				split = (ArrayList) NodePathList[Interop.ETestTreeNodeDirection.edirTx.ToString()];
+				split = (ArrayList) NodePathList[Interop.ETestTreeNodeDirection.edirRx.ToString()];
 				if(split != null)
 					rxNodePaths = split;
 			}
@@ -151,10 +151,10 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 			{
 				RemovePagesAvailable(10001, 
 					string.Format(@"/Instrument8100/ServiceDisruption[@id='{0}']/", 
-					(int)PageTester.ServiceDisruptionPage.ETestService8100.eUnderTestFE_Tester));
+					1));
 				RemovePagesAvailable(10001, 
 					string.Format(@"/Instrument8100/ServiceDisruption[@id='{0}']/", 
-					(int)PageTester.ServiceDisruptionPage.ETestService8100.eUnderNetworkFE_Tester));
+					2));
 			}
 		}
 		

@@ -208,9 +208,9 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
             }
             m_tbSelectedLogo.Text = imgName;
 
-            // The format setting is kept as a long and converted to FileTypeExtension to select
+            // The format setting is kept as a number and converted to FileTypeExtension to select
             // the matching combo entry.
-            m_cbFileType.SelectedEnumValue = (FileTypeExtension)((long)this.m_cbFileType.SettingElement.Value);
+            m_cbFileType.SelectedEnumValue = (FileTypeExtension)Convert.ToInt64(this.m_cbFileType.SettingElement.Value);
             m_chkViewReport.Checked = (bool)this.m_chkViewReport.SettingElement.Value;
         }
 

@@ -64,21 +64,21 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 			}
 			switch (pageInfo.PageType)
 			{
-				case EPageType.EPageType_TestSummary:
+				case (int)PageType.TestSummary:
 					newSection = new ReportSectionTestSummary(currentDoc, pagePath);
 					break;
-				case EPageType.EPageType_AlarmSummary:
+				case (int)PageType.AlarmSum:
 					newSection = new ReportSectionAlarmSummary(currentDoc, pagePath);
 					break;
-				case EPageType.EPageType_SoftwareOption:
+				case (int)PageType.SoftwareOptions:
 					newSection = new ReportSectionSoftwareOption(currentDoc, pagePath);
 					break;
-				case EPageType.EPageType_ModuleInformations:
+				case (int)PageType.ModuleInformation:
 					newSection = new ReportSectionModuleInformations(currentDoc, pagePath, keySettingsPagePath);
 					break;
                 // RS/MS performance monitoring pages get their own section type. The choice
                 // depends on whether the full prefixed path is a SONET or SDH node.
-                case EPageType.EPageType_PerformanceMonitoring:
+                case (int)PageType.EpmsIntervals:
                 {
                     if (DataPathBuilder.IsSonetNode(pagePath) || DataPathBuilder.IsSdhNode(pagePath))
                     {
@@ -90,175 +90,175 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
                     }
 					break;
                 }
-				case EPageType.EPageType_ServiceDisruptionTime:
+				case (int)PageType.SdtDisplay:
 					newSection = new ReportSectionServiceDisruptionTime(currentDoc, pagePath, keySettingsPagePath);
 					break;
-				case EPageType.EPageType_ClockSynchronization:
+				case (int)PageType.ClockSync:
 					newSection = new ReportSectionClockSynchronization(currentDoc, pagePath, keySettingsPagePath);
 					break;
-				case EPageType.EPageType_OpticalPortTx:
+				case (int)PageType.OpticalPortTx:
 					newSection = new ReportSectionOpticalPortTx(currentDoc, pagePath);
 					break;
-				case EPageType.EPageType_OpticalPortRx:
+				case (int)PageType.OpticalPortRx:
 					newSection = new ReportSectionOpticalPortRx(currentDoc, pagePath, keySettingsPagePath);
 					break;
-				case EPageType.EPageType_ElectricalPortTx:
+				case (int)PageType.ElectricalPortTx:
 					newSection = new ReportSectionElectricalPortTx(currentDoc, pagePath);
 					break;
-				case EPageType.EPageType_ElectricalPortRx:
+				case (int)PageType.ElectricalPortRx:
 					newSection = new ReportSectionElectricalPortRx(currentDoc, pagePath, keySettingsPagePath);
 					break;
-				case EPageType.EPageType_PatternTx:
+				case (int)PageType.TestPatternTx:
 					newSection = new ReportSectionPatternTx(currentDoc, pagePath, keySettingsPagePath);
 					break;
-				case EPageType.EPageType_PatternRx:
+				case (int)PageType.TestPatternRx:
 					newSection = new ReportSectionPatternRx(currentDoc, pagePath, keySettingsPagePath);
 					break;
-				case EPageType.EPageType_SectionRsTx:
+				case (int)PageType.SectionRsTx:
 					newSection = new ReportSectionSectionRsTx(currentDoc, pagePath);
 					break;
-				case EPageType.EPageType_SectionRsRx:
+				case (int)PageType.SectionRsRx:
 					newSection = new ReportSectionSectionRsRx(currentDoc, pagePath);
 					break;
-				case EPageType.EPageType_SectionRsOhTx:
+				case (int)PageType.SectionRsOhTx:
 					newSection = new ReportSectionSectionRsOhTx(currentDoc, pagePath, keySettingsPagePath);
 					break;
-				case EPageType.EPageType_SectionRsOhRx:
+				case (int)PageType.SectionRsOhRx:
 					newSection = new ReportSectionSectionRsOhRx(currentDoc, pagePath, keySettingsPagePath);
 					break;
-				case EPageType.EPageType_LineMultiplexTx:
+				case (int)PageType.LineMultiplexTx:
 					newSection = new ReportSectionLineMultiplexTx(currentDoc, pagePath);
 					break;
-				case EPageType.EPageType_LineMultiplexRx:
+				case (int)PageType.LineMultiplexRx:
 					newSection = new ReportSectionLineMultiplexRx(currentDoc, pagePath);
 					break;
-				case EPageType.EPageType_LineMultiplexOhTx:
+				case (int)PageType.LineMultiplexOhTx:
 					newSection = new ReportSectionLineMultiplexOhTx(currentDoc, pagePath, keySettingsPagePath);
 					break;
-				case EPageType.EPageType_LineMultiplexOhRx:
+				case (int)PageType.LineMultiplexOhRx:
 					newSection = new ReportSectionLineMultiplexOhRx(currentDoc, pagePath, keySettingsPagePath);
 					break;
-				case EPageType.EPageType_HighOrderPathTx:
+				case (int)PageType.HighOrderPathTx:
 					newSection = new ReportSectionHighOrderPathTx(currentDoc, pagePath);
 					break;
-				case EPageType.EPageType_HighOrderPathRx:
+				case (int)PageType.HighOrderPathRx:
 					newSection = new ReportSectionHighOrderPathRx(currentDoc, pagePath);
 					break;
-				case EPageType.EPageType_HighOrderPathOhTx:
+				case (int)PageType.HighOrderPathOhTx:
 					newSection = new ReportSectionHighOrderPathOhTx(currentDoc, pagePath, keySettingsPagePath);
 					break;
-				case EPageType.EPageType_HighOrderPathOhRx:
+				case (int)PageType.HighOrderPathOhRx:
 					newSection = new ReportSectionHighOrderPathOhRx(currentDoc, pagePath, keySettingsPagePath);
 					break;
-				case EPageType.EPageType_LowOrderPathTx:
+				case (int)PageType.LowOrderPathTx:
 					newSection = new ReportSectionLowOrderPathTx(currentDoc, pagePath);
 					break;
-				case EPageType.EPageType_LowOrderPathRx:
+				case (int)PageType.LowOrderPathRx:
 					newSection = new ReportSectionLowOrderPathRx(currentDoc, pagePath);
 					break;
-				case EPageType.EPageType_LowOrderPathOhTx:
+				case (int)PageType.LowOrderPathOhTx:
 					newSection = new ReportSectionLowOrderPathOhTx(currentDoc, pagePath, keySettingsPagePath);
 					break;
-				case EPageType.EPageType_LowOrderPathOhRx:
+				case (int)PageType.LowOrderPathOhRx:
 					newSection = new ReportSectionLowOrderPathOhRx(currentDoc, pagePath, keySettingsPagePath);
 					break;
-                case EPageType.EPageType_Tu3LowOrderPathTx:
+                case (int)PageType.Tu3LowOrderPathTx:
                     newSection = new ReportSectionTu3LowOrderPathTx(currentDoc, pagePath);
                     break;
-                case EPageType.EPageType_Tu3LowOrderPathRx:
+                case (int)PageType.Tu3LowOrderPathRx:
                     newSection = new ReportSectionTu3LowOrderPathRx(currentDoc, pagePath);
                     break;
-                case EPageType.EPageType_Tu3LowOrderPathOhTx:
+                case (int)PageType.Tu3LowOrderPathOhTx:
                     newSection = new ReportSectionTu3LowOrderPathOhTx(currentDoc, pagePath, keySettingsPagePath);
                     break;
-                case EPageType.EPageType_Tu3LowOrderPathOhRx:
+                case (int)PageType.Tu3LowOrderPathOhRx:
                     newSection = new ReportSectionTu3LowOrderPathOhRx(currentDoc, pagePath, keySettingsPagePath);
                     break;
-				case EPageType.EPageType_PointerAdjustementTx:
+				case (int)PageType.PointerAdjustmentTx:
 					newSection = new ReportSectionPointerAdjustementTx(currentDoc, pagePath);
 					break;
-				case EPageType.EPageType_PointerAdjustementRx:
+				case (int)PageType.PointerAdjustmentRx:
 					newSection = new ReportSectionPointerAdjustementRx(currentDoc, pagePath);
 					break;
-				case EPageType.EPageType_GfpClientTx:
+				case (int)PageType.GfpClientTx:
 					newSection = new ReportSectionGfpClientTx(currentDoc, pagePath);
 					break;
-				case EPageType.EPageType_GfpClientRx:
+				case (int)PageType.GfpClientRx:
 					newSection = new ReportSectionGfpClientRx(currentDoc, pagePath);
 					break;
-				case EPageType.EPageType_GfpChannelTx:
+				case (int)PageType.GfpChannelTx:
 					newSection = new ReportSectionGfpChannelTx(currentDoc, pagePath);
 					break;
-				case EPageType.EPageType_GfpChannelRx:
+				case (int)PageType.GfpChannelRx:
 					newSection = new ReportSectionGfpChannelRx(currentDoc, pagePath);
 					break;
-				case EPageType.EPageType_GfpChannelStatsTx:
+				case (int)PageType.GfpChannelStatisticTx:
 					newSection = new ReportSectionGfpChannelStatsTx(currentDoc, pagePath);
 					break;
-				case EPageType.EPageType_GfpChannelStatsRx:
+				case (int)PageType.GfpChannelStatisticRx:
 					newSection = new ReportSectionGfpChannelStatsRx(currentDoc, pagePath);
 					break;
-				case EPageType.EPageType_GfpFrameTx:
+				case (int)PageType.GfpFrameTx:
 					newSection = new ReportSectionGfpFrameTx(currentDoc, pagePath);
 					break;
-				case EPageType.EPageType_GfpFrameRx:
+				case (int)PageType.GfpFrameRx:
 					newSection = new ReportSectionGfpFrameRx(currentDoc, pagePath);
 					break;
-				case EPageType.EPageType_GfpFrameStatsTx:
+				case (int)PageType.GfpStatisticTx:
 					newSection = new ReportSectionGfpFrameStatsTx(currentDoc, pagePath);
 					break;
-				case EPageType.EPageType_GfpFrameStatsRx:
+				case (int)PageType.GfpStatisticRx:
 					newSection = new ReportSectionGfpFrameStatsRx(currentDoc, pagePath);
 					break;
-				case EPageType.EPageType_GfpOhTx:
+				case (int)PageType.GfpOhTx:
 					newSection = new ReportSectionGfpOhTx(currentDoc, pagePath);
 					break;
-				case EPageType.EPageType_GfpOhRx:
+				case (int)PageType.GfpOhRx:
 					newSection = new ReportSectionGfpOhRx(currentDoc, pagePath);
 					break;
-				case EPageType.EPageType_VcatGroupTx:
+				case (int)PageType.VcatGroupTx:
 					newSection = new ReportSectionVcatGroupTx(currentDoc, pagePath);
 					break;
-				case EPageType.EPageType_VcatGroupRx:
+				case (int)PageType.VcatGroupRx:
 					newSection = new ReportSectionVcatGroupRx(currentDoc, pagePath);
 					break;
-				case EPageType.EPageType_VcatDiffDelayRx:
+				case (int)PageType.VcatDiffDelayRx:
 					newSection = new ReportSectionVcatDiffDelayRx(currentDoc, pagePath, keySettingsPagePath);
 					break;
-				case EPageType.EPageType_E4Tx:
+				case (int)PageType.E4Tx:
 					newSection = new ReportSectionE4Tx(currentDoc, pagePath);
 					break;
-				case EPageType.EPageType_E4Rx:
+				case (int)PageType.E4Rx:
 					newSection = new ReportSectionE4Rx(currentDoc, pagePath);
 					break;
-				case EPageType.EPageType_E3Tx:
+				case (int)PageType.E3Tx:
 					newSection = new ReportSectionE3Tx(currentDoc, pagePath);
 					break;
-				case EPageType.EPageType_E3Rx:
+				case (int)PageType.E3Rx:
 					newSection = new ReportSectionE3Rx(currentDoc, pagePath);
 					break;
-				case EPageType.EPageType_Ds3Tx:
+				case (int)PageType.Ds3Tx:
 					newSection = new ReportSectionDs3Tx(currentDoc, pagePath);
 					break;
-				case EPageType.EPageType_Ds3Rx:
+				case (int)PageType.Ds3Rx:
 					newSection = new ReportSectionDs3Rx(currentDoc, pagePath);
 					break;
-				case EPageType.EPageType_E2Tx:
+				case (int)PageType.E2Tx:
 					newSection = new ReportSectionE2Tx(currentDoc, pagePath);
 					break;
-				case EPageType.EPageType_E2Rx:
+				case (int)PageType.E2Rx:
 					newSection = new ReportSectionE2Rx(currentDoc, pagePath);
 					break;
-				case EPageType.EPageType_E1Tx:
+				case (int)PageType.E1Tx:
 					newSection = new ReportSectionE1Tx(currentDoc, pagePath);
 					break;
-				case EPageType.EPageType_E1Rx:
+				case (int)PageType.E1Rx:
 					newSection = new ReportSectionE1Rx(currentDoc, pagePath);
 					break;
-				case EPageType.EPageType_Ds1Tx:
+				case (int)PageType.Ds1Tx:
 					newSection = new ReportSectionDs1Tx(currentDoc, pagePath);
 					break;
-				case EPageType.EPageType_Ds1Rx:
+				case (int)PageType.Ds1Rx:
 					newSection = new ReportSectionDs1Rx(currentDoc, pagePath);
 					break;
 			}

@@ -522,8 +522,8 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 							case 3: // The firmware image file used to program the microcontroller cannot be found
 								UpdateProgress(m_progressActivity, ProgressState.Error);
 								throw(new ApplicationException(SuiBase.Instance.ProtocolTranslator.GetString("Protocol.FwUpdate.ErrorMessage.MissingFile")));
-							case 4: // Firmware update operation in progress
-								fwUpdateOpInProgress	= true;
+							case 4: // Firmware update operation in progress, unless completion was reported since
+								fwUpdateOpInProgress	= (m_percentComplete != 100);
 								break;
 						}
 					}

@@ -8,7 +8,6 @@ using Ralsanex.Kernos.UI.Controls.Win;
 using Ralsanex.Protocol.Services.Localization;
 using Ralsanex.Protocol.Design.Sui;
 using Ralsanex.Protocol.Services.Persistency;
-using UIPresentationData = Ralsanex.Protocol.Poos.UI.PresentationData;
 
 namespace Ralsanex.Protocol.SonetSdh.Sui8100
 {

@@ -59,8 +59,8 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
             }
         }
         /// <summary>
-        /// Both cases pass false, so they only refresh the attribute from the instrument; the
-        /// incoming value is never written to it.
+        /// Both cases write the incoming value to the instrument; the attribute is refreshed
+        /// when the instrument reports the change.
         /// </summary>
         public override void SetAttribute(int index, Enum value)
         {
@@ -69,10 +69,10 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
                 switch (index)
                 {
                     case (int)TestElementExternalEthernetAttribute.Interface:
-                        setInterface(value, false);
+                        setInterface(value, true);
                         break;
                     case (int)TestElementExternalEthernetAttribute.SignalRate:
-                        setRate(value, false);
+                        setRate(value, true);
                         break;
                 }
             }
@@ -98,8 +98,8 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
                 {
                     m_signalInterfaceTestAttribute.ObjectState = m_interfaceExternalEthernetConfigurationRx.GetMemberState("SignalInterface");
                     m_signalInterfaceTestAttribute.CurrentEnumValue = (int)m_interfaceExternalEthernetConfigurationRx.SignalInterface;
-                    // Text is built from enum value 0, not from CurrentEnumValue set just above.
-                    m_signalInterfaceTestAttribute.InnerText = Ralsanex.Protocol.Services.Presentation.StringManipulations.GetStringFromEnumValue(typeof(EExternalEthernetSignalInterface), 0, ((Application8100)SuiBase.Instance).SonetSdhTranslator, "SonetSdh.Gfp.Channel.Interface");
+                    // Text is built from CurrentEnumValue set just above.
+                    m_signalInterfaceTestAttribute.InnerText = Ralsanex.Protocol.Services.Presentation.StringManipulations.GetStringFromEnumValue(typeof(EExternalEthernetSignalInterface), m_signalInterfaceTestAttribute.CurrentEnumValue, ((Application8100)SuiBase.Instance).SonetSdhTranslator, "SonetSdh.Gfp.Channel.Interface");
                 }
                 else
                 {
@@ -127,8 +127,8 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
                 {
                     m_signalRateTestAttribute.ObjectState = m_interfaceExternalEthernetConfigurationRx.GetMemberState("SignalRate");
                     m_signalRateTestAttribute.CurrentEnumValue = (int)m_interfaceExternalEthernetConfigurationRx.SignalRate;
-                    // Text is built from enum value 0, not from CurrentEnumValue set just above.
-                    m_signalRateTestAttribute.InnerText = Ralsanex.Protocol.Services.Presentation.StringManipulations.GetStringFromEnumValue(typeof(EExternalEthernetSignalRate), 0, ((Application8100)SuiBase.Instance).SonetSdhTranslator, "SonetSdh.Gfp.Channel.Rate");
+                    // Text is built from CurrentEnumValue set just above.
+                    m_signalRateTestAttribute.InnerText = Ralsanex.Protocol.Services.Presentation.StringManipulations.GetStringFromEnumValue(typeof(EExternalEthernetSignalRate), m_signalRateTestAttribute.CurrentEnumValue, ((Application8100)SuiBase.Instance).SonetSdhTranslator, "SonetSdh.Gfp.Channel.Rate");
 
                 }
                 else

@@ -35,7 +35,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 				CurTestTreeNodeConfiguration = curTestTreeNodeConfiguration;
 				m_HelpString = ((Application8100) SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.TestElement.HopVcg.HelpString");
 				m_HelpStringWhenElementHasNoChild = ((Application8100) SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.TestElement.HopVcg.HelpStringWhenElementHasNoChild");
-				UITestElementName = ((Application8100) SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.NodeName.TestTreeNodeTypeHopVcg");
+				UITestElementName = ((Application8100) SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.NodeName.TestTreeNodeTypeHOPvcg");
 			}
 			catch (System.Runtime.InteropServices.COMException exception)
 			{

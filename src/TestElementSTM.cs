@@ -30,10 +30,10 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
             // Specific for Script STM1: Default Virtual Concatenation Group is zero.
             this.VCATGroup = 0;
             // Specific initialization for STM1 test element:
-            m_HelpString = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.TestElement.Stm16.HelpString");
+            m_HelpString = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.TestElement.Stm1.HelpString");
             // Help strings are looked up through the application's translator. The application
             // singleton must be an Application8100, or the cast throws inside the constructor.
-            m_HelpStringWhenElementHasNoChild = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.TestElement.Stm16.HelpStringWhenElementHasNoChild");
+            m_HelpStringWhenElementHasNoChild = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.TestElement.Stm1.HelpStringWhenElementHasNoChild");
         }
 
         /// <summary>
@@ -349,8 +349,8 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
             // Specific for Script STM4: Default Virtual Concatenation Group is zero.
             this.VCATGroup = 0;
             // Specific initialization for STM4 test element:
-            m_HelpString = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.TestElement.Stm16.HelpString");
-            m_HelpStringWhenElementHasNoChild = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.TestElement.Stm16.HelpStringWhenElementHasNoChild");
+            m_HelpString = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.TestElement.Stm4.HelpString");
+            m_HelpStringWhenElementHasNoChild = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.TestElement.Stm4.HelpStringWhenElementHasNoChild");
         }
 
         /// <summary>
@@ -472,8 +472,8 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 
 
             ((TestSonetSDHElementIndex)m_availableChildIndex[ETestTreeNodeType.ETestTreeNodeType_VT1_5Rx]).SetInformation(7, 4, -1, -1, -1, ETestTreeNodeType.ETestTreeNodeType_VT1_5Rx, this.TestTreeNodeType);
-            ((TestSonetSDHElementIndex)m_availableChildIndex[ETestTreeNodeType.ETestTreeNodeType_VT2_6Rx]).SetInformation(7, 4, -1, -1, -1, ETestTreeNodeType.ETestTreeNodeType_VT2_6Rx, this.TestTreeNodeType);
-            ((TestSonetSDHElementIndex)m_availableChildIndex[ETestTreeNodeType.ETestTreeNodeType_VT3Rx]).SetInformation(7, 4, -1, -1, -1, ETestTreeNodeType.ETestTreeNodeType_VT3Rx, this.TestTreeNodeType);
+            ((TestSonetSDHElementIndex)m_availableChildIndex[ETestTreeNodeType.ETestTreeNodeType_VT2_6Rx]).SetInformation(7, 3, -1, -1, -1, ETestTreeNodeType.ETestTreeNodeType_VT2_6Rx, this.TestTreeNodeType);
+            ((TestSonetSDHElementIndex)m_availableChildIndex[ETestTreeNodeType.ETestTreeNodeType_VT3Rx]).SetInformation(7, 1, -1, -1, -1, ETestTreeNodeType.ETestTreeNodeType_VT3Rx, this.TestTreeNodeType);
             ((TestSonetSDHElementIndex)m_availableChildIndex[ETestTreeNodeType.ETestTreeNodeType_STS1]).SetInformation(1, -1, -1, -1, -1, ETestTreeNodeType.ETestTreeNodeType_STS1, this.TestTreeNodeType);
             ((TestSonetSDHElementIndex)m_availableChildIndex[ETestTreeNodeType.ETestTreeNodeType_STS3]).SetInformation(1, -1, -1, -1, -1, ETestTreeNodeType.ETestTreeNodeType_STS3, this.TestTreeNodeType);
             ((TestSonetSDHElementIndex)m_availableChildIndex[ETestTreeNodeType.ETestTreeNodeType_STS9]).SetInformation(1, -1, -1, -1, -1, ETestTreeNodeType.ETestTreeNodeType_STS9, this.TestTreeNodeType);

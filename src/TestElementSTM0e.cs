@@ -9,6 +9,7 @@ using System.Runtime.InteropServices;
 using Ralsanex.Protocol.SonetSdh.Instrument8100;
 using System.Xml;
 using Ralsanex.Protocol.Services.Presentation;
+using Ralsanex.Protocol.Design.Sui;
 
 namespace Ralsanex.Protocol.SonetSdh.Sui8100
 {

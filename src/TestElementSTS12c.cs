@@ -28,8 +28,8 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 			// SuiBase.Instance to Application8100 throws if the running application is another
 			// type. With no try block here, that exception leaves the constructor.
 			CurTestTreeNodeConfiguration = curTestTreeNodeConfiguration;
-			m_HelpString = ((Application8100)Ralsanex.Protocol.Design.Sui.SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.TestElement.Sts1.HelpString");
-			m_HelpStringWhenElementHasNoChild = ((Application8100)Ralsanex.Protocol.Design.Sui.SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.TestElement.Sts1.HelpStringWhenElementHasNoChild");
+			m_HelpString = ((Application8100)Ralsanex.Protocol.Design.Sui.SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.TestElement.Sts12c.HelpString");
+			m_HelpStringWhenElementHasNoChild = ((Application8100)Ralsanex.Protocol.Design.Sui.SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.TestElement.Sts12c.HelpStringWhenElementHasNoChild");
 		}
 
 		/// <summary>

@@ -57,8 +57,8 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 			this.m_availableChildIndex[nodeType] = new TestSonetSDHElementIndex(1, 1, NUMEROTATION_DIRECTION.NUMBERING_FROM_TOP_TO_BOTTOM, 1);
 
 			((TestSonetSDHElementIndex)m_availableChildIndex[ETestTreeNodeType.eJ0c]).SetInformation(7, 4, -1, -1, -1, ETestTreeNodeType.eJ0c, TestTreeNodeType);
-			((TestSonetSDHElementIndex)m_availableChildIndex[ETestTreeNodeType.eC2c]).SetInformation(7, 4, -1, -1, -1, ETestTreeNodeType.eC2c, TestTreeNodeType);
-			((TestSonetSDHElementIndex)m_availableChildIndex[ETestTreeNodeType.eLoTu3Vc3]).SetInformation(7, 4, -1, -1, -1, ETestTreeNodeType.eLoTu3Vc3, TestTreeNodeType);
+			((TestSonetSDHElementIndex)m_availableChildIndex[ETestTreeNodeType.eC2c]).SetInformation(7, 3, -1, -1, -1, ETestTreeNodeType.eC2c, TestTreeNodeType);
+			((TestSonetSDHElementIndex)m_availableChildIndex[ETestTreeNodeType.eLoTu3Vc3]).SetInformation(7, 1, -1, -1, -1, ETestTreeNodeType.eLoTu3Vc3, TestTreeNodeType);
 			((TestSonetSDHElementIndex)m_availableChildIndex[ETestTreeNodeType.eF2c]).SetInformation(1, -1, -1, -1, -1, ETestTreeNodeType.eF2c, TestTreeNodeType);
 			((TestSonetSDHElementIndex)m_availableChildIndex[ETestTreeNodeType.eO5c]).SetInformation(1, -1, -1, -1, -1, ETestTreeNodeType.eO5c, TestTreeNodeType);
 			((TestSonetSDHElementIndex)m_availableChildIndex[ETestTreeNodeType.eC4c]).SetInformation(1, -1, -1, -1, -1, ETestTreeNodeType.eC4c, TestTreeNodeType);

@@ -544,8 +544,8 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
             // ------------------------------------------------------------
             // Help strings
             // ------------------------------------------------------------
-            m_HelpString = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.TestElement.Tu12.HelpString");
-            m_HelpStringWhenElementHasNoChild = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.TestElement.Tu12.HelpStringWhenElementHasNoChild");
+            m_HelpString = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.TestElement.Tu11.HelpString");
+            m_HelpStringWhenElementHasNoChild = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.TestElement.Tu11.HelpStringWhenElementHasNoChild");
         }
 
         // ====================================================================
@@ -709,8 +709,8 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
             // ------------------------------------------------------------
             // Help strings
             // ------------------------------------------------------------
-            m_HelpString = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.TestElement.Tu12.HelpString");
-            m_HelpStringWhenElementHasNoChild = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.TestElement.Tu12.HelpStringWhenElementHasNoChild");
+            m_HelpString = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.TestElement.Tu3.HelpString");
+            m_HelpStringWhenElementHasNoChild = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.TestElement.Tu3.HelpStringWhenElementHasNoChild");
         }
 
         // ====================================================================
@@ -766,8 +766,8 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
             // ------------------------------------------------------------
             // Help strings
             // ------------------------------------------------------------
-            m_HelpString = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.TestElement.Tu2.HelpString");
-            m_HelpStringWhenElementHasNoChild = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.TestElement.Tu2.HelpStringWhenElementHasNoChild");
+            m_HelpString = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.TestElement.Tug3.HelpString");
+            m_HelpStringWhenElementHasNoChild = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.TestElement.Tug3.HelpStringWhenElementHasNoChild");
         }
     }
 }

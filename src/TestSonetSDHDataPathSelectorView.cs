@@ -55,6 +55,12 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 								TestSonetSDHElement parentNode = (TestSonetSDHElement)currentTestElement.ParentNode;
 								parentNode.DeleteChild(node);
 							}
+							// An empty group removes nothing, so no removal event would unlock.
+							if (m_multiDeleteEvent.Count == 0)
+							{
+								m_TestDocument.UnLockTheDocument();
+								ParentForm.Cursor = Cursors.Arrow;
+							}
 						}
 					}
 					else

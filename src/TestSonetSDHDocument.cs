@@ -872,7 +872,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
                 isAvailable = CommandLineParser8100.Instance.IsDemoModeEnabled;
                 if (!isAvailable)
                 {
-                    string name = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.NodeName.TestTreeNodeTypeHopVcg");
+                    string name = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.NodeName.TestTreeNodeTypeHOPvcg");
                     isAvailable = m_CurrentLayerTestElement.ListOfAvailableTestElement.Contains(name);
                     if (!isAvailable)
                     {
@@ -950,8 +950,8 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
                 TestElement tetestElement = (TestElement)node;
                 for (int i = 1; i < testTreeNodeList.Count + 1; i++)
                 {
-                    int count = tetestElement.DataPathList.BinarySearch((object)((ITestTreeNodeDataPath)testTreeNodeList[i]).DataPath);
-                    if (count > 0)
+                    int count = tetestElement.DataPathList.IndexOf((object)((ITestTreeNodeDataPath)testTreeNodeList[i]).DataPath);
+                    if (count >= 0)
                     {
                         // path equal
                         nodeFound = tetestElement;

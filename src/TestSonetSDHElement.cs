@@ -58,11 +58,12 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 			get
 			{
 				// Under the document itself, the parent reported is the root test element, so
-				// callers walking up never reach the document node.
+				// callers walking up never reach the document node. The root itself reports none:
+				// reporting itself would make every upward walk (XmlNode checks) endless.
 				if (base.ParentNode is  Design.Sui.TestDocument)
 				{
 					Design.Sui.TestDocument doc = (Design.Sui.TestDocument) base.ParentNode;
-					return doc.RootTestElement;
+					return (doc.RootTestElement == this) ? null : doc.RootTestElement;
 				}
 				else
 					return (TestSonetSDHElement) base.ParentNode;
@@ -222,6 +223,73 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
             set { m_ListOfAvailableTestElement = value; }
         }
 
+
+		/// <summary>
+		/// Reads from the instrument the child types this node accepts and lists, for each type
+		/// name, the free places (1-based) the grid offers: a place is free when every slot its
+		/// child would take is free and the place is the first slot of a position of that type.
+		/// </summary>
+		public override void GetAvailableSubLayerID()
+		{
+			m_ListOfAvailableTestElement.Clear();
+			if (m_curTestTreeNodeConfiguration == null)
+				return;
+			TestSonetSDHDocument document = (TestSonetSDHDocument)OwnerDocument;
+			// Slots taken by the existing children, each from its own index table and weight.
+			Hashtable usedSlots = new Hashtable();
+			foreach (XmlNode node in ChildNodes)
+			{
+				TestSonetSDHElement child = node as TestSonetSDHElement;
+				if (child == null || child.ToBeDelete)
+					continue;
+				int first = 1;
+				int weight = 1;
+				TestSonetSDHElementIndex childIndex = m_availableChildIndex[child.TestTreeNodeType] as TestSonetSDHElementIndex;
+				if (childIndex != null && child.DataPath != null)
+				{
+					first = childIndex.GetIndexFromDataPath(child.DataPath);
+					weight = childIndex.Weight;
+				}
+				for (int slot = first; slot < first + weight; slot++)
+					usedSlots[slot] = child;
+			}
+			foreach (ETestTreeNodeType childType in m_curTestTreeNodeConfiguration.GetAvailableChildTypes())
+			{
+				string name = document.GetNodeName(childType);
+				if (name == null)
+					continue;
+				ArrayList freeIndexes = new ArrayList();
+				TestSonetSDHElementIndex index = m_availableChildIndex[childType] as TestSonetSDHElementIndex;
+				int count = 1;
+				int weight = 1;
+				if (index != null)
+				{
+					count = (index is TestElementIndexKLM) ? ((TestElementIndexKLM)index).LinearIndexCount : index.MaxPossibleTimeSlot;
+					weight = index.Weight;
+				}
+				for (int place = 1; place <= count; place++)
+				{
+					if (index != null)
+					{
+						int i1 = 1, i2 = -1, i3 = -1, i4 = -1, i5 = -1;
+						index.TransformLinearIndexToMultipleIndex(place, ref i1, ref i2, ref i3, ref i4, ref i5);
+						index.FirstIndex = i1;
+						index.SecondIndex = i2;
+						index.ThirdIndex = i3;
+						index.FourthIndex = i4;
+						index.FifthIndex = i5;
+						if (index.GetIndexFromDataPath(string.Empty) != place)
+							continue;
+					}
+					bool free = true;
+					for (int slot = place; slot < place + weight && free; slot++)
+						free = !usedSlots.Contains(slot);
+					if (free)
+						freeIndexes.Add(place);
+				}
+				m_ListOfAvailableTestElement[name] = freeIndexes;
+			}
+		}
 
 		/// <summary>
 		/// show the numbers of child available for each type of node allowed to beson of the current node

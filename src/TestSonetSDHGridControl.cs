@@ -364,7 +364,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
                                 theSelectedCell = new GridCell(
                                     theFirstCellIndex - 1,
                                     theNumberOfSlotUsed,
-                                    ((Application8100)Ralsanex.Protocol.Design.Sui.SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.NodeName.TestTreeNodeTypeHopVcg")
+                                    ((Application8100)Ralsanex.Protocol.Design.Sui.SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.NodeName.TestTreeNodeTypeHOPvcg")
                                     );
 
 							}
@@ -523,7 +523,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 					// With UpperBound set, only inserts whose index lies strictly between the
 					// bounds trigger a redraw. UpperBound 0 means no paging, so every insert
 					// redraws.
-					if (theIndex < UpperBound && theIndex > LowerBound)
+					if (theIndex <= UpperBound && theIndex > LowerBound)
 					{
 						updateTheGrid();
 					}

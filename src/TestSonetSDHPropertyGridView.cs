@@ -33,7 +33,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
                     Control curControl = Controls [i];
                     curControl.Visible = false;
                     curControl.Enabled = false;
-                    if (curControl is SuiComboBox8100)
+                    if (curControl is TestPropertyGridControl)
                     {
                         (curControl as TestPropertyGridControl).ComboBox.Items.Clear();
                         (curControl as TestPropertyGridControl).ComboBox.SelectionChangeCommitted += new EventHandler(ComboBox_SelectionChangeCommitted);
@@ -199,7 +199,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
                                         {
                                             szTemporarySelectedString = Ralsanex.Protocol.Services.Presentation.StringManipulations.GetStringFromEnumValue
                                                 (testSonetSdhListAttribute.Enum.GetType(),
-                                                (long)(XMLComboBox.SelectedEnumValue),
+                                                Convert.ToInt64(XMLComboBox.SelectedEnumValue),
                                                 testSonetSdhListAttribute.Translator,
                                                 testSonetSdhListAttribute.Language);
                                         }

@@ -31,7 +31,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 			InitializeComponent();
 
 			m_Normal		= new GridCell(0, 1, ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.NodeName.Normal"));
-			m_VCG1 = new GridCell(1, 1, ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.NodeName.TestTreeNodeTypeHopVcg"));
+			m_VCG1 = new GridCell(1, 1, ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.NodeName.TestTreeNodeTypeHOPvcg"));
 
 			CellsList.Add(m_Normal);
 			CellsList.Add(m_VCG1);
@@ -95,7 +95,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 					// tree. The document stays locked until m_TestDocument_NodeRemoved sees the
 					// VCG go.
 					bool vcatInTree = ((TestSonetSDHDocument)m_TestDocument).IsVCATNodeTypeInTheTree();
-					TestSonetSDHElement hopVCG = ((TestSonetSDHDocument)m_TestDocument).FindXMLNodeByTheNodeType(ETestTreeNodeType.ETreeNode_VCAT);
+					TestSonetSDHElement hopVCG = (TestSonetSDHElement)((TestSonetSDHDocument)m_TestDocument).FindXMLNodeByTheNodeType(ETestTreeNodeType.ETreeNode_VCAT);
 					bool vcgInTheTree = (hopVCG!=null);
 
 					if (!vcatInTree)
@@ -120,7 +120,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 					{
 						m_TestDocument.LockTheDocument();
 						Cursor = Cursors.WaitCursor;
-						string nodeName = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.NodeName.TestTreeNodeTypeHopVcg");
+						string nodeName = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.NodeName.TestTreeNodeTypeHOPvcg");
 						// The lock and wait cursor are released in m_TestDocument_NodeInserted
 						// when the VCG node arrives. Only a caught exception restores the cursor
 						// and unlocks earlier.

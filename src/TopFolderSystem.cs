@@ -34,7 +34,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 		{
 			//Ref to the Report section factory
 			ReportSectionFactory8100 reportSectionFactory = ReportSectionFactory8100.Instance();
-			PageInventory pageInventory = PageInventory.Instance();
+			PageInventory pageInventory = (PageInventory)PageInventory.Instance();
 			
 			PagesAvailableContainer pagesAvailable = PagesAvailable;
 

@@ -26,9 +26,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 
     #region Event handler
 
-    public delegate void VcgMemberStatisticRxUpdatedEventHandler(object sender, VcgMemberStatisticRxUpdatedEventArgs e);
     public delegate void VcgMemberInjectionUpdatedEventHandler(object sender, VcgMemberInjectionUpdatedEventArgs e);
-    public delegate void VcgMemberInjectionRxUpdatedEventHandler(object sender, VcgMemberInjectionRxUpdatedEventArgs e);
     public delegate void DiffDelayMeasurementUnitUpdatedEventHandler(object sender, DiffDelayMeasurementUnitUpdatedEventArgs e);
 
     public delegate void ListChangedEventHandler(object sender, ListChangedEventArgs e);
@@ -157,7 +155,87 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
         /// page inserted before it must shift this offset, and any code that sizes or bounds loops
         /// by it grows with it.
         /// </summary>
-        MAX_AVAILABLE_PAGE = (PERFORMANCE_MONITORING + 57)
+        MAX_AVAILABLE_PAGE = (PERFORMANCE_MONITORING + 57),
+
+        /// <summary>
+        /// Folder pages (the framework's common page ids) and the names PageInventory uses. The
+        /// code writes some as literals (1 test setup, 2 test summary, 3 alarm summary, 9 report
+        /// generator settings, 13 module information); the others equal the pages above.
+        /// </summary>
+        Empty = 0,
+        TestSetup = 1,
+        TestSummary = 2,
+        AlarmSum = 3,
+        ScriptRunner = 4,
+        Diagnostic = 5,
+        About = 6,
+        PreferencesSystem = 7,
+        FactoryDefaultConfig = 8,
+        InfoPanel = 10,
+        /// <summary>
+        /// Command id of the page configuration popup; it shares the help table's page id keys.
+        /// </summary>
+        PopupPanelConfiguration = 11,
+        SoftwareOptions = 12,
+        ModuleInformation = 13,
+        ClockSync = SYNC_CLOCK_PAGE,
+        EpmsIntervals = PERFORMANCE_MONITORING,
+        SdtDisplay = SERVICE_DISRUPTION_TIME,
+        OpticalPortTx = OPTICAL_PORT_TX,
+        OpticalPortRx = OPTICAL_PORT_RX,
+        ElectricalPortTx = ELECTRICAL_PORT_TX,
+        ElectricalPortRx = ELECTRICAL_PORT_RX,
+        TestPatternTx = PATTERN_TX,
+        TestPatternRx = PATTERN_RX,
+        SectionRsTx = RS_TX,
+        SectionRsRx = RS_RX,
+        SectionRsOhTx = RS_OH_TX,
+        SectionRsOhRx = RS_OH_RX,
+        LineMultiplexTx = MS_TX,
+        LineMultiplexRx = MS_RX,
+        LineMultiplexOhTx = MS_OH_TX,
+        LineMultiplexOhRx = MS_OH_RX,
+        HighOrderPathTx = SDH_HOP_TX,
+        HighOrderPathRx = SDH_HOP_RX,
+        HighOrderPathOhTx = SDH_HOP_OH_TX,
+        HighOrderPathOhRx = SDH_HOP_OH_RX,
+        LowOrderPathTx = SDH_LOP_TX,
+        LowOrderPathRx = SDH_LOP_RX,
+        LowOrderPathOhTx = SDH_LOP_OH_TX,
+        LowOrderPathOhRx = SDH_LOP_OH_RX,
+        PointerAdjustmentTx = POINTER_ADJUST_TX,
+        PointerAdjustmentRx = POINTER_ADJUST_RX,
+        GfpClientTx = GFP_TX,
+        GfpClientRx = GFP_RX,
+        GfpChannelTx = GFP_CHANNEL_TX,
+        GfpChannelRx = GFP_CHANNEL_RX,
+        GfpChannelStatisticTx = GFP_CHANNEL_STATS_TX,
+        GfpChannelStatisticRx = GFP_CHANNEL_STATS_RX,
+        GfpFrameTx = GFP_FRAME_TX,
+        GfpStatisticTx = GFP_FRAME_STATS_TX,
+        GfpStatisticRx = GFP_FRAME_STATS_RX,
+        GfpFrameRx = GFP_FRAME_RX,
+        GfpOhTx = GFP_OH_TX,
+        GfpOhRx = GFP_OH_RX,
+        VcatGroupTx = VCAT_TX,
+        VcatGroupRx = VCAT_RX,
+        VcatDiffDelayRx = VCAT_DIFF_DELAY_RX,
+        E4Tx = E4_TX,
+        E4Rx = E4_RX,
+        E3Tx = E3_TX,
+        E3Rx = E3_RX,
+        Ds3Tx = DS3_TX,
+        Ds3Rx = DS3_RX,
+        E2Tx = E2_TX,
+        E2Rx = E2_RX,
+        E1Tx = E1_TX,
+        E1Rx = E1_RX,
+        Ds1Tx = DS1_TX,
+        Ds1Rx = DS1_RX,
+        Tu3LowOrderPathTx = SDH_TU3_LOP_TX,
+        Tu3LowOrderPathRx = SDH_TU3_LOP_RX,
+        Tu3LowOrderPathOhTx = SDH_TU3_LOP_OH_TX,
+        Tu3LowOrderPathOhRx = SDH_TU3_LOP_OH_RX
     };
     #endregion
 

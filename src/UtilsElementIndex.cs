@@ -627,11 +627,9 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 				num +="," + m_fourthIndex.ToString();
 			}
 	
-			// The fifth index is appended with no separator, so [1,2,3,4] plus 5 reads as
-			// [1,2,3,45].
 			if (m_fifthIndex >0)
 			{
-				num +=m_fifthIndex.ToString();
+				num +="," + m_fifthIndex.ToString();
 			}
 
 			num +="]";  
@@ -826,10 +824,9 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 				num +="," + m_fourthIndex.ToString();
 			}
 	
-			// Same rule as above: the fifth index is joined without a comma.
 			if (m_fifthIndex >0)
 			{
-				num +=m_fifthIndex.ToString();
+				num +="," + m_fifthIndex.ToString();
 			}
 
 			num +="]";

@@ -28,11 +28,11 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 			base.AddMember (memberInfoData);
 			if (m_listControls.Count < MembersPerPage)
 			{
-				// Loops until controls and members match in number. Every new row wraps the member
-				// that was just added.
+				// Loops until controls and members match in number. Each new row wraps the next member
+				// that has no control yet, in order.
 				for ( ; m_listControls.Count<m_listMembers.Count; )
 				{
-					VcgMemberInfoDiffDelayRx memberInfoDiffDelayRx = new VcgMemberInfoDiffDelayRx( ( VcgMemberDataRx )memberInfoData );
+					VcgMemberInfoDiffDelayRx memberInfoDiffDelayRx = new VcgMemberInfoDiffDelayRx( ( VcgMemberDataRx )m_listMembers[ m_listControls.Count ] );
 					// Rows are stacked top to bottom. With a height of 20, the third row (two
 					// controls already) sits at y = 40.
 					memberInfoDiffDelayRx.Location = new Point( 0, m_listControls.Count * memberInfoDiffDelayRx.Height );

@@ -32,7 +32,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 				{
 					// The member has to be a VcgMemberDataRx, otherwise the cast throws
 					// InvalidCastException.
-					VcgMemberInfoRx memberInfoRx = new VcgMemberInfoRx( ( VcgMemberDataRx )memberInfoData );
+					VcgMemberInfoRx memberInfoRx = new VcgMemberInfoRx( ( VcgMemberDataRx )m_listMembers[ m_listControls.Count ] );
 					memberInfoRx.Location = new Point( 0, m_listControls.Count * memberInfoRx.Height );
 					int iIndex = m_listControls.Add( memberInfoRx );
 					Controls.Add( m_listControls[ iIndex ] );

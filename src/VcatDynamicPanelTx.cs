@@ -32,7 +32,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 				{
 					// The member has to be a VcgMemberDataTx, otherwise the cast throws
 					// InvalidCastException.
-					VcgMemberInfoTx memberInfoTx = new VcgMemberInfoTx( ( VcgMemberDataTx )memberInfoData );
+					VcgMemberInfoTx memberInfoTx = new VcgMemberInfoTx( ( VcgMemberDataTx )m_listMembers[ m_listControls.Count ] );
 					memberInfoTx.Location = new Point( 0, m_listControls.Count * memberInfoTx.Height );
 					int iIndex = m_listControls.Add( memberInfoTx );
 					Controls.Add( m_listControls[ iIndex ] );

@@ -98,6 +98,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 					this.m_vcgMemberInjectionRx.NotifyObjectChanged -= new System.EventHandler( this.m_vcgMemberInjectionRx_NotifyObjectChanged );
 					//	Release interface.
 					InstrumentInterface.Release( m_vcgMemberInjectionRx );
+					m_vcgMemberInjectionRx = null;
 				}
 			}
 		}
@@ -145,6 +146,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 					this.m_vcgMemberStatisticRx.NotifyObjectChanged -= new System.EventHandler( this.m_vcgMemberStatisticRx_NotifyObjectChanged );
 					//	Release interface.
 					InstrumentInterface.Release( m_vcgMemberStatisticRx );
+					m_vcgMemberStatisticRx = null;
 				}
 			}
 		}

@@ -32,8 +32,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
         #endregion
 
         /// <summary>
-        /// Releases the instrument object if a subscription created one. The field is not cleared
-        /// here, so Dispose after a full unsubscribe releases the same object a second time.
+        /// Releases the instrument object if a subscription created one and still holds it.
         /// </summary>
         public void Dispose()
         {
@@ -90,7 +89,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
                         m_vcgMemberInjection.NotifyObjectChanged += new EventHandler(m_vcgMemberInjection_NotifyObjectChanged);
                     }
                     else
-                        throw new InvalidOperationException("Can't register to VcgMemberInjectionRxUpdated while the VcgMemberDataRx is not initialized");
+                        throw new InvalidOperationException("Can't register to VcgMemberInjectionUpdated while the VcgMemberDataTx is not initialized");
                 }
                 onVcgMemberInjectionUpdated += value;
             }
@@ -103,6 +102,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
                 {
                     m_vcgMemberInjection.NotifyObjectChanged -= new EventHandler(m_vcgMemberInjection_NotifyObjectChanged);
                     InstrumentInterface.Release(m_vcgMemberInjection);
+                    m_vcgMemberInjection = null;
                 }
             }
         }

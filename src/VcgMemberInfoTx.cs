@@ -241,7 +241,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
             this.m_tbSq.MaskString = StringManipulations.ThreeDigitsMask;
             this.m_tbSq.EditLabel = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.InputDialog.EditLabel.EnterSequenceIndicator");
             this.m_tbSq.InputDialogTitle = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.InputDialog.Title.SequenceIndicator");
-            this.m_tbSq.KeyboardType = KeyboardType.HexaNumericIndicators;
+            this.m_tbSq.KeyboardType = KeyboardType.NumericKeypad;
             // The allowed range comes from the instrument rather than a fixed limit.
             this.m_tbSq.MinValue = vcgMemberInjection.GetMemberMinValue("SequenceIndicator");
             this.m_tbSq.MaxValue = vcgMemberInjection.GetMemberMaxValue("SequenceIndicator");

@@ -49,6 +49,8 @@ namespace Ralsanex.Protocol.SonetSdh { internal static class NamespaceMarker { }
 namespace Ralsanex.Protocol.SonetSdh.KernosControls { internal static class NamespaceMarker { } }
 namespace RalsanexMath { internal static class NamespaceMarker { } }
 namespace XAppCommonLib { internal static class NamespaceMarker { } }
+namespace Ralsanex.Kernos.Kernos_Manager { internal static class NamespaceMarker { } }
+namespace Ralsanex.Kernos.Kernos_Types.Interop { internal static class NamespaceMarker { } }
 namespace Ralsanex.Protocol.SonetSdh.Instrument8100 { internal static class NamespaceMarker { } }
 namespace Ralsanex.Protocol.SonetSdh.Instrument8100.Interop { internal static class NamespaceMarker { } }
 namespace Ralsanex.Protocol.SonetSdh.ReportGenerator8100 { internal static class NamespaceMarker { } }
