@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Xml;
 
 using Ralsanex.Protocol.SonetSdh.Instrument8100.Interop;
@@ -6,6 +7,33 @@ using Ralsanex.Protocol.Design.Sui;
 
 namespace Ralsanex.Protocol.SonetSdh.Sui8100
 {
+    /// <summary>
+    /// The SONET line elements keep the places of their SDH line: each STS path takes the index
+    /// table of the SDH path of the same size (STS-1 that of the AU-3 entry, STS-3c that of the
+    /// AU-4 entry, and so on up to STS-48c).
+    /// </summary>
+    internal class SonetLineIndex
+    {
+        private static readonly ETestTreeNodeType[,] s_sonetPlaces = new ETestTreeNodeType[,] {
+            { ETestTreeNodeType.ETestTreeNodeType_STM4, ETestTreeNodeType.TestTreeNodeTypeSTS1 },
+            { ETestTreeNodeType.ETestTreeNodeType_AU4AIS, ETestTreeNodeType.TestTreeNodeTypeSTS3c },
+            { ETestTreeNodeType.ETestTreeNodeType_AU4TUG, ETestTreeNodeType.TestTreeNodeTypeSTS6c },
+            { ETestTreeNodeType.ETestTreeNodeType_AU4POINTER, ETestTreeNodeType.TestTreeNodeTypeSTS9c },
+            { ETestTreeNodeType.ETestTreeNodeType_STM1, ETestTreeNodeType.TestTreeNodeTypeSTS12c },
+            { ETestTreeNodeType.ETestTreeNodeType_VC4, ETestTreeNodeType.TestTreeNodeTypeSTS24c },
+            { ETestTreeNodeType.ETestTreeNodeType_VC4TIM, ETestTreeNodeType.TestTreeNodeTypeSTS48c } };
+
+        /// <summary>Adds the STS entries to the index tables of a line element.</summary>
+        internal static void AddSonetPlaces(Hashtable availableChildIndex)
+        {
+            for (int i = 0; i < s_sonetPlaces.GetLength(0); i++)
+            {
+                if (availableChildIndex.Contains(s_sonetPlaces[i, 0]))
+                    availableChildIndex[s_sonetPlaces[i, 1]] = availableChildIndex[s_sonetPlaces[i, 0]];
+            }
+        }
+    }
+
     /// <summary>
     /// OC-3 line: the SONET name of the STM-1 line, with the same child places.
     /// </summary>
@@ -19,6 +47,15 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
         {
             m_HelpString = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.TestElement.Oc3.HelpString");
             m_HelpStringWhenElementHasNoChild = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.TestElement.Oc3.HelpStringWhenElementHasNoChild");
+        }
+
+        /// <summary>
+        /// The places of the STM line, for the STS paths too.
+        /// </summary>
+        public override void SetAvailableIndex()
+        {
+            base.SetAvailableIndex();
+            SonetLineIndex.AddSonetPlaces(m_availableChildIndex);
         }
     }
 
@@ -36,6 +73,15 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
             m_HelpString = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.TestElement.Oc12.HelpString");
             m_HelpStringWhenElementHasNoChild = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.TestElement.Oc12.HelpStringWhenElementHasNoChild");
         }
+
+        /// <summary>
+        /// The places of the STM line, for the STS paths too.
+        /// </summary>
+        public override void SetAvailableIndex()
+        {
+            base.SetAvailableIndex();
+            SonetLineIndex.AddSonetPlaces(m_availableChildIndex);
+        }
     }
 
     /// <summary>
@@ -51,6 +97,15 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
         {
             m_HelpString = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.TestElement.Oc48.HelpString");
             m_HelpStringWhenElementHasNoChild = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.TestElement.Oc48.HelpStringWhenElementHasNoChild");
+        }
+
+        /// <summary>
+        /// The places of the STM line, for the STS paths too.
+        /// </summary>
+        public override void SetAvailableIndex()
+        {
+            base.SetAvailableIndex();
+            SonetLineIndex.AddSonetPlaces(m_availableChildIndex);
         }
     }
 }
