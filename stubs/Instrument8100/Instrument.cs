@@ -133,8 +133,9 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		public Instrument(string address)
 		{
 			m_moniker	= address;
+			// The control's window (made by reading its handle) belongs to this thread: the
+			// notifications are posted to it.
 			m_uiThread	= new Control();
-			m_uiThread.CreateControl();
 			IntPtr handle = m_uiThread.Handle;
 			m_root		= new TestTreeNode(this, null, TestTreeNode.RootType, new int[0]);
 			m_loopback	= new Loopback(this);

@@ -12,15 +12,15 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 
 	/// <summary>
 	/// Statistic of test 1: its state, start time (UTC) and running time in seconds. States:
-	/// not mounted (start, Clear), ready (ConfigureTestTree), monitoring stopped (Mount, Stop),
-	/// monitoring started (Start), analysis stopped (a second after Stop: the run is analysed).
+	/// not mounted (start, Clear), ready (ConfigureTestTree), monitoring stopped (Mount; and
+	/// while a run goes on, after a second of monitoring started), analysis stopped (Stop).
 	/// </summary>
 	public class TestStatistic : InstrumentObject, ITestStatistic
 	{
 		private string		m_state		= "TestStateNotMounted";
+		private bool		m_running;
 		private DateTime	m_startTime	= DateTime.MinValue;
 		private DateTime	m_stopTime	= DateTime.MinValue;
-		private bool		m_analysisPending;
 
 		/// <summary>
 		/// Statistic at the given path.
@@ -32,24 +32,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		/// <summary>State of the test.</summary>
 		public ETestState TestState
 		{
-			get { return (ETestState)Instrument.StateValue(typeof(ETestState), StateName); }
-		}
-
-		/// <summary>
-		/// Name of the state: the analysis of a stopped run ends a second after Stop (even
-		/// while the UI thread waits for it).
-		/// </summary>
-		private string StateName
-		{
-			get
-			{
-				if (m_analysisPending && m_state == "TestStateMonitoringStopped" && (DateTime.UtcNow - m_stopTime).TotalSeconds >= 1)
-				{
-					m_analysisPending	= false;
-					m_state				= "TestStateAnalysisStopped";
-				}
-				return m_state;
-			}
+			get { return (ETestState)Instrument.StateValue(typeof(ETestState), m_state); }
 		}
 
 		/// <summary>Start of the last run (UTC).</summary>
@@ -73,7 +56,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		/// <summary>True while the test runs.</summary>
 		public bool IsRunning
 		{
-			get { return m_state == "TestStateMonitoringStarted"; }
+			get { return m_running; }
 		}
 
 		/// <summary>Seconds of the current or last run.</summary>
@@ -83,7 +66,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			{
 				if (m_startTime == DateTime.MinValue)
 					return 0;
-				return Math.Floor(((IsRunning ? DateTime.UtcNow : m_stopTime) - m_startTime).TotalSeconds);
+				return Math.Floor(((m_running ? DateTime.UtcNow : m_stopTime) - m_startTime).TotalSeconds);
 			}
 		}
 
@@ -105,7 +88,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			switch (member)
 			{
 				case "TestState":
-					return Instrument.StateValue(type, StateName);
+					return Instrument.StateValue(type, m_state);
 				case "StartTime":
 					return m_startTime;
 				case "RunningTimer":
@@ -121,7 +104,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		public override Hashtable ReportValues()
 		{
 			Hashtable values = base.ReportValues();
-			values["TestState"]		= StateName;
+			values["TestState"]		= m_state;
 			values["StartTime"]		= m_startTime;
 			values["RunningTimer"]	= RunningTimer;
 			return values;
@@ -132,8 +115,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		/// </summary>
 		public void SetState(string state)
 		{
-			m_state				= state;
-			m_analysisPending	= false;
+			m_state = state;
 			m_instrument.NotifyAll();
 		}
 
@@ -143,30 +125,30 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		/// </summary>
 		public void SetRunning(bool running)
 		{
-			if (running && !IsRunning && (m_state == "TestStateMonitoringStopped" || m_state == "TestStateAnalysisStopped"))
+			if (running && !m_running && (m_state == "TestStateMonitoringStopped" || m_state == "TestStateAnalysisStopped"))
 			{
 				m_instrument.Loopback.Reset(false);
 				m_instrument.TestLogger.Clear();
-				m_startTime = DateTime.UtcNow;
+				m_startTime	= DateTime.UtcNow;
+				m_running	= true;
 				SetState("TestStateMonitoringStarted");
 			}
-			else if (!running && IsRunning)
+			else if (!running && m_running)
 			{
-				m_stopTime = DateTime.UtcNow;
+				m_stopTime	= DateTime.UtcNow;
+				m_running	= false;
 				m_instrument.Loopback.Stop();
-				SetState("TestStateMonitoringStopped");
-				m_analysisPending = true;
+				SetState("TestStateAnalysisStopped");
 			}
 		}
 
 		/// <summary>
-		/// One second of the instrument: the analysis of a stopped test ends.
+		/// One second of the instrument: a started run is monitored.
 		/// </summary>
 		public void Second()
 		{
-			string state = m_state;
-			if (StateName != state)
-				m_instrument.NotifyAll();
+			if (m_running && m_state == "TestStateMonitoringStarted")
+				SetState("TestStateMonitoringStopped");
 		}
 
 		/// <summary>
@@ -174,7 +156,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		/// </summary>
 		public void ResetStatistics()
 		{
-			if (IsRunning)
+			if (m_running)
 				m_startTime = DateTime.UtcNow;
 		}
 	}
@@ -588,6 +570,12 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			}
 		}
 
+		/// <summary>The records, oldest first.</summary>
+		public IList Records
+		{
+			get { return m_records; }
+		}
+
 		/// <summary>
 		/// Count and record range read through the interfaces.
 		/// </summary>
@@ -648,6 +636,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		/// </summary>
 		public void EndRecord(LogRecord record)
 		{
+			record.Ended = true;
 			record.SetValue("Status", Instrument.StateValue(typeof(EAlarmState), "Cleared"));
 			raise("LogRecordUpdated", record);
 		}
@@ -677,6 +666,9 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		public LogRecord(Instrument instrument, string path) : base(instrument, path)
 		{
 		}
+
+		/// <summary>True once the alarm ended.</summary>
+		public bool Ended;
 
 		/// <summary>Duration of the logged alarm, in seconds.</summary>
 		public long Duration
@@ -784,8 +776,9 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 	}
 
 	/// <summary>
-	/// Statistic of a service disruption measurement: no disruption is measured on the demo
-	/// loopback, so every time and count stays 0 and its alarm off.
+	/// Statistic of a service disruption measurement: each alarm the loopback raised on the
+	/// watched data path or a layer above it (the logger's alarm records) is one disruption,
+	/// lasting as long as the alarm; the SDT alarm is on while one lasts.
 	/// </summary>
 	public class SdtStatisticRx : InstrumentObject
 	{
@@ -796,6 +789,62 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		{
 		}
 
+		/// <summary>
+		/// Durations (microseconds) of the disruptions seen on the watched path, oldest first;
+		/// current is true when the last one still lasts.
+		/// </summary>
+		private ArrayList Disruptions(out bool current)
+		{
+			current = false;
+			ArrayList durations = new ArrayList();
+			string configurationPath = m_path.Substring(0, m_path.LastIndexOf('/') + 1) + "SdtConfiguration";
+			string watched = ((SdtConfigurationRx)m_instrument.FindObject(configurationPath)).ActiveDataPath;
+			lock (Instrument.SyncRoot)
+			{
+				foreach (LogRecord record in m_instrument.TestLogger.Records)
+				{
+					string source = (string)record.GetValue("Source");
+					if (!watched.StartsWith(source.Substring(0, source.LastIndexOf('/') + 1)))
+						continue;
+					durations.Add(record.Seconds * 1000000L);
+					current = !record.Ended;
+				}
+			}
+			return durations;
+		}
+
+		/// <summary>
+		/// Count and times of the disruptions.
+		/// </summary>
+		protected override object Compute(string member, Type type)
+		{
+			bool current;
+			ArrayList durations = Disruptions(out current);
+			long total = 0, shortest = 0, longest = 0;
+			foreach (long duration in durations)
+			{
+				total += duration;
+				shortest = shortest == 0 || duration < shortest ? duration : shortest;
+				longest = Math.Max(longest, duration);
+			}
+			switch (member)
+			{
+				case "TotalCount":
+					return ChangeType(durations.Count, type);
+				case "TotalTime":
+					return ChangeType(total, type);
+				case "ShortestTime":
+					return ChangeType(shortest, type);
+				case "LongestTime":
+					return ChangeType(longest, type);
+				case "LastTime":
+					return ChangeType(durations.Count == 0 ? 0 : (long)durations[durations.Count - 1], type);
+				case "AverageTime":
+					return ChangeType(durations.Count == 0 ? 0 : total / durations.Count, type);
+			}
+			return null;
+		}
+
 		/// <summary>Number of disruptions.</summary>
 		public int TotalCount
 		{
@@ -803,39 +852,62 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		}
 
 		/// <summary>Shortest disruption (microseconds).</summary>
-		public double ShortestTime
+		public long ShortestTime
 		{
-			get { return (double)GetMember("ShortestTime", typeof(double)); }
+			get { return (long)GetMember("ShortestTime", typeof(long)); }
 		}
 
 		/// <summary>Longest disruption (microseconds).</summary>
-		public double LongestTime
+		public long LongestTime
 		{
-			get { return (double)GetMember("LongestTime", typeof(double)); }
+			get { return (long)GetMember("LongestTime", typeof(long)); }
 		}
 
 		/// <summary>Last disruption (microseconds).</summary>
-		public double LastTime
+		public long LastTime
 		{
-			get { return (double)GetMember("LastTime", typeof(double)); }
+			get { return (long)GetMember("LastTime", typeof(long)); }
 		}
 
 		/// <summary>Average disruption (microseconds).</summary>
-		public double AverageTime
+		public long AverageTime
 		{
-			get { return (double)GetMember("AverageTime", typeof(double)); }
+			get { return (long)GetMember("AverageTime", typeof(long)); }
 		}
 
 		/// <summary>Total disruption time (microseconds).</summary>
-		public double TotalTime
+		public long TotalTime
 		{
-			get { return (double)GetMember("TotalTime", typeof(double)); }
+			get { return (long)GetMember("TotalTime", typeof(long)); }
 		}
 
-		/// <summary>The alarm of the given type.</summary>
+		/// <summary>Times are counted up to one hour (microseconds).</summary>
+		protected override bool GetRange(string member, out double min, out double max)
+		{
+			if (member.EndsWith("Time"))
+			{
+				min = 0;
+				max = 3600000000;
+				return true;
+			}
+			return base.GetRange(member, out min, out max);
+		}
+
+		/// <summary>
+		/// The service disruption alarm: on while a disruption lasts, history once one was seen.
+		/// </summary>
 		public IAlarm GetAlarm(ESdtAlarmType type)
 		{
-			return (IAlarm)m_instrument.GetObject(m_path + "/Alarm[" + type + "]");
+			bool current;
+			ArrayList durations = Disruptions(out current);
+			long seconds = 0;
+			foreach (long duration in durations)
+				seconds += duration / 1000000L;
+			InstrumentObject alarm = new InstrumentObject(m_instrument, m_path + "/Alarm[" + type + "]");
+			alarm.SetValue("CurrentState", LoopbackCounter.AlarmState(typeof(EAlarmState), current));
+			alarm.SetValue("HistoryState", LoopbackCounter.AlarmState(typeof(EAlarmState), durations.Count != 0));
+			alarm.SetValue("AlarmedSeconds", seconds);
+			return (IAlarm)alarm.Instance;
 		}
 	}
 

@@ -64,7 +64,8 @@ namespace Ralsanex.Protocol.Design.Sui
 
 		#region Document handlers
 		/// <summary>
-		/// Rebuilds the tree on Clear, Reset and All. The node events are followed from here on.
+		/// Empties the tree on Clear, rebuilds it from the document on Reset and All. The node
+		/// events are followed from here on.
 		/// </summary>
 		protected virtual void m_TestDocument_TestSyncChanged(object sender, TestElementChangedEventArgs e)
 		{
@@ -77,7 +78,7 @@ namespace Ralsanex.Protocol.Design.Sui
 					Nodes.Clear();
 					m_treeNodes.Clear();
 					m_VCatTreeNode = null;
-					if (e.Action == TestElementChangedAction.All && m_TestDocument.TestCaseElement != null)
+					if (e.Action != TestElementChangedAction.Clear && m_TestDocument.TestCaseElement != null)
 					{
 						addBranch(m_TestDocument.TestCaseElement);
 						ExpandAll();
