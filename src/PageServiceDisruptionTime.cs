@@ -752,7 +752,9 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
                 periodState = configRx.GetMemberState("TestPeriod");
                 setControlsStates(periodState, m_tbTestPeriod, m_lblTestPeriod);
                 m_cbTestPeriodUnit.Enabled = !m_tbTestPeriod.ReadOnly;
-                m_cbTestPeriodUnit.Visible = m_tbTestPeriod.Visible;
+                // From the state, not from the box's Visible, which reads false while the page's
+                // tab is not shown and would hide the unit for good.
+                m_cbTestPeriodUnit.Visible = periodState != EObjectState.OBJECT_STATE_UNSUPPORTED;
             }
         }
 		
@@ -769,7 +771,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
                 periodState = configRx.GetMemberState("NoDefectTime");
                 setControlsStates(periodState, m_tbNoDefectTime, m_lblNoDefectTime);
                 m_cbNoDefectTimeUnit.Enabled = !m_tbNoDefectTime.ReadOnly;
-                m_cbNoDefectTimeUnit.Visible = m_tbNoDefectTime.Visible;
+                m_cbNoDefectTimeUnit.Visible = periodState != EObjectState.OBJECT_STATE_UNSUPPORTED;
             }
 		}
 

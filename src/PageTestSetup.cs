@@ -38,6 +38,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
         private bool m_clearButtonState = false;
         private bool m_setupButtonState = false;
         private bool m_clearButtonStateBeforeMove = false;
+        private SizeF m_scale = new SizeF(1f, 1f);
 		
 		#endregion
 		#region CONSTRUCTION
@@ -423,9 +424,9 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 			m_bttnSmartMode.Visible = false;
 			m_bttnSmartMode.Enabled = true;
 			m_bttnLoadConfig.Visible = false;
-			m_bttnSetup.Location = new Point(224, 240);
-			m_bttnSmartMode.Location = new Point(428, 240);
-			m_bttnLoadConfig.Location = new Point(492, 200);
+			m_bttnSetup.Location = scaled(224, 240);
+			m_bttnSmartMode.Location = scaled(428, 240);
+			m_bttnLoadConfig.Location = scaled(492, 200);
 		}
 
 		void MinimumSize()
@@ -433,14 +434,30 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 			m_bttnSetup.Visible = true;
 			m_bttnSmartMode.Enabled = false;
 			m_bttnLoadConfig.Visible = true;
-			m_bttnSmartMode.Location = new Point(644, 365);
-			m_bttnSetup.Location = new Point(644, 401);
-			m_bttnLoadConfig.Location = new Point(644, 436);
-            m_bttnClear.Location = new Point(644, 471);
+			m_bttnSmartMode.Location = scaled(644, 365);
+			m_bttnSetup.Location = scaled(644, 401);
+			m_bttnLoadConfig.Location = scaled(644, 436);
+            m_bttnClear.Location = scaled(644, 471);
 
 			m_TestDataPathSelector.Visible = true;			
 			m_TestPropertyGridView.Visible = true;
 			m_TestTogglerGridTree.Visible = true;		
+		}
+
+		/// <summary>
+		/// The window scales its controls when its font is not the one it was laid out for; the
+		/// page keeps the scale for the button positions it sets later.
+		/// </summary>
+		protected override void ScaleCore(float dx, float dy)
+		{
+			m_scale = new SizeF(m_scale.Width * dx, m_scale.Height * dy);
+			base.ScaleCore(dx, dy);
+		}
+
+		/// <summary>A position of the page's design at the page's scale.</summary>
+		private Point scaled(int x, int y)
+		{
+			return new Point((int)(x * m_scale.Width), (int)(y * m_scale.Height));
 		}
 
 		protected override void Dispose( bool disposing )

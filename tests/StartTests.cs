@@ -17,7 +17,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 					Assert.Equal(folder == 0, application.GetTopFolder(folder).Visible);
 				}
 				Assert.Single(DemoApplication.Find<PageTestSetup>(application.GetTopFolder(0)));
-				Assert.Equal("Test", application.GetButtonTopFolder(0).Text);
+				Assert.Equal("Test 1", application.GetButtonTopFolder(0).Text);
 			});
 		}
 	}

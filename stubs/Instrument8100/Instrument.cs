@@ -292,6 +292,12 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 				return new SdtStatisticRx(this, path);
 			if (baseName == "Alarm" || baseName == "Error" || baseName == "GlobalAlarm")
 				return new LoopbackCounter(this, path);
+			if (baseName == "PtrAdjStatistic")
+				return new PointerStatistic(this, path);
+			if (baseName.EndsWith("EpmsStatistic") && path.IndexOf("/Rx/") != -1)
+				return new EpmsStatistic(this, path);
+			if (baseName == "Statistic" && path.IndexOf("/Tx/") != -1 && IsConnector(path))
+				return new PortStatistic(this, path);
 			if (path.IndexOf("/Rx/") != -1 && baseName.EndsWith("Statistic"))
 				return new RxStatistic(this, path);
 			if (baseName == "Configuration")
@@ -301,6 +307,15 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 					return new PatternConfigurationRx(this, path);
 			}
 			return new InstrumentObject(this, path);
+		}
+
+		/// <summary>
+		/// True when the object's node is a connector (Optical, Bnc, Bantam).
+		/// </summary>
+		private bool IsConnector(string path)
+		{
+			TestTreeNode node = m_root.FindByDataPath(path);
+			return node != null && node.Parent == m_root;
 		}
 
 		/// <summary>
@@ -458,7 +473,18 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			if (path == TestPath + "Injection" && member == "RunningStatus")
 				TestStatistic.SetRunning((bool)instrumentObject.GetValue("RunningStatus"));
 			else
+			{
+				// The laser feeds the presence of the port's output and of its Rx input.
+				if (member == "LaserStatus")
+				{
+					NotifyPath(path.Substring(0, path.LastIndexOf('/') + 1) + "Statistic");
+					NotifyPath(path.Substring(0, path.LastIndexOf('/') + 1).Replace("/Tx/", "/Rx/") + "Statistic");
+				}
+				// Manual errors switched on (the GFP channel's Send toggle) are sent once.
+				if (member == "ManualErrorGenerationStatus" && true.Equals(instrumentObject.GetValue(member)))
+					m_loopback.SendManualErrors(instrumentObject);
 				m_loopback.TxChanged(instrumentObject);
+			}
 		}
 
 		/// <summary>
@@ -473,6 +499,11 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 				case "Send":
 				case "SendManualErrors":
 					m_loopback.SendManualErrors(instrumentObject);
+					break;
+				case "SendPointerIncrement":
+				case "SendPointerDecrement":
+				case "SendNewPointerValue":
+					m_loopback.SendPointer(instrumentObject, name);
 					break;
 				case "ResetStatistics":
 					m_loopback.Reset(false);
@@ -498,18 +529,18 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 
 		/// <summary>
 		/// Members of the VCAT group a configuration object belongs to: the data paths (same
-		/// direction) of the group node's children.
+		/// direction) of the member nodes beside the group that belong to it.
 		/// </summary>
 		private object VcatMembers(string path)
 		{
 			ArrayList members = new ArrayList();
 			TestTreeNode group = m_root.FindByDataPath(path);
-			if (group != null && group != m_root)
+			if (group != null && group != m_root && group.Parent != null)
 			{
 				string direction = path.IndexOf("/Rx/") != -1 ? "Rx" : "Tx";
-				foreach (TestTreeNode member in group.Children)
+				foreach (TestTreeNode member in group.Parent.Children)
 				{
-					if (member.TypeName.IndexOf("Gfp") == -1)
+					if (member.MemberOf == group)
 						members.Add(member.DataPathFor(direction));
 				}
 			}

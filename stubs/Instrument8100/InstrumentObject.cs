@@ -473,6 +473,13 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			}
 			else if (member.IndexOf("Trace") != -1 && member.IndexOf("Format") == -1 && member.IndexOf("Status") == -1)
 				max = member.IndexOf("16") != -1 ? 15 : 62;
+			else if (member == "PointerIncrementCount" || member == "PointerDecrementCount")
+			{
+				min = 1;
+				max = 9999;
+			}
+			else if (member == "NewPointerValue" || member == "CurrentPointerValue")
+				max = Loopback.PointerRange - 1;
 			else if (member.IndexOf("SequenceIndicator") != -1)
 				max = 255;
 			else if (member.EndsWith("Period") || member.EndsWith("Time"))

@@ -22,6 +22,13 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		private Instrument	m_instrument;
 		private Hashtable	m_counters		= new Hashtable();	// key -> Counter
 		private Hashtable	m_activeAlarms	= new Hashtable();	// key -> LogRecord of the alarm's start
+		private Hashtable	m_pointers		= new Hashtable();	// Rx pointer statistic path -> current pointer value
+		private Hashtable	m_performance	= new Hashtable();	// Rx statistic path + "|near" or "|far" -> Performance
+
+		/// <summary>Number of pointer values (0 to 782, the offsets of an AU/STS pointer).</summary>
+		public const int PointerRange = 783;
+		/// <summary>Pointer value of a path nobody moved (the usual 522).</summary>
+		public const int DefaultPointer = 522;
 
 		#endregion
 
@@ -46,6 +53,31 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			public long		SecondCount;
 		}
 
+		/// <summary>
+		/// The error performance (G.826 style) of one end of an Rx statistic while the test ran:
+		/// errored, severely errored and unavailable seconds, background block errors.
+		/// </summary>
+		public class Performance
+		{
+			/// <summary>Errored seconds (available time).</summary>
+			public long Es;
+			/// <summary>Severely errored seconds (available time).</summary>
+			public long Ses;
+			/// <summary>Unavailable seconds: from the start of 10 severely errored seconds in a row.</summary>
+			public long Uas;
+			/// <summary>Background block errors: errors in the other errored seconds.</summary>
+			public long Bbe;
+			/// <summary>Errors counted in available time.</summary>
+			public long Ec;
+			/// <summary>Severely errored periods: runs of 3 to 9 severely errored seconds.</summary>
+			public long Sep;
+			/// <summary>Severely errored seconds in a row so far.</summary>
+			public int Run;
+		}
+
+		/// <summary>Blocks per second an error performance counts (8000 frames).</summary>
+		public const long BlocksPerSecond = 8000;
+
 		#endregion
 
 		/// <summary>
@@ -63,11 +95,21 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		/// </summary>
 		public static string RxPathOf(string txPath)
 		{
-			int last = txPath.LastIndexOf('/');
-			string name = txPath.Substring(last + 1);
-			if (txPath.IndexOf("/Tx/") == -1 || !name.EndsWith("Injection"))
+			return SidePath(txPath, "/Tx/", "Injection", "/Rx/", "Statistic");
+		}
+
+		/// <summary>
+		/// The Rx statistic of the VCAT group a member's VCAT injection belongs to (its alarms are
+		/// the group's as well); null for other paths.
+		/// </summary>
+		public string GroupStatisticOf(string txPath)
+		{
+			if (txPath.IndexOf("/Tx/") == -1 || !txPath.EndsWith("/VcatInjection"))
 				return null;
-			return txPath.Substring(0, last + 1).Replace("/Tx/", "/Rx/") + name.Substring(0, name.Length - "Injection".Length) + "Statistic";
+			TestTreeNode member = m_instrument.RootNode.FindByDataPath(txPath);
+			if (member == null || member.MemberOf == null)
+				return null;
+			return member.MemberOf.DataPathFor("Rx") + "Statistic";
 		}
 
 		/// <summary>
@@ -75,16 +117,31 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		/// </summary>
 		public static string TxPathOf(string rxPath)
 		{
-			int last = rxPath.LastIndexOf('/');
-			string name = rxPath.Substring(last + 1);
-			if (rxPath.IndexOf("/Rx/") == -1 || !name.EndsWith("Statistic"))
+			return SidePath(rxPath, "/Rx/", "Statistic", "/Tx/", "Injection");
+		}
+
+		/// <summary>
+		/// The path of the other side: direction and object kind swapped, the object's attribute
+		/// kept (RsOhInjection[@timeslot='2'] -> RsOhStatistic[@timeslot='2']); null when the path
+		/// is not of the given direction and kind.
+		/// </summary>
+		private static string SidePath(string path, string direction, string kind, string otherDirection, string otherKind)
+		{
+			int last = path.LastIndexOf('/');
+			string name = path.Substring(last + 1);
+			int attribute = name.IndexOf('[');
+			string attributeText = attribute == -1 ? string.Empty : name.Substring(attribute);
+			name = attribute == -1 ? name : name.Substring(0, attribute);
+			if (path.IndexOf(direction) == -1 || !name.EndsWith(kind))
 				return null;
-			return rxPath.Substring(0, last + 1).Replace("/Rx/", "/Tx/") + name.Substring(0, name.Length - "Statistic".Length) + "Injection";
+			return path.Substring(0, last + 1).Replace(direction, otherDirection) + name.Substring(0, name.Length - kind.Length) + otherKind + attributeText;
 		}
 
 		/// <summary>
 		/// The name an alarm or error type is matched by on both sides: the enum member name
-		/// without its lower-case prefix (rsaLof -> lof, rseB1 -> b1).
+		/// without its lower-case prefix and the leading words naming the layer or direction,
+		/// which differ between the Tx and Rx enums (rsaLof -> lof, rseB1 -> b1,
+		/// eGfpTxErrorCHecCorrectable and eErrorCHecCorrectable -> errorcheccorrectable).
 		/// </summary>
 		public static string Normalize(object value)
 		{
@@ -94,7 +151,41 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 				i++;
 			if (i < name.Length)
 				name = name.Substring(i);
-			return name.Replace("_", string.Empty).ToLower();
+			if (name.IndexOf('_') != -1)
+				name = name.Substring(name.LastIndexOf('_') + 1);
+			bool stripped = true;
+			while (stripped)
+			{
+				stripped = false;
+				foreach (string word in new string[] { "Gfp", "Ch", "Tx", "Rx", "Alarm" })
+				{
+					if (name.StartsWith(word) && name.Length > word.Length && char.IsUpper(name[word.Length]))
+					{
+						name = name.Substring(word.Length);
+						stripped = true;
+					}
+				}
+			}
+			name = name.Replace("_", string.Empty).ToLower();
+			object received = s_receivedAs[name];
+			return received == null ? name : (string)received;
+		}
+
+		/// <summary>
+		/// Tx types the Rx side reports under another name: the client management frames of a
+		/// GFP channel (loss of client signal or sync shows as LOCS, FDI and RDI as another CMF).
+		/// </summary>
+		private static readonly Hashtable s_receivedAs = receivedAs();
+
+		private static Hashtable receivedAs()
+		{
+			Hashtable table = new Hashtable();
+			table["cmfupilossofsignal"]	= "losyncalarm";
+			table["cmfupilossofsync"]	= "losyncalarm";
+			table["cmfupifdi"]			= "cmfothercmfalarm";
+			table["cmfupirdi"]			= "cmfothercmfalarm";
+			table["pathsummary"]		= "path";
+			return table;
 		}
 
 		private static string Key(string rxPath, string kind, string name)
@@ -129,6 +220,10 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			object status = tx.GetValue("AlarmGenerationStatus");
 			if (status is bool && (bool)status)
 				return tx.GetValue("AlarmType");
+			// A GFP channel sends client management frames instead.
+			status = tx.GetValue("ManagementFrameStatus");
+			if (status is bool && (bool)status)
+				return tx.GetValue("ManagementFrameUpiValue");
 			return null;
 		}
 
@@ -154,7 +249,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		{
 			foreach (InstrumentObject tx in TxObjects)
 			{
-				if (RxPathOf(tx.ObjectPath) == rxPath)
+				if (RxPathOf(tx.ObjectPath) == rxPath || GroupStatisticOf(tx.ObjectPath) == rxPath)
 				{
 					object alarm = GeneratedAlarm(tx);
 					if (alarm != null && Normalize(alarm) == Normalize(alarmName))
@@ -267,7 +362,8 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 				ArrayList list = new ArrayList();
 				foreach (InstrumentObject instrumentObject in m_instrument.Objects)
 				{
-					if (instrumentObject.ObjectPath.IndexOf("/Tx/") != -1)
+					// Objects of layers the current test tree no longer has send nothing.
+					if (instrumentObject.ObjectPath.IndexOf("/Tx/") != -1 && m_instrument.IsActivePath(instrumentObject.ObjectPath))
 						list.Add(instrumentObject);
 				}
 				return list;
@@ -287,9 +383,20 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			if (rxPath == null)
 				return;
 			object alarm = GeneratedAlarm(tx);
+			string group = GroupStatisticOf(tx.ObjectPath);
 			if (alarm != null)
+			{
 				GetCounter(rxPath, "Alarm", alarm.ToString()).History = true;
+				if (group != null)
+					GetCounter(group, "Alarm", alarm.ToString()).History = true;
+			}
 			NotifyRx(rxPath);
+			if (group != null)
+				m_instrument.NotifyPath(group);
+			// The layer's statistic shows the path signal label set with the overhead.
+			string node = rxPath.Substring(0, rxPath.LastIndexOf('/') + 1);
+			if (rxPath.Substring(node.Length) == "OhStatistic")
+				m_instrument.NotifyPath(node + "Statistic");
 		}
 
 		/// <summary>
@@ -305,6 +412,50 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			object amount = tx.GetValue("AmountOfManualErrors");
 			AddErrors(GetCounter(rxPath, "Error", type.ToString()), amount == null ? 1 : Convert.ToInt64(amount));
 			NotifyRx(rxPath);
+		}
+
+		/// <summary>
+		/// The pointer adjustment Tx object sends its increments, decrements or new pointer value:
+		/// the pointer of the path moves at once; the Rx side counts the events while the test runs.
+		/// </summary>
+		public void SendPointer(InstrumentObject tx, string action)
+		{
+			string rxPath = RxPathOf(tx.ObjectPath);
+			if (rxPath == null)
+				return;
+			int pointer = PointerValue(rxPath);
+			bool running = m_instrument.TestStatistic.IsRunning;
+			switch (action)
+			{
+				case "SendPointerIncrement":
+				case "SendPointerDecrement":
+					bool increment = action == "SendPointerIncrement";
+					object steps = tx.GetValue(increment ? "PointerIncrementCount" : "PointerDecrementCount");
+					long count = steps == null ? 1 : Convert.ToInt64(steps);
+					pointer = (int)(((pointer + (increment ? count : -count)) % PointerRange + PointerRange) % PointerRange);
+					if (running)
+						AddErrors(GetCounter(rxPath, "Pointer", increment ? "Increment" : "Decrement"), count);
+					break;
+				case "SendNewPointerValue":
+					object value = tx.GetValue("NewPointerValue");
+					pointer = value == null ? 0 : Convert.ToInt32(value);
+					object ndf = tx.GetValue("NewDataFlagStatus");
+					if (running)
+						AddErrors(GetCounter(rxPath, "Pointer", ndf is bool && (bool)ndf ? "Ndf" : "NormalNdf"), 1);
+					break;
+			}
+			m_pointers[rxPath] = pointer;
+			NotifyRx(rxPath);
+			m_instrument.NotifyPath(tx.ObjectPath.Substring(0, tx.ObjectPath.LastIndexOf('/') + 1) + "PtrAdjStatistic");
+		}
+
+		/// <summary>
+		/// The current pointer value of the path of an Rx pointer statistic.
+		/// </summary>
+		public int PointerValue(string rxPath)
+		{
+			object pointer = m_pointers[rxPath];
+			return pointer == null ? DefaultPointer : (int)pointer;
 		}
 
 		private static void AddErrors(Counter counter, long count)
@@ -346,6 +497,12 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 					counter.Seconds++;
 					counter.History = true;
 					active[Key(rxPath, "Alarm", alarm.ToString())] = new string[] { rxPath, alarm.ToString() };
+					string group = GroupStatisticOf(tx.ObjectPath);
+					if (group != null && !active.Contains(Key(group, "Alarm", alarm.ToString())))
+					{
+						GetCounter(group, "Alarm", alarm.ToString()).Seconds++;
+						active[Key(group, "Alarm", alarm.ToString())] = null;
+					}
 				}
 				object status = tx.GetValue("AutomatedErrorGenerationStatus");
 				object type = ErrorType(tx, "Automated");
@@ -359,6 +516,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 					AddErrors(counter, count);
 				}
 			}
+			countPerformance();
 			foreach (Counter counter in m_counters.Values)
 			{
 				if (counter.SecondCount > 0)
@@ -370,7 +528,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			TestLogger logger = m_instrument.TestLogger;
 			foreach (DictionaryEntry entry in active)
 			{
-				if (!m_activeAlarms.Contains(entry.Key))
+				if (entry.Value != null && !m_activeAlarms.Contains(entry.Key))
 				{
 					string[] alarm = (string[])entry.Value;
 					m_activeAlarms[entry.Key] = logger.AddRecord(alarm[0], alarm[1]);
@@ -386,6 +544,73 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 				else
 					logger.ContinueRecord((LogRecord)m_activeAlarms[key]);
 			}
+		}
+
+		/// <summary>
+		/// One second of error performance for every Rx statistic that saw an alarm or errors:
+		/// remote defects (RDI, RAI) and remote errors (REI, FEBE) count for the far end, the
+		/// others for the near end; a second with a defect, or with 30% of its blocks errored,
+		/// is severely errored.
+		/// </summary>
+		private void countPerformance()
+		{
+			Hashtable errors = new Hashtable();
+			Hashtable defects = new Hashtable();
+			foreach (DictionaryEntry entry in m_counters)
+			{
+				string[] key = ((string)entry.Key).Split('|');
+				if (key[1] != "Alarm" && key[1] != "Error")
+					continue;
+				bool far = key[2].IndexOf("rdi") != -1 || key[2].IndexOf("rai") != -1 || key[2].IndexOf("rei") != -1 || key[2].IndexOf("febe") != -1;
+				string end = key[0] + (far ? "|far" : "|near");
+				if (!errors.Contains(end))
+					errors[end] = 0L;
+				if (key[1] == "Error")
+					errors[end] = (long)errors[end] + ((Counter)entry.Value).SecondCount;
+				else if (IsAlarmActive(key[0], key[2]))
+					defects[end] = true;
+			}
+			foreach (string end in errors.Keys)
+			{
+				Performance performance = (Performance)m_performance[end];
+				if (performance == null)
+				{
+					performance = new Performance();
+					m_performance[end] = performance;
+				}
+				long count = Math.Min((long)errors[end], BlocksPerSecond);
+				bool severe = defects.Contains(end) || count * 10 >= BlocksPerSecond * 3;
+				if (!severe && performance.Run >= 3 && performance.Run < 10)
+					performance.Sep++;
+				performance.Run = severe ? performance.Run + 1 : 0;
+				if (performance.Run >= 10)
+				{
+					// The 9 seconds before were the start of unavailable time.
+					performance.Uas += performance.Run == 10 ? 10 : 1;
+					if (performance.Run == 10)
+					{
+						performance.Es -= 9;
+						performance.Ses -= 9;
+					}
+					continue;
+				}
+				performance.Ec += count;
+				if (count > 0 || severe)
+					performance.Es++;
+				if (severe)
+					performance.Ses++;
+				else
+					performance.Bbe += count;
+			}
+		}
+
+		/// <summary>
+		/// The error performance of one end ("near" or "far") of an Rx statistic.
+		/// </summary>
+		public Performance GetPerformance(string rxPath, string end)
+		{
+			Performance performance = (Performance)m_performance[rxPath + "|" + end];
+			return performance == null ? new Performance() : performance;
 		}
 
 		/// <summary>
@@ -409,7 +634,10 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 					counter.History = false;
 			}
 			else
+			{
 				m_counters.Clear();
+				m_performance.Clear();
+			}
 		}
 
 		#endregion
@@ -518,9 +746,58 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 	}
 
 	/// <summary>
+	/// The pointer adjustment statistic of a path, Tx or Rx (path .../PtrAdjStatistic): the
+	/// current pointer value the Tx side sends; on the Rx side, the increments, decrements and new
+	/// pointers (with and without NDF) it received while the test ran, their seconds and the
+	/// cumulative offset.
+	/// </summary>
+	public class PointerStatistic : InstrumentObject
+	{
+		private string m_rxPath;
+
+		/// <summary>
+		/// Statistic at the given path.
+		/// </summary>
+		public PointerStatistic(Instrument instrument, string path) : base(instrument, path)
+		{
+			m_rxPath = path.Replace("/Tx/", "/Rx/");
+		}
+
+		/// <summary>
+		/// The pointer members read through the interfaces.
+		/// </summary>
+		protected override object Compute(string member, Type type)
+		{
+			Loopback loopback = m_instrument.Loopback;
+			switch (member)
+			{
+				case "CurrentPointerValue":
+					return ChangeType(loopback.PointerValue(m_rxPath), type);
+				case "CumulativePointerOffset":
+					return ChangeType(Event("Increment").Count - Event("Decrement").Count, type);
+			}
+			string[] names = new string[] { "Increment", "Decrement", "WithNDF", "WithNormalNDF" };
+			string[] events = new string[] { "Increment", "Decrement", "Ndf", "NormalNdf" };
+			for (int i = 0; i < names.Length; i++)
+			{
+				if (member == "Pointer" + names[i] + "Count")
+					return ChangeType(Event(events[i]).Count, type);
+				if (member == "Pointer" + names[i] + "Seconds")
+					return ChangeType(Event(events[i]).ErroredSeconds, type);
+			}
+			return null;
+		}
+
+		private Loopback.Counter Event(string name)
+		{
+			return m_instrument.Loopback.GetCounter(m_rxPath, "Pointer", name);
+		}
+	}
+
+	/// <summary>
 	/// An Rx statistic (path .../Rx/.../XStatistic): what it receives is what the Tx side of
 	/// the same layer sends: traces, overhead bytes, labels and other values the Tx injection
-	/// keeps under the same member name.
+	/// (or the layer's overhead injection) keeps under the same member name.
 	/// </summary>
 	public class RxStatistic : InstrumentObject
 	{
@@ -537,13 +814,136 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		/// </summary>
 		protected override object Compute(string member, Type type)
 		{
+			if (member == "InputStatus" || member == "PowerLevel" || member == "Frequency" || member == "NominalFrequency")
+			{
+				// A connector receives what its Tx side sends: an optical one while its laser is
+				// on, at the nominal bit rate of its line.
+				bool present = PortStatistic.SignalSent(m_instrument, m_path.Replace("/Rx/", "/Tx/"));
+				if (member == "InputStatus")
+					return ChangeType(present, type);
+				if (member == "PowerLevel" && present && m_path.IndexOf("/Optical[") != -1)
+					return ChangeType(PortStatistic.OpticalPower, type);
+				if (member == "NominalFrequency" || (member == "Frequency" && present))
+					return ChangeType(PortStatistic.LineRate(m_instrument, m_path), type);
+			}
 			string txPath = Loopback.TxPathOf(m_path);
 			if (txPath == null || !m_instrument.HasObject(txPath))
 				return null;
 			InstrumentObject tx = m_instrument.FindObject(txPath);
 			if (member == "Trace" && tx.GetValue("TraceFormat") != null)
 				return tx.GetValue("Trace[" + tx.GetValue("TraceFormat") + "]");
-			return tx.GetValue(member);
+			object value = tx.GetValue(member);
+			// The path signal label is set with the overhead bytes of the same layer.
+			string overheadPath = txPath.Substring(0, txPath.LastIndexOf('/') + 1) + "OhInjection";
+			if (value == null && m_instrument.HasObject(overheadPath))
+				value = m_instrument.FindObject(overheadPath).GetValue(member);
+			return value;
+		}
+	}
+
+	/// <summary>
+	/// An error performance statistic (path .../Rx/.../EpmsStatistic[@std='G826Ism'][@end='near'],
+	/// RsEpmsStatistic and MsEpmsStatistic for the section and line): the loopback's error
+	/// performance of the layer's statistic (Statistic, RsStatistic, MsStatistic), whatever the
+	/// standard.
+	/// </summary>
+	public class EpmsStatistic : InstrumentObject
+	{
+		private string m_rxPath;
+		private string m_end;
+
+		/// <summary>
+		/// Statistic at the given path.
+		/// </summary>
+		public EpmsStatistic(Instrument instrument, string path) : base(instrument, path)
+		{
+			int last	= path.LastIndexOf('/');
+			string name	= path.Substring(last + 1);
+			m_rxPath	= path.Substring(0, last + 1) + name.Substring(0, name.IndexOf("EpmsStatistic")) + "Statistic";
+			m_end		= name.IndexOf("@end='far'") != -1 ? "far" : "near";
+		}
+
+		/// <summary>
+		/// The counts and ratios read through the interfaces (a value the instrument set on the
+		/// object itself stands).
+		/// </summary>
+		protected override object Compute(string member, Type type)
+		{
+			if (m_values.Contains(member))
+				return null;
+			Loopback.Performance performance = m_instrument.Loopback.GetPerformance(m_rxPath, m_end);
+			long available = Math.Max(0, (long)m_instrument.TestStatistic.RunningSeconds - performance.Uas);
+			switch (member)
+			{
+				case "Es":		return ChangeType(performance.Es, type);
+				case "Ses":		return ChangeType(performance.Ses, type);
+				case "Uas":		return ChangeType(performance.Uas, type);
+				case "Bbe":		return ChangeType(performance.Bbe, type);
+				case "Ec":		return ChangeType(performance.Ec, type);
+				case "Sep":		return ChangeType(performance.Sep, type);
+				case "As":		return ChangeType(available, type);
+				case "Efs":		return ChangeType(Math.Max(0, available - performance.Es), type);
+				case "Esr":		return ChangeType(available == 0 ? 0.0 : (double)performance.Es / available, type);
+				case "Sesr":	return ChangeType(available == 0 ? 0.0 : (double)performance.Ses / available, type);
+				case "Sepi":	return ChangeType(available == 0 ? 0.0 : (double)performance.Sep / available, type);
+				case "Bber":
+					long blocks = (available - performance.Ses) * Loopback.BlocksPerSecond;
+					return ChangeType(blocks <= 0 ? 0.0 : (double)performance.Bbe / blocks, type);
+			}
+			return null;
+		}
+	}
+
+	/// <summary>
+	/// The Tx statistic of a connector (path .../Tx/Optical[...]/Statistic, Bnc, Bantam): its
+	/// output is present while it sends, an optical port while its laser is on.
+	/// </summary>
+	public class PortStatistic : InstrumentObject
+	{
+		/// <summary>Power (dBm) an optical port receives from its own laser.</summary>
+		public const double OpticalPower = -8.5;
+
+		/// <summary>
+		/// Statistic at the given path.
+		/// </summary>
+		public PortStatistic(Instrument instrument, string path) : base(instrument, path)
+		{
+		}
+
+		/// <summary>
+		/// True when the connector of a Tx statistic path sends: always for an electrical one,
+		/// while the laser is on (its configuration's LaserStatus) for an optical one.
+		/// </summary>
+		public static bool SignalSent(Instrument instrument, string txStatisticPath)
+		{
+			if (txStatisticPath.IndexOf("/Optical[") == -1)
+				return true;
+			string configurationPath = txStatisticPath.Substring(0, txStatisticPath.LastIndexOf('/') + 1) + "Configuration";
+			return instrument.HasObject(configurationPath) && true.Equals(instrument.FindObject(configurationPath).GetValue("LaserStatus"));
+		}
+
+		/// <summary>
+		/// Bit rate (bps) of the line a connector's statistic path carries: that of the
+		/// connector's line rate or PDH node; 0 when it has none.
+		/// </summary>
+		public static long LineRate(Instrument instrument, string statisticPath)
+		{
+			TestTreeNode connector = instrument.RootNode.FindByDataPath(statisticPath);
+			if (connector == null || connector.Children.Count == 0)
+				return 0;
+			string line = ((TestTreeNode)connector.Children[0]).TypeName.Substring("TestTreeNodeType".Length).ToLower();
+			string[] names = new string[] { "oc3", "stm1", "sts3ce", "stm1e", "oc12", "stm4", "oc48", "stm16", "sts1e", "stm0e", "ds1", "e1", "ds3", "e3", "e4" };
+			long[] rates = new long[] { 155520000, 155520000, 155520000, 155520000, 622080000, 622080000, 2488320000, 2488320000, 51840000, 51840000, 1544000, 2048000, 44736000, 34368000, 139264000 };
+			int index = Array.IndexOf(names, line);
+			return index == -1 ? 0 : rates[index];
+		}
+
+		/// <summary>OutputStatus read through the interfaces.</summary>
+		protected override object Compute(string member, Type type)
+		{
+			if (member == "OutputStatus")
+				return ChangeType(SignalSent(m_instrument, m_path), type);
+			return null;
 		}
 	}
 

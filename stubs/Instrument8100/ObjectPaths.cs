@@ -86,15 +86,15 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		}
 
 		/// <summary>
-		/// Display form of a test-tree path, e.g. "Tx Optical / OC48 / STS1 [2,1,3]"; other
-		/// paths are returned as they are (they start with "/").
+		/// Display form of a test-tree path, e.g. "Tx Optical / OC48 / STS1 [2,1,3] " (ready for
+		/// a page title to follow); other paths are returned as they are (they start with "/").
 		/// </summary>
 		public static string GetDisplayDataPath(string dataPath, bool sdhApplication)
 		{
 			string[] steps = Steps(dataPath);
 			if (steps.Length == 0)
 				return dataPath;
-			return Direction(dataPath) + " " + Display(steps);
+			return Direction(dataPath) + " " + Display(steps) + " ";
 		}
 
 		/// <summary>

@@ -172,10 +172,11 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 	public class TestConfiguration : InstrumentObject, ITestConfiguration
 	{
 		/// <summary>
-		/// Configuration at the given path.
+		/// Configuration at the given path; the test is named after its number until renamed.
 		/// </summary>
 		public TestConfiguration(Instrument instrument, string path) : base(instrument, path)
 		{
+			SetValue("TestName", "Test1");
 		}
 
 		#region Members read and written by class

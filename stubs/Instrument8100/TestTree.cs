@@ -23,7 +23,8 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		/// <summary>
 		/// Child types each layer accepts, by type name: test case -> connectors -> line rates
 		/// -> high-order paths -> low-order paths and PDH mappings -> pattern; VCAT groups ->
-		/// members and GFP framing -> external Ethernet.
+		/// GFP framing -> external Ethernet. The members of a VCAT group are children of the
+		/// line rate, beside the group (offered once the line rate has a group).
 		/// </summary>
 		private static readonly string[][] s_childTypes = new string[][]
 		{
@@ -31,16 +32,16 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			new string[] { "TestTreeNodeTypeOptical", "TestTreeNodeTypeOc3", "TestTreeNodeTypeOc12", "TestTreeNodeTypeOc48", "TestTreeNodeTypeStm1", "TestTreeNodeTypeStm4", "TestTreeNodeTypeStm16" },
 			new string[] { "TestTreeNodeTypeBantam", "TestTreeNodeTypeDS1", "TestTreeNodeTypeE1" },
 			new string[] { "TestTreeNodeTypeBnc", "TestTreeNodeTypeSTS1e", "TestTreeNodeTypeSTS3ce", "TestTreeNodeTypeSTM0e", "TestTreeNodeTypeSTM1e", "TestTreeNodeTypeDS3", "TestTreeNodeTypeE3", "TestTreeNodeTypeE4" },
-			new string[] { "TestTreeNodeTypeOc3", "TestTreeNodeTypeSTS1", "TestTreeNodeTypeSTS3c", "TestTreeNodeTypeHOPvcg" },
-			new string[] { "TestTreeNodeTypeOc12", "TestTreeNodeTypeSTS1", "TestTreeNodeTypeSTS3c", "TestTreeNodeTypeSTS6c", "TestTreeNodeTypeSTS9c", "TestTreeNodeTypeSTS12c", "TestTreeNodeTypeHOPvcg" },
-			new string[] { "TestTreeNodeTypeOc48", "TestTreeNodeTypeSTS1", "TestTreeNodeTypeSTS3c", "TestTreeNodeTypeSTS6c", "TestTreeNodeTypeSTS9c", "TestTreeNodeTypeSTS12c", "TestTreeNodeTypeSTS24c", "TestTreeNodeTypeSTS48c", "TestTreeNodeTypeHOPvcg" },
+			new string[] { "TestTreeNodeTypeOc3", "TestTreeNodeTypeSTS1", "TestTreeNodeTypeSTS3c", "TestTreeNodeTypeHOPvcg", "TestTreeNodeTypeSTS1Vcg", "TestTreeNodeTypeSTS3cVcg" },
+			new string[] { "TestTreeNodeTypeOc12", "TestTreeNodeTypeSTS1", "TestTreeNodeTypeSTS3c", "TestTreeNodeTypeSTS6c", "TestTreeNodeTypeSTS9c", "TestTreeNodeTypeSTS12c", "TestTreeNodeTypeHOPvcg", "TestTreeNodeTypeSTS1Vcg", "TestTreeNodeTypeSTS3cVcg" },
+			new string[] { "TestTreeNodeTypeOc48", "TestTreeNodeTypeSTS1", "TestTreeNodeTypeSTS3c", "TestTreeNodeTypeSTS6c", "TestTreeNodeTypeSTS9c", "TestTreeNodeTypeSTS12c", "TestTreeNodeTypeSTS24c", "TestTreeNodeTypeSTS48c", "TestTreeNodeTypeHOPvcg", "TestTreeNodeTypeSTS1Vcg", "TestTreeNodeTypeSTS3cVcg" },
 			new string[] { "TestTreeNodeTypeSTS1e", "TestTreeNodeTypeSTS1" },
 			new string[] { "TestTreeNodeTypeSTS3ce", "TestTreeNodeTypeSTS1", "TestTreeNodeTypeSTS3c" },
 			new string[] { "TestTreeNodeTypeSTM0e", "TestTreeNodeTypeAU3" },
 			new string[] { "TestTreeNodeTypeSTM1e", "TestTreeNodeTypeAU3", "TestTreeNodeTypeAU4" },
-			new string[] { "TestTreeNodeTypeStm1", "TestTreeNodeTypeAU3", "TestTreeNodeTypeAU4", "TestTreeNodeTypeHOPvcg" },
-			new string[] { "TestTreeNodeTypeStm4", "TestTreeNodeTypeAU3", "TestTreeNodeTypeAU4", "TestTreeNodeTypeAU42c", "TestTreeNodeTypeAU43c", "TestTreeNodeTypeAU44c", "TestTreeNodeTypeHOPvcg" },
-			new string[] { "TestTreeNodeTypeStm16", "TestTreeNodeTypeAU3", "TestTreeNodeTypeAU4", "TestTreeNodeTypeAU42c", "TestTreeNodeTypeAU43c", "TestTreeNodeTypeAU44c", "TestTreeNodeTypeAU48c", "TestTreeNodeTypeAu416c", "TestTreeNodeTypeHOPvcg" },
+			new string[] { "TestTreeNodeTypeStm1", "TestTreeNodeTypeAU3", "TestTreeNodeTypeAU4", "TestTreeNodeTypeHOPvcg", "TestTreeNodeTypeAU3v", "TestTreeNodeTypeAU4v" },
+			new string[] { "TestTreeNodeTypeStm4", "TestTreeNodeTypeAU3", "TestTreeNodeTypeAU4", "TestTreeNodeTypeAU42c", "TestTreeNodeTypeAU43c", "TestTreeNodeTypeAU44c", "TestTreeNodeTypeHOPvcg", "TestTreeNodeTypeAU3v", "TestTreeNodeTypeAU4v" },
+			new string[] { "TestTreeNodeTypeStm16", "TestTreeNodeTypeAU3", "TestTreeNodeTypeAU4", "TestTreeNodeTypeAU42c", "TestTreeNodeTypeAU43c", "TestTreeNodeTypeAU44c", "TestTreeNodeTypeAU48c", "TestTreeNodeTypeAu416c", "TestTreeNodeTypeHOPvcg", "TestTreeNodeTypeAU3v", "TestTreeNodeTypeAU4v" },
 			new string[] { "TestTreeNodeTypeSTS1", "TestTreeNodeTypeVT15", "TestTreeNodeTypeVT2", "TestTreeNodeTypeVT6", "TestTreeNodeTypeDS3", "TestTreeNodeTypeE3", "TestTreeNodeTypePattern" },
 			new string[] { "TestTreeNodeTypeAU3", "TestTreeNodeTypeTu11", "TestTreeNodeTypeTu12", "TestTreeNodeTypeTu2", "TestTreeNodeTypeDS3", "TestTreeNodeTypeE3", "TestTreeNodeTypePattern" },
 			new string[] { "TestTreeNodeTypeAU4", "TestTreeNodeTypeTu3", "TestTreeNodeTypeTu11", "TestTreeNodeTypeTu12", "TestTreeNodeTypeTu2", "TestTreeNodeTypeE4", "TestTreeNodeTypePattern" },
@@ -68,7 +69,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			new string[] { "TestTreeNodeTypeE2", "TestTreeNodeTypePattern" },
 			new string[] { "TestTreeNodeTypeE3", "TestTreeNodeTypePattern" },
 			new string[] { "TestTreeNodeTypeE4", "TestTreeNodeTypePattern" },
-			new string[] { "TestTreeNodeTypeHOPvcg", "TestTreeNodeTypeSTS1Vcg", "TestTreeNodeTypeSTS3cVcg", "TestTreeNodeTypeAU3v", "TestTreeNodeTypeAU4v", "TestTreeNodeTypeGfpFramming" },
+			new string[] { "TestTreeNodeTypeHOPvcg", "TestTreeNodeTypeGfpFramming" },
 			new string[] { "TestTreeNodeTypeGfpFramming", "TestTreeNodeTypeExternalEthernet" }
 		};
 
@@ -82,6 +83,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		private ArrayList					m_children	= new ArrayList();
 		private string[]					m_dataPaths;
 		private TestTreeNodeConfiguration	m_configuration;
+		private TestTreeNode				m_vcatGroup;
 
 		#endregion
 
@@ -107,9 +109,17 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			m_indices		= indices;
 			if (parent == null)
 				m_dataPaths = new string[] { Instrument.TestPath };
+			else if (TypeName == "TestTreeNodeTypeGfpFramming")
+			{
+				// GFP framing has a frame layer (Gfp) and, within it, a channel layer (GfpChannel;
+				// the channel Rx page reads it below the frame path).
+				m_dataPaths = new string[] { parent.DataPathFor("Tx") + "Gfp/", parent.DataPathFor("Rx") + "Gfp/",
+					parent.DataPathFor("Tx") + "Gfp/GfpChannel/", parent.DataPathFor("Rx") + "Gfp/GfpChannel/" };
+			}
 			else
 			{
-				string step = StepName + "[@id='" + IndexText + "']/";
+				// The external Ethernet client sits behind the GFP frame adapter.
+				string step = TypeName == "TestTreeNodeTypeExternalEthernet" ? "GfpFAdapter/ExternalEthernet/" : StepName + "[@id='" + IndexText + "']/";
 				m_dataPaths = new string[] { parent.DataPathFor("Tx") + step, parent.DataPathFor("Rx") + step };
 			}
 			m_configuration = new TestTreeNodeConfiguration(instrument, this);
@@ -159,7 +169,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			get { return m_children; }
 		}
 
-		/// <summary>Data paths: Tx then Rx (the root has the test path only).</summary>
+		/// <summary>Data paths: Tx then Rx (the root has the test path only; GFP framing adds its channel's Tx and Rx).</summary>
 		public string[] DataPaths
 		{
 			get { return m_dataPaths; }
@@ -240,6 +250,8 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 						hasType |= child.NodeType.Equals(type);
 					if (hasType && row[i] == "TestTreeNodeTypePattern")
 						continue;
+					if (IsVcatMember(row[i]) && VcatGroup == null)
+						continue;
 					if (m_parent != null && !lineRate && m_children.Count != 0 && !hasType)
 						continue;
 					if (!types.Contains(type))
@@ -258,8 +270,37 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			if (FindChild(type, indices) != null)
 				throw new System.Runtime.InteropServices.COMException("A node already exists at this position.", InstrumentObject.E_INVALIDARG);
 			TestTreeNode child = new TestTreeNode(m_instrument, this, type, indices);
+			if (IsVcatMember(child.TypeName))
+				child.m_vcatGroup = VcatGroup;
 			m_children.Add(child);
 			return child;
+		}
+
+		/// <summary>
+		/// The VCAT group a member node belongs to (null for other nodes).
+		/// </summary>
+		public TestTreeNode MemberOf
+		{
+			get { return m_vcatGroup; }
+		}
+
+		/// <summary>The first VCAT group among the children (null when there is none).</summary>
+		private TestTreeNode VcatGroup
+		{
+			get
+			{
+				foreach (TestTreeNode child in m_children)
+				{
+					if (child.TypeName == "TestTreeNodeTypeHOPvcg")
+						return child;
+				}
+				return null;
+			}
+		}
+
+		private static bool IsVcatMember(string typeName)
+		{
+			return typeName.EndsWith("Vcg") && typeName != "TestTreeNodeTypeHOPvcg" || typeName == "TestTreeNodeTypeAU3v" || typeName == "TestTreeNodeTypeAU4v";
 		}
 
 		/// <summary>

@@ -293,6 +293,9 @@ namespace Ralsanex.Protocol.Design.Sui
 		{
 			Show();
 			Refresh();
+			// The UI thread is busy until the window is shown: the labels are painted now.
+			foreach (Control control in Controls)
+				control.Update();
 		}
 
 		/// <summary>

@@ -61,6 +61,10 @@ namespace Ralsanex.Protocol.Design.Sui
 		private bool m_pagesDirty = false;
 		private bool m_recreatePages = false;
 		/// <summary>
+		/// Scale the window applied to this folder (its font is not the one it was laid out for).
+		/// </summary>
+		private SizeF m_scale = new SizeF(1f, 1f);
+		/// <summary>
 		/// Page settings per page type (int).
 		/// </summary>
 		private Hashtable m_pageSettings = new Hashtable();
@@ -166,7 +170,8 @@ namespace Ralsanex.Protocol.Design.Sui
 					if (i == m_pageFolderTab.SelectedIndex && selectedKey == null)
 						selectedKey = key;
 					allOldPages.Add(page);
-					if (m_recreatePages)
+					// The Test Setup page, which edits the test tree, is kept when pages are made anew.
+					if (m_recreatePages && page.PageInfo.PageType != (int)CommonPageType.TEST_SETUP)
 						continue;
 					if (!oldPages.ContainsKey(key))
 						oldPages[key] = new ArrayList();
@@ -212,6 +217,9 @@ namespace Ralsanex.Protocol.Design.Sui
 					else
 					{
 						page = inventory.CreatePage(this, pagePos, pageInfo);
+						// A page made after the window scaled its controls gets the same scale.
+						if (page != null && m_scale != new SizeF(1f, 1f))
+							page.Scale(m_scale);
 					}
 					pagePos++;
 					if (page == null)
@@ -248,12 +256,28 @@ namespace Ralsanex.Protocol.Design.Sui
 		}
 
 		/// <summary>
-		/// Rebuilds the tabs after the available pages or their activation changed.
+		/// Rebuilds the tabs with new pages after the test's available pages changed (a test
+		/// mounted, torn down or loaded): each page reads its objects and settings again.
 		/// </summary>
 		public void UpdateNewActivePages()
 		{
+			m_recreatePages = true;
+			updatePages();
+		}
+
+		private void updatePages()
+		{
 			m_pagesDirty = false;
-			displayAllActivePages();
+			try
+			{
+				displayAllActivePages();
+			}
+			catch (Exception ex)
+			{
+				// Posted rebuilds have no caller to tell: the fault is at least written out.
+				Console.Error.WriteLine(ex);
+				throw;
+			}
 		}
 
 		/// <summary>
@@ -340,7 +364,7 @@ namespace Ralsanex.Protocol.Design.Sui
 		{
 			m_updatePending = false;
 			if (!IsDisposed)
-				UpdateNewActivePages();
+				updatePages();
 		}
 
 		protected override void OnHandleCreated(EventArgs e)
@@ -351,6 +375,16 @@ namespace Ralsanex.Protocol.Design.Sui
 				m_pagesDirty = false;
 				requestPagesUpdate();
 			}
+		}
+
+		/// <summary>
+		/// The window scales its controls when its font is not the one it was laid out for; the
+		/// folder keeps the scale for the pages it makes later.
+		/// </summary>
+		protected override void ScaleCore(float dx, float dy)
+		{
+			m_scale = new SizeF(m_scale.Width * dx, m_scale.Height * dy);
+			base.ScaleCore(dx, dy);
 		}
 
 		private static string pageKey(PageIdentifier pageInfo)

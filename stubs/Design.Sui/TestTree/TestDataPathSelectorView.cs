@@ -27,7 +27,8 @@ namespace Ralsanex.Protocol.Design.Sui
 		public TestDataPathSelectorView()
 		{
 			m_typePanel = new FlowLayoutPanel();
-			m_typePanel.SetBounds(2, 2, 440, 32);
+			m_typePanel.SetBounds(2, 2, 440, 52);
+			m_typePanel.AutoScroll = true;
 			m_bttnDelete = new Button();
 			m_bttnDelete.Text = "Delete";
 			m_bttnDelete.SetBounds(446, 4, 56, 24);
@@ -41,7 +42,7 @@ namespace Ralsanex.Protocol.Design.Sui
 			m_bttnNext.SetBounds(562, 4, 56, 24);
 			m_bttnNext.Click += new EventHandler(m_bttnNext_Click);
 			m_lbInformation = new Label();
-			m_lbInformation.SetBounds(4, 38, 614, 38);
+			m_lbInformation.SetBounds(4, 54, 614, 24);
 			Controls.Add(m_typePanel);
 			Controls.Add(m_bttnDelete);
 			Controls.Add(m_bttnMove);
@@ -139,6 +140,7 @@ namespace Ralsanex.Protocol.Design.Sui
 				button.Tag = name;
 				button.AutoSize = true;
 				button.Height = 24;
+				button.Margin = new Padding(1);
 				if (name == layer.AppendingChildName && layer.AddingNode)
 					button.BackColor = SystemColors.Highlight;
 				button.Click += new EventHandler(onTypeClick);

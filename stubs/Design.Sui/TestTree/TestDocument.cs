@@ -310,9 +310,15 @@ namespace Ralsanex.Protocol.Design.Sui
 			return new TestElementChangedEventArgs(element, oldParent, newParent, action);
 		}
 
+		/// <summary>
+		/// Tells the views about a synchronisation. After a complete one (All) the views are
+		/// told to lay themselves out for editing (SYNC_MIN_SIZE).
+		/// </summary>
 		public void testSyncChanged(TestElementChangedEventArgs args)
 		{
 			raise(onTestSyncChangedDelegate, args);
+			if (args.Action == TestElementChangedAction.All)
+				raise(onTestSyncChangedDelegate, GetTestEventArgs(null, null, null, TestElementChangedAction.SYNC_MIN_SIZE));
 		}
 
 		public void LockTheDocument()
@@ -375,9 +381,14 @@ namespace Ralsanex.Protocol.Design.Sui
 			}
 		}
 
+		/// <summary>
+		/// Sets the state of the test and tells the views to follow it (SYNC_GUI: the mount or
+		/// load that changed the state ended).
+		/// </summary>
 		public void SetDocumentState(DOCUMENT_STATE state)
 		{
 			m_documentState = state;
+			testSyncChanged(GetTestEventArgs(null, null, null, TestElementChangedAction.SYNC_GUI));
 		}
 
 		public void LogError(Exception ex)

@@ -23,6 +23,7 @@ namespace Ralsanex.Protocol.Design.Sui
 		protected TestHeaderGridControl m_rowHeaderGridControl = null;
 		protected TestHeaderGridControl m_columnHeaderGridControl = null;
 		private TestTogglerSlidedEventHandler onTestTogglerSlidedDelegate = null;
+		private bool m_laying = false;
 		#endregion
 
 		public TestTogglerGridTree()
@@ -121,11 +122,24 @@ namespace Ralsanex.Protocol.Design.Sui
 			m_TreeView.Visible = true;
 		}
 
-		protected override void OnResize(EventArgs e)
+		/// <summary>
+		/// Lays the views out again for the toggler's size (also after the form scaled the
+		/// toggler and its views); the layouts the views cause meanwhile are skipped.
+		/// </summary>
+		protected override void OnLayout(LayoutEventArgs e)
 		{
-			base.OnResize(e);
-			if (m_TogglerButton != null)
+			base.OnLayout(e);
+			if (m_TogglerButton == null || m_laying)
+				return;
+			m_laying = true;
+			try
+			{
 				applyMode();
+			}
+			finally
+			{
+				m_laying = false;
+			}
 		}
 
 		/// <summary>Shows the tree, or the grid with its headers, beside the toggler button.</summary>

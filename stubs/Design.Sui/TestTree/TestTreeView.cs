@@ -157,15 +157,13 @@ namespace Ralsanex.Protocol.Design.Sui
 		{
 			if (node == null)
 				return;
-			node.BackColor = SystemColors.Highlight;
-			node.ForeColor = SystemColors.HighlightText;
+			node.ForeColor = SystemColors.Highlight;
 		}
 
 		protected virtual void setUnSelectedNodeColor(TreeNode node)
 		{
 			if (node == null)
 				return;
-			node.BackColor = BackColor;
 			node.ForeColor = ForeColor;
 		}
 

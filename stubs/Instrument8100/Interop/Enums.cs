@@ -23,6 +23,8 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100.Interop
 		CHANGED = 6,
 		VALUE_TOO_SMALL = 7,
 		VALUE_TOO_LARGE = 8,
+		/// <summary>Writable, with no value to read yet (PageElectricalPortRx tells it from PutMemory and Memory).</summary>
+		Put = 9,
 		EObjectState_Active = OBJECT_STATE_READ_WRITE,
 		objAvailable = OBJECT_STATE_READ_WRITE,
 		OS_READ_WRITE = OBJECT_STATE_READ_WRITE,
@@ -54,7 +56,6 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100.Interop
 		objOutOfRange = OBJECT_STATE_FORCED_OFF,
 		OS_PENDING = OBJECT_STATE_FORCED_OFF,
 		eAPINotImplemented = OBJECT_STATE_FORCED_OFF,
-		Put = OBJECT_STATE_FORCED_OFF,
 		AWAITING_TEST_RESULT = OBJECT_STATE_FORCED_OFF,
 		UNSPECIFIED = OBJECT_STATE_FORCED_OFF,
 		Locked = OBJECT_STATE_FORCED_OFF,
@@ -1655,6 +1656,9 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100.Interop
 	/// Type of a node of the test tree. The TestTreeNodeType* names are the types the instrument
 	/// reports; the other spellings the program uses get the value of the type they name, or a value of
 	/// their own.
+	/// eDS1, eE1, eDS3, eE3, eVT15, eVC11, eVC11byTUG3/32Oct and eVC31bySTM1/byTUG32 are read only
+	/// where the program counts the STS-1 timeslots of a line rate (48, 12, 3, 1): they name the line
+	/// rates.
 	/// </summary>
 	public enum ETestTreeNodeType
 	{
@@ -1764,10 +1768,10 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100.Interop
 		EElectricalGenericPathOverlookPdh = 103,
 		EElectricalGenericPathOverlookPdhMux = 104,
 		EElectricalGenericPathOverlookPdhMuxNf = 105,
-		eVC11byTUG3 = 106,
-		eVC11byTUG32Oct = 107,
-		eVC31bySTM1 = 108,
-		eVC31byTUG32 = 109,
+		eVC11byTUG3 = TestTreeNodeTypeSTM1e,
+		eVC11byTUG32Oct = TestTreeNodeTypeSTS3ce,
+		eVC31bySTM1 = TestTreeNodeTypeSTM0e,
+		eVC31byTUG32 = TestTreeNodeTypeSTS1e,
 		eVC31 = 110,
 		eOverheadOH1 = 111,
 		eMappingLOP1 = 112,
@@ -1791,14 +1795,14 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100.Interop
 		NONE = TestTreeNodeTypeUnknown,
 		ettnDS1Sts1PathTerminated = TestRootNode,
 		ettnPdhPort = TestTreeNodeTypeDS1,
-		eDS1 = TestTreeNodeTypeDS1,
+		eDS1 = TestTreeNodeTypeOc48,
 		ettnPathStatus = TestTreeNodeTypeDS3,
-		eDS3 = TestTreeNodeTypeDS3,
+		eDS3 = TestTreeNodeTypeOc12,
 		ettnPathFiltering = TestTreeNodeTypeE1,
-		eE1 = TestTreeNodeTypeE1,
+		eE1 = TestTreeNodeTypeStm16,
 		ettnIpOhFiltering = TestTreeNodeTypeE2,
 		ettnSectionOhFiltering = TestTreeNodeTypeE3,
-		eE3 = TestTreeNodeTypeE3,
+		eE3 = TestTreeNodeTypeStm4,
 		ettnOhByteInsertion = TestTreeNodeTypeE4,
 		ettnSdhTs = TestTreeNodeTypeAU3,
 		ETestTreeNodeType_STM4 = TestTreeNodeTypeAU3,
@@ -1841,7 +1845,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100.Interop
 		ettnUserIdentifier = TestTreeNodeTypeSTS1Vcg,
 		ettnAuSDHMultiplexSection = TestTreeNodeTypeTu11,
 		ETestTreeNodeTypeVC3 = TestTreeNodeTypeTu11,
-		eVC11 = TestTreeNodeTypeTu11,
+		eVC11 = TestTreeNodeTypeStm1,
 		ettnAu3SpePointerDetector = TestTreeNodeTypeTu12,
 		ETestTreeNodeTypeVC3Tug2 = TestTreeNodeTypeTu12,
 		eTu12 = TestTreeNodeTypeTu12,
@@ -1851,7 +1855,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100.Interop
 		ETestTreeNodeTypeTU3 = TestTreeNodeTypeTu3,
 		ettnStsPointerCalc = TestTreeNodeTypeVT15,
 		ETestTreeNodeType_VT1_5Rx = TestTreeNodeTypeVT15,
-		eVT15 = TestTreeNodeTypeVT15,
+		eVT15 = TestTreeNodeTypeOc3,
 		ettnStsMultiplexSection = TestTreeNodeTypeVT2,
 		ETestTreeNodeType_VT2_6Rx = TestTreeNodeTypeVT2,
 		ettnAuPointerCalc = TestTreeNodeTypeVT6,

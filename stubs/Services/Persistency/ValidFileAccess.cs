@@ -2,6 +2,7 @@
 using System;
 using System.IO;
 using System.Text;
+using System.Xml;
 
 namespace Ralsanex.Protocol.Services.Persistency
 {
@@ -22,11 +23,27 @@ namespace Ralsanex.Protocol.Services.Persistency
 		}
 
 		/// <summary>
-		/// The content of the file; IOException (e.g. FileNotFoundException) when it cannot be read.
+		/// The content of the file; IOException (e.g. FileNotFoundException) when it cannot be
+		/// read or when it holds something other than an XML document (an empty file is read as
+		/// empty).
 		/// </summary>
 		public string LoadFile(string fileName)
 		{
-			return File.ReadAllText(fileName, Encoding.UTF8);
+			string data = File.ReadAllText(fileName, Encoding.UTF8);
+			if (data.Length != 0)
+			{
+				try
+				{
+					XmlDocument document = new XmlDocument();
+					document.XmlResolver = null;
+					document.LoadXml(data);
+				}
+				catch (XmlException ex)
+				{
+					throw new IOException(fileName + " is not a valid persistency file: " + ex.Message, ex);
+				}
+			}
+			return data;
 		}
 	}
 }

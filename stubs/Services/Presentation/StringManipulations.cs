@@ -79,7 +79,21 @@ namespace Ralsanex.Protocol.Services.Presentation
 		/// </summary>
 		public static string GetStringFromEnumValue(Type enumType, long value, Translator translator, string prefix)
 		{
-			return translator.GetString(prefix + "." + Enum.ToObject(enumType, value).ToString());
+			return translator.GetString(prefix + "." + MemberName(enumType, value));
+		}
+
+		/// <summary>
+		/// Name of an enum value: where several members share the value, the first one declared
+		/// (Enum.ToString picks any of them); the number when no member has it.
+		/// </summary>
+		internal static string MemberName(Type enumType, long value)
+		{
+			foreach (System.Reflection.FieldInfo field in enumType.GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static))
+			{
+				if (Convert.ToInt64(field.GetRawConstantValue()) == value)
+					return field.Name;
+			}
+			return Enum.ToObject(enumType, value).ToString();
 		}
 
 		/// <summary>

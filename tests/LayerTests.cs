@@ -1,0 +1,209 @@
+using System;
+using System.Windows.Forms;
+
+using Ralsanex.Kernos.UI.VirtualKeyboard;
+using Ralsanex.Protocol.SonetSdh.Instrument8100;
+using Ralsanex.Protocol.SonetSdh.Instrument8100.Interop;
+using Xunit;
+
+namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
+{
+	/// <summary>
+	/// The Tx and Rx pages of the layers: what a Tx page generates is looped back to the Rx page
+	/// of the same layer and to the alarm summary.
+	/// </summary>
+	public class LayerTests
+	{
+		#region Helpers
+		/// <summary>
+		/// Builds a chain of nodes (each the first child of the one before, at position 1) in the
+		/// instrument's test configuration, mounts it as the Test Setup page's Finish does and lets
+		/// the folder build its pages.
+		/// </summary>
+		private static void MountTree(Application8100 application, params ETestTreeNodeType[] types)
+		{
+			ITestConfiguration configuration = (ITestConfiguration)InstrumentInterface.Request(application.InstrumentInstance,
+				ObjectPaths.Test1WithSlash + "Configuration").InterfaceInstance;
+			configuration.Clear();
+			configuration.ConfigureTestTree();
+			ITestTreeNodeConfiguration node = configuration.RootTestTreeNode;
+			foreach (ETestTreeNodeType type in types)
+			{
+				node.AddChild(type, 1, -1, -1, -1, -1);
+				node = (ITestTreeNodeConfiguration)node.ActiveChildren[0];
+			}
+			configuration.Mount();
+			for (int wait = 0; wait < 10; wait++)
+				DemoApplication.Pump();
+		}
+
+		/// <summary>Mounts Optical / OC-3 / STS-1 and starts the test with the folder's Start button.</summary>
+		private static void StartOc3Test(Application8100 application)
+		{
+			MountTree(application, ETestTreeNodeType.TestTreeNodeTypeOptical, ETestTreeNodeType.TestTreeNodeTypeOc3,
+				ETestTreeNodeType.TestTreeNodeTypeSTS1);
+			Button start = Named<Button>(application.GetTopFolder(0), "m_bttnStart");
+			start.PerformClick();
+			// The folder stays locked on its first tab until the instrument reports the run.
+			DemoApplication.Pump();
+			for (int wait = 0; wait < 40 && !start.Enabled; wait++)
+				DemoApplication.Pump();
+		}
+
+		/// <summary>The only page of the given class in the Test folder.</summary>
+		private static T Page<T>(Application8100 application) where T : Control
+		{
+			return Assert.Single(DemoApplication.Find<T>(application.GetTopFolder(0)));
+		}
+
+		/// <summary>Brings the tab of a page to the front, as a click on the tab does; returns the page.</summary>
+		private static T Show<T>(Application8100 application) where T : Control
+		{
+			T page = Page<T>(application);
+			Named<TabControl>(application.GetTopFolder(0), "m_pageFolderTab").SelectedTab = (TabPage)page.Parent;
+			DemoApplication.Pump();
+			Assert.True(page.Visible);
+			return page;
+		}
+
+		/// <summary>The control of the given (designer) name.</summary>
+		private static T Named<T>(Control parent, string name) where T : Control
+		{
+			foreach (T control in DemoApplication.Find<T>(parent))
+			{
+				if (control.Name == name)
+					return control;
+			}
+			throw new InvalidOperationException("no control " + name);
+		}
+
+		/// <summary>Types a value in a keyboard box as its dialog passes it: through the box's validation.</summary>
+		private static ValidationArgs Enter(Control page, string box, string value)
+		{
+			SuiInputTextBox8100 textBox = Named<SuiInputTextBox8100>(page, box);
+			ValidationArgs args = new ValidationArgs(value);
+			textBox.ValidationMethod(textBox, args);
+			DemoApplication.Pump();
+			return args;
+		}
+
+		/// <summary>Lets the instrument's seconds pass until the text box shows something else than text.</summary>
+		private static void PumpWhile(TextBox textBox, string text)
+		{
+			for (int wait = 0; wait < 40 && textBox.Text == text; wait++)
+				DemoApplication.Pump();
+		}
+		#endregion
+
+		#region Jobs
+		[Fact]
+		public void AnAlarmSwitchedOnInATxPageShowsOnItsRxPageAndInTheAlarmSummary()
+		{
+			DemoApplication.Run(delegate(Application8100 application)
+			{
+				StartOc3Test(application);
+				PageSectionRsTx tx = Show<PageSectionRsTx>(application);
+				PageSectionRsRx rx = Page<PageSectionRsRx>(application);
+
+				// The first alarm type offered is LOF.
+				Button onOff = Named<Button>(tx, "m_btnAlarmGenerationOnOff");
+				onOff.PerformClick();
+				DemoApplication.Pump();
+				Assert.True(Named<SuiLed8100>(rx, "m_ledCurrentLof").Value);
+				Assert.True(Named<SuiLed8100>(rx, "m_ledHistoryLof").Value);
+				Assert.False(Named<SuiLed8100>(rx, "m_ledCurrentSef").Value);
+				TextBox seconds = Named<TextBox>(rx, "m_tbLofSeconds");
+				PumpWhile(seconds, "0");
+				Assert.NotEqual("0", seconds.Text);
+				PageAlarmSummary summary = Show<PageAlarmSummary>(application);
+				Assert.True(Named<SuiLed8100>(summary, "m_ledCSectionRs").Value);
+				Assert.False(Named<SuiLed8100>(summary, "m_ledCLineMs").Value);
+
+				// Off again: the history stays until it is reset.
+				Show<PageSectionRsTx>(application);
+				onOff.PerformClick();
+				DemoApplication.Pump();
+				Assert.False(Named<SuiLed8100>(rx, "m_ledCurrentLof").Value);
+				Assert.True(Named<SuiLed8100>(rx, "m_ledHistoryLof").Value);
+				Show<PageAlarmSummary>(application);
+				Assert.False(Named<SuiLed8100>(summary, "m_ledCSectionRs").Value);
+				Assert.True(Named<SuiLed8100>(summary, "m_ledHSectionRs").Value);
+			});
+		}
+		#endregion
+
+		#region Rules
+		[Fact]
+		public void ManualErrorsSentFromATxPageAddUpOnItsRxPageAndAnAmountOutOfRangeIsRefused()
+		{
+			DemoApplication.Run(delegate(Application8100 application)
+			{
+				StartOc3Test(application);
+				PageLineMultiplexTx tx = Show<PageLineMultiplexTx>(application);
+				PageLineMultiplexRx rx = Page<PageLineMultiplexRx>(application);
+
+				Assert.True(Enter(tx, "m_tbManualErrorInjectionAmount", "3").IsValid);
+				ValidationArgs refused = Enter(tx, "m_tbManualErrorInjectionAmount", "5000");
+				Assert.False(refused.IsValid);
+				Assert.Equal("Invalid value, please try again.", refused.ErrorMessage);
+
+				// The first error type offered is B2; the refused amount left 3 in place.
+				Button send = Named<Button>(tx, "m_btnSend");
+				send.PerformClick();
+				send.PerformClick();
+				DemoApplication.Pump();
+				Assert.Equal("6", Named<TextBox>(rx, "m_tbB2Count").Text);
+				Assert.True(Named<SuiLed8100>(rx, "m_ledHistoryB2").Value);
+				Assert.Equal("0", Named<TextBox>(rx, "m_tbReiLCount").Text);
+				TextBox erroredSeconds = Named<TextBox>(rx, "m_tbB2Seconds");
+				PumpWhile(erroredSeconds, "0");
+				Assert.Equal("1", erroredSeconds.Text);
+			});
+		}
+
+		[Fact]
+		public void PointerStepsSentFromTheTxPageMoveThePointerOnBothPages()
+		{
+			DemoApplication.Run(delegate(Application8100 application)
+			{
+				StartOc3Test(application);
+				PagePointerAdjustmentTx tx = Show<PagePointerAdjustmentTx>(application);
+				PagePointerAdjustmentRx rx = Page<PagePointerAdjustmentRx>(application);
+				TextBox txPointer = Named<TextBox>(tx, "m_tbCurrentValue");
+				int pointer = int.Parse(txPointer.Text);
+
+				Assert.True(Enter(tx, "m_tbIncrement", "3").IsValid);
+				Assert.True(Enter(tx, "m_tbDecrement", "1").IsValid);
+				Named<Button>(tx, "m_btnSendIncrement").PerformClick();
+				Named<Button>(tx, "m_btnSendDecrement").PerformClick();
+				DemoApplication.Pump();
+				Assert.Equal((pointer + 2).ToString(), txPointer.Text);
+				Assert.Equal((pointer + 2).ToString(), Named<TextBox>(rx, "m_tbCurrentValue").Text);
+				Assert.Equal("3", Named<TextBox>(rx, "m_tbIncrementCount").Text);
+				Assert.Equal("1", Named<TextBox>(rx, "m_tbDecrementCount").Text);
+				Assert.Equal("2", Named<TextBox>(rx, "m_tbCumulativeOffset").Text);
+			});
+		}
+
+		[Fact]
+		public void EachConnectorAndLineRateGetsItsFilledLayerPages()
+		{
+			DemoApplication.Run(delegate(Application8100 application)
+			{
+				// An electrical connector with its DS3: every page of both layers loads.
+				MountTree(application, ETestTreeNodeType.TestTreeNodeTypeBnc, ETestTreeNodeType.TestTreeNodeTypeDS3);
+				Page<PageElectricalPortTx>(application);
+				Page<PageElectricalPortRx>(application);
+				Page<PageDs3Tx>(application);
+				Page<PageDs3Rx>(application);
+
+				// An OC-3 carries three STS-1 timeslots: the section overhead pages offer each.
+				MountTree(application, ETestTreeNodeType.TestTreeNodeTypeOptical, ETestTreeNodeType.TestTreeNodeTypeOc3);
+				Assert.Empty(DemoApplication.Find<PageElectricalPortRx>(application.GetTopFolder(0)));
+				Assert.Equal(3, Named<ComboBox>(Page<PageSectionRsOhTx>(application), "m_cbTimeslot").Items.Count);
+				Assert.Equal(3, Named<ComboBox>(Page<PageSectionRsOhRx>(application), "m_cbTimeslot").Items.Count);
+			});
+		}
+		#endregion
+	}
+}

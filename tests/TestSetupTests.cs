@@ -1,0 +1,291 @@
+using System;
+using System.Collections;
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
+
+using Ralsanex.Protocol.Design.Sui;
+using Ralsanex.Protocol.SonetSdh.Instrument8100;
+using Ralsanex.Protocol.SonetSdh.Instrument8100.Interop;
+using Xunit;
+
+namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
+{
+	/// <summary>
+	/// The Test Setup page: the user builds the test tree with its buttons, grid and tree, edits
+	/// node settings, deletes nodes and mounts the test (Finish); the Test folder then shows the
+	/// pages of the tree's layers.
+	/// </summary>
+	public class TestSetupTests
+	{
+		#region Helpers
+		private static PageTestSetup Setup(Application8100 application)
+		{
+			return Assert.Single(DemoApplication.Find<PageTestSetup>(application.GetTopFolder(0)));
+		}
+
+		private static TestSonetSDHDocument Document(PageTestSetup page)
+		{
+			return (TestSonetSDHDocument)Assert.Single(DemoApplication.Find<TestSonetSDHTogglerGridTree>(page)).TestDocument;
+		}
+
+		/// <summary>Clicks the page's button showing text (or, for a child type button, holding it as Tag).</summary>
+		private static void Press(Control page, string text)
+		{
+			foreach (Button button in DemoApplication.Find<Button>(page))
+			{
+				if (button.Visible && (button.Text == text || text.Equals(button.Tag)))
+				{
+					Assert.True(button.Enabled, text + " is disabled");
+					button.PerformClick();
+					DemoApplication.Pump();
+					return;
+				}
+			}
+			throw new InvalidOperationException("no button " + text);
+		}
+
+		/// <summary>Clicks the grid cell of the given place (1-based), as the mouse does.</summary>
+		private static void ClickPlace(PageTestSetup page, int place)
+		{
+			TestSonetSDHGridControlComposite grid = Assert.Single(DemoApplication.Find<TestSonetSDHGridControlComposite>(page));
+			for (int y = 1; y < grid.ClientSize.Height; y += 3)
+			{
+				for (int x = 1; x < grid.ClientSize.Width; x += 3)
+				{
+					Ralsanex.Protocol.Services.Presentation.UI.GridCell cell = grid.GetCellFromScreen(new PointF(x, y));
+					if (cell != null && cell.Location + 1 == place)
+					{
+						grid.m_GridControl_Click(grid, new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+						DemoApplication.Pump();
+						return;
+					}
+				}
+			}
+			throw new InvalidOperationException("no cell for place " + place);
+		}
+
+		/// <summary>
+		/// Next (into the edited node), the child type's button, then the grid cell of the place:
+		/// the new node becomes the edited one.
+		/// </summary>
+		private static void Add(PageTestSetup page, ETestTreeNodeType type, int place)
+		{
+			Press(page, "Next");
+			Press(page, Document(page).GetNodeName(type));
+			ClickPlace(page, place);
+		}
+
+		/// <summary>Selects the node of element in the tree view, as a click on it does.</summary>
+		private static void SelectInTree(PageTestSetup page, TestElement element)
+		{
+			TreeView tree = Assert.Single(DemoApplication.Find<TestSonetSDHTreeView>(page));
+			ArrayList nodes = new ArrayList(tree.Nodes);
+			for (int i = 0; i < nodes.Count; i++)
+			{
+				TreeNode node = (TreeNode)nodes[i];
+				if (node.Tag == element)
+				{
+					tree.SelectedNode = node;
+					DemoApplication.Pump();
+					return;
+				}
+				nodes.AddRange(node.Nodes);
+			}
+			throw new InvalidOperationException("no tree node for " + element.Name);
+		}
+
+		/// <summary>Runs action and answers Yes to the question box it opens.</summary>
+		private static void AnswerYes(MethodInvoker action)
+		{
+			using (Timer timer = new Timer())
+			{
+				timer.Interval = 100;
+				timer.Tick += delegate
+				{
+					foreach (Form form in Application.OpenForms)
+					{
+						if (form.Modal)
+						{
+							timer.Stop();
+							form.DialogResult = DialogResult.Yes;
+							return;
+						}
+					}
+				};
+				timer.Start();
+				action();
+			}
+			DemoApplication.Pump();
+		}
+
+		private static int PagesOf<T>(Application8100 application) where T : Control
+		{
+			return DemoApplication.Find<T>(application.GetTopFolder(0)).Count;
+		}
+
+		/// <summary>Number of places the current layer offers for a child type.</summary>
+		private static int Offered(TestSonetSDHDocument document, ETestTreeNodeType type)
+		{
+			return ((ArrayList)document.CurrentLayerTestElement.ListOfAvailableTestElement[document.GetNodeName(type)]).Count;
+		}
+
+		private static void Finish(PageTestSetup page)
+		{
+			page.m_bttnSetup.PerformClick();
+			for (int wait = 0; wait < 5; wait++)
+				DemoApplication.Pump();
+		}
+		#endregion
+
+		#region Jobs
+		[Fact]
+		public void AUserBuildsAnOpticalTreeWithTheMouseAndFinishShowsItsLayerPages()
+		{
+			DemoApplication.Run(delegate(Application8100 application)
+			{
+				PageTestSetup page = Setup(application);
+				// The editors are shown from the start, not only the Finish button.
+				Assert.True(Assert.Single(DemoApplication.Find<TestSonetSDHTogglerGridTree>(page)).Visible);
+				Assert.True(Assert.Single(DemoApplication.Find<TestSonetSDHDataPathSelectorView>(page)).Visible);
+				Assert.True(Assert.Single(DemoApplication.Find<TestSonetSDHPropertyGridView>(page)).Visible);
+
+				Add(page, ETestTreeNodeType.TestTreeNodeTypeOptical, 1);
+				Add(page, ETestTreeNodeType.TestTreeNodeTypeOc48, 1);
+				Add(page, ETestTreeNodeType.TestTreeNodeTypeSTS1, 10);
+				Add(page, ETestTreeNodeType.TestTreeNodeTypePattern, 1);
+				TestSonetSDHElement sts1 = (TestSonetSDHElement)Document(page).CurrentLayerTestElement;
+				Assert.Equal(ETestTreeNodeType.TestTreeNodeTypeSTS1, sts1.TestTreeNodeType);
+				Assert.Contains("STS1[@id='1,4,1']", (string)sts1.DataPathList[0]);
+
+				Finish(page);
+				Assert.Equal("Setup", page.m_bttnSetup.Text);
+				Assert.True(page.Enabled);
+				Assert.Equal(1, PagesOf<PageOpticalPortTx>(application));
+				Assert.Equal(1, PagesOf<PageSectionRsTx>(application));
+				Assert.Equal(1, PagesOf<PageLineMultiplexTx>(application));
+				Assert.Equal(1, PagesOf<PageHighOrderPathTx>(application));
+				Assert.Equal(1, PagesOf<PagePatternTx>(application));
+			});
+		}
+
+		[Fact]
+		public void AFramingChosenInTheSettingsOfADs1NodeReachesTheInstrument()
+		{
+			DemoApplication.Run(delegate(Application8100 application)
+			{
+				PageTestSetup page = Setup(application);
+				Add(page, ETestTreeNodeType.TestTreeNodeTypeBantam, 1);
+				Add(page, ETestTreeNodeType.TestTreeNodeTypeDS1, 1);
+				TestElement ds1 = Document(page).CurrentEditTestElement;
+				IDs1ConfigurationRx configuration = (IDs1ConfigurationRx)InstrumentInterface.Request(application.InstrumentInstance,
+					(string)ds1.DataPathList[0] + "Configuration").InterfaceInstance;
+				Assert.Equal(EDs1Framing.SON1_04_10_G704, configuration.Framing);
+
+				TestPropertyGridControl framing = null;
+				foreach (TestPropertyGridControl control in DemoApplication.Find<TestPropertyGridControl>(page))
+				{
+					if (control.Visible && control.Label.Text == "Framing")
+						framing = control;
+				}
+				Assert.NotNull(framing);
+				framing.ComboBox.SelectedIndex = 1;
+				// What the combo box raises when the user picks an item.
+				typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic)
+					.Invoke(framing.ComboBox, new object[] { EventArgs.Empty });
+				DemoApplication.Pump();
+
+				Assert.Equal(EDs1Framing.Sf, configuration.Framing);
+				Assert.Equal(framing.ComboBox.Text, ds1.GetAttribute("Framing"));
+			});
+		}
+
+		[Fact]
+		public void DeletingANodeAfterFinishAndSetupRemovesItsChildrenAndTheirPages()
+		{
+			DemoApplication.Run(delegate(Application8100 application)
+			{
+				PageTestSetup page = Setup(application);
+				Add(page, ETestTreeNodeType.TestTreeNodeTypeOptical, 1);
+				TestElement optical = Document(page).CurrentEditTestElement;
+				Add(page, ETestTreeNodeType.TestTreeNodeTypeOc48, 1);
+				TestElement oc48 = Document(page).CurrentEditTestElement;
+				Add(page, ETestTreeNodeType.TestTreeNodeTypeSTS1, 1);
+				Finish(page);
+				Finish(page);
+				Assert.Equal("Finish", page.m_bttnSetup.Text);
+				// Setup lays the editors out again: the buttons stay beside the tree.
+				Assert.False(page.m_bttnSetup.Bounds.IntersectsWith(Assert.Single(DemoApplication.Find<TestSonetSDHTogglerGridTree>(page)).Bounds));
+
+				SelectInTree(page, oc48);
+				AnswerYes(delegate { Press(page, "Delete"); });
+
+				Assert.Null(oc48.ParentNode);
+				Assert.Equal(0, optical.ChildNodes.Count);
+				Assert.True(page.Enabled);
+				Assert.Equal(1, PagesOf<PageOpticalPortTx>(application));
+				Assert.Equal(0, PagesOf<PageSectionRsTx>(application));
+				Assert.Equal(0, PagesOf<PageHighOrderPathTx>(application));
+			});
+		}
+
+		[Fact]
+		public void ClearTestEmptiesTheTreeAndLeavesOnlyTheSetupPage()
+		{
+			DemoApplication.Run(delegate(Application8100 application)
+			{
+				PageTestSetup page = Setup(application);
+				TestSonetSDHDocument document = Document(page);
+				Add(page, ETestTreeNodeType.TestTreeNodeTypeOptical, 1);
+				Add(page, ETestTreeNodeType.TestTreeNodeTypeOc3, 1);
+				Finish(page);
+				Finish(page);
+
+				AnswerYes(delegate { Press(page, "Clear Test"); });
+				for (int wait = 0; wait < 5; wait++)
+					DemoApplication.Pump();
+
+				Assert.Equal(0, document.TestCaseElement.ChildNodes.Count);
+				Assert.True(page.Enabled);
+				Assert.Equal(0, PagesOf<PageOpticalPortTx>(application));
+				Assert.Equal(0, PagesOf<PageSectionRsTx>(application));
+				// The user can build a new tree.
+				Add(page, ETestTreeNodeType.TestTreeNodeTypeBnc, 1);
+				Assert.Equal(1, document.TestCaseElement.ChildNodes.Count);
+			});
+		}
+		#endregion
+
+		#region Rules
+		[Fact]
+		public void TheGridOffersThePlacesNoChildOfAnyTypeTakesAndFreesThemOnDelete()
+		{
+			DemoApplication.Run(delegate(Application8100 application)
+			{
+				PageTestSetup page = Setup(application);
+				TestSonetSDHDocument document = Document(page);
+				Add(page, ETestTreeNodeType.TestTreeNodeTypeOptical, 1);
+				Add(page, ETestTreeNodeType.TestTreeNodeTypeOc48, 1);
+				Press(page, "Next");
+				Assert.Equal(48, Offered(document, ETestTreeNodeType.TestTreeNodeTypeSTS1));
+				Assert.Equal(16, Offered(document, ETestTreeNodeType.TestTreeNodeTypeSTS3c));
+
+				// An STS-3c takes three STS-1 places.
+				Press(page, document.GetNodeName(ETestTreeNodeType.TestTreeNodeTypeSTS3c));
+				ClickPlace(page, 1);
+				TestElement sts3c = document.CurrentEditTestElement;
+				Assert.Equal(45, Offered(document, ETestTreeNodeType.TestTreeNodeTypeSTS1));
+				Assert.Equal(15, Offered(document, ETestTreeNodeType.TestTreeNodeTypeSTS3c));
+				ArrayList sts1Places = (ArrayList)document.CurrentLayerTestElement.ListOfAvailableTestElement[document.GetNodeName(ETestTreeNodeType.TestTreeNodeTypeSTS1)];
+				Assert.False(sts1Places.Contains(1) || sts1Places.Contains(3));
+				Assert.True(sts1Places.Contains(4));
+
+				SelectInTree(page, sts3c);
+				AnswerYes(delegate { Press(page, "Delete"); });
+				Assert.Equal(48, Offered(document, ETestTreeNodeType.TestTreeNodeTypeSTS1));
+				Assert.Equal(16, Offered(document, ETestTreeNodeType.TestTreeNodeTypeSTS3c));
+			});
+		}
+		#endregion
+	}
+}
