@@ -32,6 +32,20 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
                     availableChildIndex[s_sonetPlaces[i, 1]] = availableChildIndex[s_sonetPlaces[i, 0]];
             }
         }
+
+        /// <summary>
+        /// Adds the places of the VCAT members of a line element: a member takes those of the path
+        /// of its size (STS-1-v and AU-3-v those of the AU-3 entry, STS-3c-v and AU-4-v those of
+        /// the AU-4 entry); the HOP-VCG itself takes no time slot.
+        /// </summary>
+        internal static void AddVcatPlaces(Hashtable availableChildIndex)
+        {
+            availableChildIndex[ETestTreeNodeType.TestTreeNodeTypeAU3v] = availableChildIndex[ETestTreeNodeType.ETestTreeNodeType_STM4];
+            availableChildIndex[ETestTreeNodeType.TestTreeNodeTypeSTS1Vcg] = availableChildIndex[ETestTreeNodeType.ETestTreeNodeType_STM4];
+            availableChildIndex[ETestTreeNodeType.TestTreeNodeTypeAU4v] = availableChildIndex[ETestTreeNodeType.ETestTreeNodeType_AU4AIS];
+            availableChildIndex[ETestTreeNodeType.TestTreeNodeTypeSTS3cVcg] = availableChildIndex[ETestTreeNodeType.ETestTreeNodeType_AU4AIS];
+            availableChildIndex[ETestTreeNodeType.TestTreeNodeTypeHOPvcg] = new TestSonetSDHElementIndex(1, 1, NUMEROTATION_DIRECTION.NUMBERING_FROM_LEFT_TO_RIGHT, 0);
+        }
     }
 
     /// <summary>

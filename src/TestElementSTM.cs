@@ -74,6 +74,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
             ((TestSonetSDHElementIndex)m_availableChildIndex[ETestTreeNodeType.ETestTreeNodeType_AU4LOP]).SetInformation(1, 1, -1, -1, -1, ETestTreeNodeType.ETestTreeNodeType_AU4LOP, this.TestTreeNodeType);
             ((TestSonetSDHElementIndex)m_availableChildIndex[ETestTreeNodeType.ETestTreeNodeType_AU4]).SetInformation(1, 1, -1, -1, -1, ETestTreeNodeType.ETestTreeNodeType_AU4, this.TestTreeNodeType);
             ((TestSonetSDHElementIndex)m_availableChildIndex[ETestTreeNodeType.ETestTreeNodeType_STM16]).SetInformation(1, 1, -1, -1, -1, ETestTreeNodeType.ETestTreeNodeType_STM16, this.TestTreeNodeType);
+            SonetLineIndex.AddVcatPlaces(m_availableChildIndex);
         }
     }
 
@@ -155,6 +156,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
             ((TestSonetSDHElementIndex)m_availableChildIndex[ETestTreeNodeType.ETestTreeNodeType_VC4]).SetInformation(3, 1, -1, -1, -1, ETestTreeNodeType.ETestTreeNodeType_VC4, this.TestTreeNodeType);
             ((TestSonetSDHElementIndex)m_availableChildIndex[ETestTreeNodeType.ETestTreeNodeType_VC4TIM]).SetInformation(1, -1, -1, -1, -1, ETestTreeNodeType.ETestTreeNodeType_VC4TIM, this.TestTreeNodeType);
             ((TestSonetSDHElementIndex)m_availableChildIndex[ETestTreeNodeType.ETestTreeNodeType_STM16]).SetInformation(1, -1, -1, -1, -1, ETestTreeNodeType.ETestTreeNodeType_STM16, this.TestTreeNodeType);
+            SonetLineIndex.AddVcatPlaces(m_availableChildIndex);
         }
     }
 
@@ -396,6 +398,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
             ((TestSonetSDHElementIndex)m_availableChildIndex[ETestTreeNodeType.ETestTreeNodeType_AU4POINTER]).SetInformation(2, -1, -1, -1, -1, ETestTreeNodeType.ETestTreeNodeType_AU4POINTER, this.TestTreeNodeType);
             ((TestSonetSDHElementIndex)m_availableChildIndex[ETestTreeNodeType.ETestTreeNodeType_STM1]).SetInformation(4, -1, -1, -1, -1, ETestTreeNodeType.ETestTreeNodeType_STM1, this.TestTreeNodeType);
             ((TestSonetSDHElementIndex)m_availableChildIndex[ETestTreeNodeType.ETestTreeNodeType_STM16]).SetInformation(1, -1, -1, -1, -1, ETestTreeNodeType.ETestTreeNodeType_STM16, this.TestTreeNodeType);
+            SonetLineIndex.AddVcatPlaces(m_availableChildIndex);
         }
     }
 

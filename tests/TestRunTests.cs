@@ -150,7 +150,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 
 				// A path alarm generated on the STS-1 Tx side is looped back to its Rx side.
 				IHopInjection injection = (IHopInjection)InstrumentInterface.Request(application.InstrumentInstance,
-					sts1.NodeInformation.DatapathList[1].DataPath + "Injection").InterfaceInstance;
+					sts1.NodeInformation.DatapathList[2].DataPath + "Injection").InterfaceInstance;
 				injection.AlarmGenerationStatus = true;
 				DemoApplication.Pump();
 				SuiLed8100 history = Named<SuiLed8100>(folder, "m_ledHistoryGlobalStatus");

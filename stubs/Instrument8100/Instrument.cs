@@ -300,11 +300,16 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 				return new PortStatistic(this, path);
 			if (path.IndexOf("/Rx/") != -1 && baseName.EndsWith("Statistic"))
 				return new RxStatistic(this, path);
+			TestTreeNode pathNode = m_root.FindByDataPath(path);
+			if (baseName == "VcatInjection" && pathNode != null && pathNode.MemberOf != null)
+				return new VcgMemberInjection(this, path);
 			if (baseName == "Configuration")
 			{
 				TestTreeNode node = m_root.FindByDataPath(path.Substring(0, path.Length - name.Length));
 				if (node != null && node.TypeName.IndexOf("Pattern") != -1)
 					return new PatternConfigurationRx(this, path);
+				if (node != null && node.TypeName == "TestTreeNodeTypeHOPvcg")
+					return new VcgConfiguration(this, path);
 			}
 			return new InstrumentObject(this, path);
 		}
@@ -517,6 +522,13 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 					break;
 				case "GetMembers":
 					return VcatMembers(instrumentObject.ObjectPath);
+				case "RenumberSequenceIndicator":
+				case "RenumberExpectedSequenceIndicator":
+					// The group's Injection: its members take their order as SQ again.
+					ArrayList members = VcatMemberPaths(instrumentObject.ObjectPath);
+					if (members.Count != 0)
+						((VcgMemberInjection)FindObject(members[0] + "VcatInjection")).Renumber();
+					break;
 				case "GenerateReportData":
 					return TestConfiguration.BuildReportData(this);
 				case "ApplySoftwareOptionKey":
@@ -533,6 +545,12 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		/// </summary>
 		private object VcatMembers(string path)
 		{
+			return new InstrumentList(this, path + "/Members", VcatMemberPaths(path), 0).Instance;
+		}
+
+		/// <summary>The member paths of <see cref="VcatMembers"/>, as a plain list.</summary>
+		private ArrayList VcatMemberPaths(string path)
+		{
 			ArrayList members = new ArrayList();
 			TestTreeNode group = m_root.FindByDataPath(path);
 			if (group != null && group != m_root && group.Parent != null)
@@ -544,7 +562,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 						members.Add(member.DataPathFor(direction));
 				}
 			}
-			return new InstrumentList(this, path + "/Members", members, 0).Instance;
+			return members;
 		}
 
 		/// <summary>The statistic of test 1.</summary>

@@ -74,7 +74,8 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		}
 
 		/// <summary>
-		/// Name of a VCAT member from its path, e.g. "STS1Vcg 3".
+		/// Name of a VCAT member from its path: its place, e.g. "[1,1,3]" (the group's label names
+		/// the member type; the member rows are narrow).
 		/// </summary>
 		public static string GetVcatMemberName(string dataPath)
 		{
@@ -82,7 +83,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			if (steps.Length == 0)
 				return dataPath;
 			string last = steps[steps.Length - 1];
-			return StepName(last) + " " + StepIndex(last);
+			return "[" + StepIndex(last) + "]";
 		}
 
 		/// <summary>

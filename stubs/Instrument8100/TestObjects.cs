@@ -1,5 +1,6 @@
 // Demo stand-in of the instrument: the test objects the program casts to by class (test
-// statistic, configuration, logger and log records, service disruption, pattern receiver).
+// statistic, configuration, logger and log records, service disruption, pattern receiver,
+// VCAT group configuration and member sequence indicators).
 using System;
 using System.Collections;
 using System.Text;
@@ -949,6 +950,128 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		public IPatternList GetAvailablePatterns()
 		{
 			return (IPatternList)AvailableList(typeof(IPatternList));
+		}
+	}
+
+	/// <summary>
+	/// Configuration of a VCAT group (Tx or Rx): its size is the number of its members, its type
+	/// that of its first member; the other members (LCAS) are kept as written.
+	/// </summary>
+	public class VcgConfiguration : InstrumentObject
+	{
+		/// <summary>
+		/// Configuration at the given path.
+		/// </summary>
+		public VcgConfiguration(Instrument instrument, string path) : base(instrument, path)
+		{
+		}
+
+		/// <summary>GroupSize and GroupType from the members beside the group.</summary>
+		protected override object Compute(string member, Type type)
+		{
+			if (member != "GroupSize" && member != "GroupType")
+				return null;
+			int size = 0;
+			EVcgMemberType memberType = EVcgMemberType.Sts1;
+			// The group node now at the path (the tree may have been built again since).
+			TestTreeNode group = m_instrument.RootNode.FindByDataPath(m_path);
+			if (group == null || group.Parent == null)
+				return null;
+			foreach (TestTreeNode node in group.Parent.Children)
+			{
+				if (node.MemberOf != group)
+					continue;
+				if (size++ == 0)
+				{
+					string name = node.TypeName;
+					memberType = name.EndsWith("STS3cVcg") ? EVcgMemberType.Sts3c : name.EndsWith("AU3v") ? EVcgMemberType.Vc3 : name.EndsWith("AU4v") ? EVcgMemberType.Vc4 : EVcgMemberType.Sts1;
+				}
+			}
+			if (member == "GroupSize")
+				return size;
+			return memberType;
+		}
+	}
+
+	/// <summary>
+	/// Sequence indicators of a VCAT member (its VcatInjection, Tx or Rx): unless written, a
+	/// member's SQ (ExSQ on Rx) is its order in the group (0, 1, ...); it is valid when below the
+	/// group size and no other member of the group has it.
+	/// </summary>
+	public class VcgMemberInjection : InstrumentObject
+	{
+		/// <summary>
+		/// Injection at the given path.
+		/// </summary>
+		public VcgMemberInjection(Instrument instrument, string path) : base(instrument, path)
+		{
+		}
+
+		/// <summary>The injections (same direction) of the members of the group, in order.</summary>
+		private ArrayList Group()
+		{
+			ArrayList injections = new ArrayList();
+			string direction = m_path.IndexOf("/Rx/") != -1 ? "Rx" : "Tx";
+			// The member node now at the path (the tree may have been built again since).
+			TestTreeNode member = m_instrument.RootNode.FindByDataPath(m_path);
+			if (member == null || member.MemberOf == null)
+			{
+				injections.Add(this);
+				return injections;
+			}
+			foreach (TestTreeNode node in member.Parent.Children)
+			{
+				if (node.MemberOf != null && node.MemberOf == member.MemberOf)
+					injections.Add(m_instrument.FindObject(node.DataPathFor(direction) + "VcatInjection"));
+			}
+			return injections;
+		}
+
+		/// <summary>The SQ (Tx) or ExSQ (Rx) member name.</summary>
+		private string SqMember
+		{
+			get { return m_path.IndexOf("/Rx/") != -1 ? "ExpectedSequenceIndicator" : "SequenceIndicator"; }
+		}
+
+		/// <summary>The member's SQ (Tx) or ExSQ (Rx).</summary>
+		public int Sq
+		{
+			get { return (int)GetMember(SqMember, typeof(int)); }
+		}
+
+		/// <summary>Default SQ and validity.</summary>
+		protected override object Compute(string member, Type type)
+		{
+			ArrayList group = Group();
+			if (member == SqMember && m_values[member] == null)
+				return group.IndexOf(this);
+			if (member != SqMember + "Validity")
+				return null;
+			int sq = Sq;
+			foreach (VcgMemberInjection other in group)
+			{
+				if (other != this && other.Sq == sq)
+					return false;
+			}
+			return sq < group.Count;
+		}
+
+		/// <summary>A new SQ changes the validity of the other members too.</summary>
+		protected override void Changed(string member)
+		{
+			base.Changed(member);
+			foreach (VcgMemberInjection other in Group())
+				m_instrument.Notify(other);
+		}
+
+		/// <summary>Every member of the group takes its order as SQ again.</summary>
+		public void Renumber()
+		{
+			foreach (VcgMemberInjection other in Group())
+			{
+				other.m_values.Remove(SqMember);
+				m_instrument.Notify(other);
+			}
 		}
 	}
 

@@ -9,7 +9,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 {
 	/// <summary>
 	/// One node of the test tree: its type, its position (up to five indices, -1 unused), its
-	/// children and its two data paths, Tx (entry 1) and Rx (entry 2), e.g.
+	/// children and its two data paths, Rx (entry 1) and Tx (entry 2), e.g.
 	/// /Instrument8100/Test[@id='1']/Tx/Optical[@id='1']/Oc48[@id='1']/STS1[@id='2,1,3']/.
 	/// The root is the test case itself; its only data path is the test's path.
 	/// </summary>
@@ -120,7 +120,8 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			{
 				// The external Ethernet client sits behind the GFP frame adapter.
 				string step = TypeName == "TestTreeNodeTypeExternalEthernet" ? "GfpFAdapter/ExternalEthernet/" : StepName + "[@id='" + IndexText + "']/";
-				m_dataPaths = new string[] { parent.DataPathFor("Tx") + step, parent.DataPathFor("Rx") + step };
+				// The program reads entry 1 as the Rx path and entry 2 as the Tx path.
+				m_dataPaths = new string[] { parent.DataPathFor("Rx") + step, parent.DataPathFor("Tx") + step };
 			}
 			m_configuration = new TestTreeNodeConfiguration(instrument, this);
 		}
@@ -169,7 +170,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			get { return m_children; }
 		}
 
-		/// <summary>Data paths: Tx then Rx (the root has the test path only; GFP framing adds its channel's Tx and Rx).</summary>
+		/// <summary>Data paths: Rx then Tx (the root has the test path only; GFP framing adds its channel's Tx and Rx).</summary>
 		public string[] DataPaths
 		{
 			get { return m_dataPaths; }
@@ -223,7 +224,9 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		{
 			if (m_parent == null)
 				return Instrument.TestPath + direction + "/";
-			return direction == "Tx" ? m_dataPaths[0] : m_dataPaths[1];
+			if (TypeName == "TestTreeNodeTypeGfpFramming")
+				return direction == "Tx" ? m_dataPaths[0] : m_dataPaths[1];
+			return direction == "Tx" ? m_dataPaths[1] : m_dataPaths[0];
 		}
 
 		/// <summary>
