@@ -186,7 +186,7 @@ namespace Ralsanex.Protocol.Services.Presentation.UI
 		{
 			GraphicsPath path = null;
 			Rectangle run = Rectangle.Empty;
-			for (int slot = cell.Location; slot < cell.Location + Math.Max(1, cell.Size); slot++)
+			for (int slot = cell.Location; slot < cell.Location + cell.Size; slot++)
 			{
 				Rectangle rect = getSlotRectangle(slot);
 				if (rect.IsEmpty)
