@@ -149,6 +149,8 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				Assert.Equal(2, DemoApplication.Find<VcgMemberInfoTx>(tx).Count);
 				Assert.Equal(2, DemoApplication.Find<VcgMemberInfoRx>(rx).Count);
 				Assert.Equal(2, DemoApplication.Find<VcgMemberInfoDiffDelayRx>(Page<PageVcatDiffDelayRx>(application)).Count);
+				// Each Rx row receives the SQ its member's Tx side sends (0, 1).
+				Assert.Equal("1", Named<TextBox>(DemoApplication.Find<VcgMemberInfoRx>(rx)[1], "m_tbAcsq").Text);
 
 				// The test runs; the first member's alarm (LOM is the first type offered) on.
 				Button start = Named<Button>(application.GetTopFolder(0), "m_bttnStart");

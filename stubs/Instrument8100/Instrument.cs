@@ -303,6 +303,9 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			TestTreeNode pathNode = m_root.FindByDataPath(path);
 			if (baseName == "VcatInjection" && pathNode != null && pathNode.MemberOf != null)
 				return new VcgMemberInjection(this, path);
+			// The group's Rx injection keeps the diff delay reference member.
+			if (baseName == "Injection" && path.IndexOf("/Rx/") != -1 && pathNode != null && pathNode.TypeName == "TestTreeNodeTypeHOPvcg")
+				return new VcgConfiguration(this, path);
 			if (baseName == "Configuration")
 			{
 				TestTreeNode node = m_root.FindByDataPath(path.Substring(0, path.Length - name.Length));
@@ -546,6 +549,15 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		private object VcatMembers(string path)
 		{
 			return new InstrumentList(this, path + "/Members", VcatMemberPaths(path), 0).Instance;
+		}
+
+		/// <summary>
+		/// The Rx path of the first member of the VCAT group at a path; empty when it has none.
+		/// </summary>
+		public string FirstVcatMember(string path)
+		{
+			ArrayList members = VcatMemberPaths(path.Replace("/Tx/", "/Rx/"));
+			return members.Count == 0 ? string.Empty : (string)members[0];
 		}
 
 		/// <summary>The member paths of <see cref="VcatMembers"/>, as a plain list.</summary>

@@ -561,10 +561,16 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			return null;
 		}
 
-		/// <summary>Item at the given index, in the list's first-index convention.</summary>
+		/// <summary>
+		/// Item at the given index, in the list's first-index convention; an object list answers
+		/// null past its end (the program checks an item for null before it uses it).
+		/// </summary>
 		protected override object ItemAt(object index, Type type)
 		{
-			return ChangeType(m_items[Convert.ToInt32(index) - m_firstIndex], type);
+			int position = Convert.ToInt32(index) - m_firstIndex;
+			if (!type.IsValueType && (position < 0 || position >= m_items.Count))
+				return null;
+			return ChangeType(m_items[position], type);
 		}
 	}
 

@@ -243,16 +243,45 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		}
 
 		/// <summary>
-		/// True when the Tx side of the given Rx statistic generates the named alarm.
+		/// True when the Tx side of the given Rx statistic generates the named alarm, or, for
+		/// the SQ mismatch of a VCAT member (of any member, for the group), when the SQ the
+		/// member's Tx side sends differs from its expected SQ (then seen in the history too).
 		/// </summary>
 		public bool IsAlarmActive(string rxPath, string alarmName)
 		{
+			if (Normalize(alarmName) == "sqm" && SqMismatch(rxPath))
+			{
+				GetCounter(rxPath, "Alarm", alarmName).History = true;
+				return true;
+			}
 			foreach (InstrumentObject tx in TxObjects)
 			{
 				if (RxPathOf(tx.ObjectPath) == rxPath || GroupStatisticOf(tx.ObjectPath) == rxPath)
 				{
 					object alarm = GeneratedAlarm(tx);
 					if (alarm != null && Normalize(alarm) == Normalize(alarmName))
+						return true;
+				}
+			}
+			return false;
+		}
+
+		/// <summary>
+		/// True when a VCAT member of the Rx statistic's node (the node itself, or the members of
+		/// a group) receives another SQ than it expects.
+		/// </summary>
+		private bool SqMismatch(string rxPath)
+		{
+			TestTreeNode node = m_instrument.RootNode.FindByDataPath(rxPath);
+			if (node == null || node.Parent == null)
+				return false;
+			foreach (TestTreeNode member in node.Parent.Children)
+			{
+				if ((member == node && member.MemberOf != null) || member.MemberOf == node)
+				{
+					VcgMemberInjection tx = m_instrument.FindObject(member.DataPathFor("Tx") + "VcatInjection") as VcgMemberInjection;
+					VcgMemberInjection rx = m_instrument.FindObject(member.DataPathFor("Rx") + "VcatInjection") as VcgMemberInjection;
+					if (tx != null && rx != null && tx.Sq != rx.Sq)
 						return true;
 				}
 			}
@@ -827,6 +856,13 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 					return ChangeType(PortStatistic.LineRate(m_instrument, m_path), type);
 			}
 			string txPath = Loopback.TxPathOf(m_path);
+			// A VCAT member receives the SQ its Tx side sends.
+			if (member == "AcceptedSequenceIndicator" && txPath != null && m_instrument.FindObject(txPath) is VcgMemberInjection)
+				return ChangeType(((VcgMemberInjection)m_instrument.FindObject(txPath)).Sq, type);
+			// All members of a VCAT group arrive with the same delay: the first is the reference,
+			// the slowest and the fastest.
+			if (member == "DiffDelayReferenceMember" || member == "SlowestDifferentialDelayMember" || member == "FastestDifferentialDelayMember")
+				return m_instrument.FirstVcatMember(m_path);
 			if (txPath == null || !m_instrument.HasObject(txPath))
 				return null;
 			InstrumentObject tx = m_instrument.FindObject(txPath);

@@ -955,7 +955,8 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 
 	/// <summary>
 	/// Configuration of a VCAT group (Tx or Rx): its size is the number of its members, its type
-	/// that of its first member; the other members (LCAS) are kept as written.
+	/// that of its first member; the other members (LCAS) are kept as written. Also the group's
+	/// Rx injection: its manual diff delay reference member is the first member until written.
 	/// </summary>
 	public class VcgConfiguration : InstrumentObject
 	{
@@ -966,9 +967,13 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		{
 		}
 
-		/// <summary>GroupSize and GroupType from the members beside the group.</summary>
+		/// <summary>
+		/// GroupSize and GroupType from the members beside the group; the reference member.
+		/// </summary>
 		protected override object Compute(string member, Type type)
 		{
+			if (member == "ManualDiffDelayReferenceMember")
+				return m_values[member] == null ? m_instrument.FirstVcatMember(m_path) : null;
 			if (member != "GroupSize" && member != "GroupType")
 				return null;
 			int size = 0;
@@ -1060,18 +1065,31 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		protected override void Changed(string member)
 		{
 			base.Changed(member);
-			foreach (VcgMemberInjection other in Group())
-				m_instrument.Notify(other);
+			NotifyGroup();
 		}
 
 		/// <summary>Every member of the group takes its order as SQ again.</summary>
 		public void Renumber()
 		{
 			foreach (VcgMemberInjection other in Group())
-			{
 				other.m_values.Remove(SqMember);
+			NotifyGroup();
+		}
+
+		/// <summary>
+		/// The SQs of the group's members, the SQs they receive (Rx statistics) and the group's
+		/// SQ mismatch (its Rx statistic) changed.
+		/// </summary>
+		private void NotifyGroup()
+		{
+			foreach (VcgMemberInjection other in Group())
+			{
 				m_instrument.Notify(other);
+				m_instrument.NotifyPath(other.ObjectPath.Replace("/Tx/", "/Rx/").Replace("VcatInjection", "VcatStatistic"));
 			}
+			TestTreeNode node = m_instrument.RootNode.FindByDataPath(m_path);
+			if (node != null && node.MemberOf != null)
+				m_instrument.NotifyPath(node.MemberOf.DataPathFor("Rx") + "Statistic");
 		}
 	}
 
