@@ -216,6 +216,29 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				Assert.False(Invalid(first) || Invalid(second));
 			});
 		}
+
+		/// <summary>
+		/// A member received with another SQ than it expects raises the group's SQ mismatch; Copy
+		/// AcSQ makes each member expect the SQ it receives.
+		/// </summary>
+		[Fact]
+		public void CopyAcSqMakesEachMemberExpectTheSqItReceives()
+		{
+			DemoApplication.Run(delegate(Application8100 application)
+			{
+				PageVcatGroupTx tx = FinishTwoMemberGroup(application);
+				PageVcatGroupRx rx = Page<PageVcatGroupRx>(application);
+				Show(application, tx);
+				SuiInputTextBox8100 sq = Named<SuiInputTextBox8100>(DemoApplication.Find<VcgMemberInfoTx>(tx)[1], "m_tbSq");
+				sq.ValidationMethod(sq, new Ralsanex.Kernos.UI.VirtualKeyboard.ValidationArgs("0"));
+				Show(application, rx);
+				Assert.True(Named<SuiLed8100>(rx, "m_ledSqmC").Value);
+
+				Named<Button>(rx, "m_btnCopyAcsq").PerformClick();
+				DemoApplication.Pump();
+				Assert.False(Named<SuiLed8100>(rx, "m_ledSqmC").Value);
+			});
+		}
 		#endregion
 	}
 }

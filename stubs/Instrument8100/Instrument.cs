@@ -532,6 +532,15 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 					if (members.Count != 0)
 						((VcgMemberInjection)FindObject(members[0] + "VcatInjection")).Renumber();
 					break;
+				case "SynchronizeExpectedWithAcceptedSequenceIndicators":
+					// The group's Rx Injection: each member expects the SQ it receives.
+					foreach (string memberPath in VcatMemberPaths(instrumentObject.ObjectPath))
+					{
+						VcgMemberInjection sent = (VcgMemberInjection)FindObject(memberPath.Replace("/Rx/", "/Tx/") + "VcatInjection");
+						FindObject(memberPath + "VcatInjection").SetValue("ExpectedSequenceIndicator", sent.Sq);
+					}
+					NotifyAll();
+					break;
 				case "GenerateReportData":
 					return TestConfiguration.BuildReportData(this);
 				case "ApplySoftwareOptionKey":
