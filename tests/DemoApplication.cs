@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
@@ -88,5 +89,70 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 			}
 			return found;
 		}
+
+		/// <summary>The control of the given (designer) name below root.</summary>
+		public static T Named<T>(Control root, string name) where T : Control
+		{
+			foreach (T control in Find<T>(root))
+			{
+				if (control.Name == name)
+					return control;
+			}
+			throw new InvalidOperationException("no control " + name);
+		}
+
+		/// <summary>The one page of that type in the Test folder.</summary>
+		public static T Page<T>(Application8100 application) where T : Control
+		{
+			return Assert.Single(Find<T>(application.GetTopFolder(0)));
+		}
+
+		#region Test Setup page
+		public static PageTestSetup SetupPage(Application8100 application)
+		{
+			return Page<PageTestSetup>(application);
+		}
+
+		public static TestSonetSDHDocument Document(PageTestSetup page)
+		{
+			return (TestSonetSDHDocument)Assert.Single(Find<TestSonetSDHTogglerGridTree>(page)).TestDocument;
+		}
+
+		/// <summary>Clicks the page's button showing text (or, for a child type button, holding it as Tag).</summary>
+		public static void Press(Control page, string text)
+		{
+			foreach (Button button in Find<Button>(page))
+			{
+				if (button.Visible && (button.Text == text || text.Equals(button.Tag)))
+				{
+					Assert.True(button.Enabled, text + " is disabled");
+					button.PerformClick();
+					Pump();
+					return;
+				}
+			}
+			throw new InvalidOperationException("no button " + text);
+		}
+
+		/// <summary>Clicks the cell of the given location (0-based) of a grid, as the mouse does.</summary>
+		public static void Click<T>(PageTestSetup page, int location) where T : TestGridControl
+		{
+			T grid = Assert.Single(Find<T>(page));
+			for (int y = 1; y < grid.ClientSize.Height; y += 3)
+			{
+				for (int x = 1; x < grid.ClientSize.Width; x += 3)
+				{
+					Ralsanex.Protocol.Services.Presentation.UI.GridCell cell = grid.GetCellFromScreen(new PointF(x, y));
+					if (cell != null && cell.Location == location)
+					{
+						grid.m_GridControl_Click(grid, new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+						Pump();
+						return;
+					}
+				}
+			}
+			throw new InvalidOperationException("no cell " + location);
+		}
+		#endregion
 	}
 }

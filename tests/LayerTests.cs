@@ -42,7 +42,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 		{
 			MountTree(application, ETestTreeNodeType.TestTreeNodeTypeOptical, ETestTreeNodeType.TestTreeNodeTypeOc3,
 				ETestTreeNodeType.TestTreeNodeTypeSTS1);
-			Button start = Named<Button>(application.GetTopFolder(0), "m_bttnStart");
+			Button start = DemoApplication.Named<Button>(application.GetTopFolder(0), "m_bttnStart");
 			start.PerformClick();
 			// The folder stays locked on its first tab until the instrument reports the run.
 			DemoApplication.Pump();
@@ -50,37 +50,20 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				DemoApplication.Pump();
 		}
 
-		/// <summary>The only page of the given class in the Test folder.</summary>
-		private static T Page<T>(Application8100 application) where T : Control
-		{
-			return Assert.Single(DemoApplication.Find<T>(application.GetTopFolder(0)));
-		}
-
 		/// <summary>Brings the tab of a page to the front, as a click on the tab does; returns the page.</summary>
 		private static T Show<T>(Application8100 application) where T : Control
 		{
-			T page = Page<T>(application);
-			Named<TabControl>(application.GetTopFolder(0), "m_pageFolderTab").SelectedTab = (TabPage)page.Parent;
+			T page = DemoApplication.Page<T>(application);
+			DemoApplication.Named<TabControl>(application.GetTopFolder(0), "m_pageFolderTab").SelectedTab = (TabPage)page.Parent;
 			DemoApplication.Pump();
 			Assert.True(page.Visible);
 			return page;
 		}
 
-		/// <summary>The control of the given (designer) name.</summary>
-		private static T Named<T>(Control parent, string name) where T : Control
-		{
-			foreach (T control in DemoApplication.Find<T>(parent))
-			{
-				if (control.Name == name)
-					return control;
-			}
-			throw new InvalidOperationException("no control " + name);
-		}
-
 		/// <summary>Types a value in a keyboard box as its dialog passes it: through the box's validation.</summary>
 		private static ValidationArgs Enter(Control page, string box, string value)
 		{
-			SuiInputTextBox8100 textBox = Named<SuiInputTextBox8100>(page, box);
+			SuiInputTextBox8100 textBox = DemoApplication.Named<SuiInputTextBox8100>(page, box);
 			ValidationArgs args = new ValidationArgs(value);
 			textBox.ValidationMethod(textBox, args);
 			DemoApplication.Pump();
@@ -103,31 +86,31 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 			{
 				StartOc3Test(application);
 				PageSectionRsTx tx = Show<PageSectionRsTx>(application);
-				PageSectionRsRx rx = Page<PageSectionRsRx>(application);
+				PageSectionRsRx rx = DemoApplication.Page<PageSectionRsRx>(application);
 
 				// The first alarm type offered is LOF.
-				Button onOff = Named<Button>(tx, "m_btnAlarmGenerationOnOff");
+				Button onOff = DemoApplication.Named<Button>(tx, "m_btnAlarmGenerationOnOff");
 				onOff.PerformClick();
 				DemoApplication.Pump();
-				Assert.True(Named<SuiLed8100>(rx, "m_ledCurrentLof").Value);
-				Assert.True(Named<SuiLed8100>(rx, "m_ledHistoryLof").Value);
-				Assert.False(Named<SuiLed8100>(rx, "m_ledCurrentSef").Value);
-				TextBox seconds = Named<TextBox>(rx, "m_tbLofSeconds");
+				Assert.True(DemoApplication.Named<SuiLed8100>(rx, "m_ledCurrentLof").Value);
+				Assert.True(DemoApplication.Named<SuiLed8100>(rx, "m_ledHistoryLof").Value);
+				Assert.False(DemoApplication.Named<SuiLed8100>(rx, "m_ledCurrentSef").Value);
+				TextBox seconds = DemoApplication.Named<TextBox>(rx, "m_tbLofSeconds");
 				PumpWhile(seconds, "0");
 				Assert.NotEqual("0", seconds.Text);
 				PageAlarmSummary summary = Show<PageAlarmSummary>(application);
-				Assert.True(Named<SuiLed8100>(summary, "m_ledCSectionRs").Value);
-				Assert.False(Named<SuiLed8100>(summary, "m_ledCLineMs").Value);
+				Assert.True(DemoApplication.Named<SuiLed8100>(summary, "m_ledCSectionRs").Value);
+				Assert.False(DemoApplication.Named<SuiLed8100>(summary, "m_ledCLineMs").Value);
 
 				// Off again: the history stays until it is reset.
 				Show<PageSectionRsTx>(application);
 				onOff.PerformClick();
 				DemoApplication.Pump();
-				Assert.False(Named<SuiLed8100>(rx, "m_ledCurrentLof").Value);
-				Assert.True(Named<SuiLed8100>(rx, "m_ledHistoryLof").Value);
+				Assert.False(DemoApplication.Named<SuiLed8100>(rx, "m_ledCurrentLof").Value);
+				Assert.True(DemoApplication.Named<SuiLed8100>(rx, "m_ledHistoryLof").Value);
 				Show<PageAlarmSummary>(application);
-				Assert.False(Named<SuiLed8100>(summary, "m_ledCSectionRs").Value);
-				Assert.True(Named<SuiLed8100>(summary, "m_ledHSectionRs").Value);
+				Assert.False(DemoApplication.Named<SuiLed8100>(summary, "m_ledCSectionRs").Value);
+				Assert.True(DemoApplication.Named<SuiLed8100>(summary, "m_ledHSectionRs").Value);
 			});
 		}
 		#endregion
@@ -140,7 +123,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 			{
 				StartOc3Test(application);
 				PageLineMultiplexTx tx = Show<PageLineMultiplexTx>(application);
-				PageLineMultiplexRx rx = Page<PageLineMultiplexRx>(application);
+				PageLineMultiplexRx rx = DemoApplication.Page<PageLineMultiplexRx>(application);
 
 				Assert.True(Enter(tx, "m_tbManualErrorInjectionAmount", "3").IsValid);
 				ValidationArgs refused = Enter(tx, "m_tbManualErrorInjectionAmount", "5000");
@@ -148,14 +131,14 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				Assert.Equal("Invalid value, please try again.", refused.ErrorMessage);
 
 				// The first error type offered is B2; the refused amount left 3 in place.
-				Button send = Named<Button>(tx, "m_btnSend");
+				Button send = DemoApplication.Named<Button>(tx, "m_btnSend");
 				send.PerformClick();
 				send.PerformClick();
 				DemoApplication.Pump();
-				Assert.Equal("6", Named<TextBox>(rx, "m_tbB2Count").Text);
-				Assert.True(Named<SuiLed8100>(rx, "m_ledHistoryB2").Value);
-				Assert.Equal("0", Named<TextBox>(rx, "m_tbReiLCount").Text);
-				TextBox erroredSeconds = Named<TextBox>(rx, "m_tbB2Seconds");
+				Assert.Equal("6", DemoApplication.Named<TextBox>(rx, "m_tbB2Count").Text);
+				Assert.True(DemoApplication.Named<SuiLed8100>(rx, "m_ledHistoryB2").Value);
+				Assert.Equal("0", DemoApplication.Named<TextBox>(rx, "m_tbReiLCount").Text);
+				TextBox erroredSeconds = DemoApplication.Named<TextBox>(rx, "m_tbB2Seconds");
 				PumpWhile(erroredSeconds, "0");
 				Assert.Equal("1", erroredSeconds.Text);
 			});
@@ -168,20 +151,20 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 			{
 				StartOc3Test(application);
 				PagePointerAdjustmentTx tx = Show<PagePointerAdjustmentTx>(application);
-				PagePointerAdjustmentRx rx = Page<PagePointerAdjustmentRx>(application);
-				TextBox txPointer = Named<TextBox>(tx, "m_tbCurrentValue");
+				PagePointerAdjustmentRx rx = DemoApplication.Page<PagePointerAdjustmentRx>(application);
+				TextBox txPointer = DemoApplication.Named<TextBox>(tx, "m_tbCurrentValue");
 				int pointer = int.Parse(txPointer.Text);
 
 				Assert.True(Enter(tx, "m_tbIncrement", "3").IsValid);
 				Assert.True(Enter(tx, "m_tbDecrement", "1").IsValid);
-				Named<Button>(tx, "m_btnSendIncrement").PerformClick();
-				Named<Button>(tx, "m_btnSendDecrement").PerformClick();
+				DemoApplication.Named<Button>(tx, "m_btnSendIncrement").PerformClick();
+				DemoApplication.Named<Button>(tx, "m_btnSendDecrement").PerformClick();
 				DemoApplication.Pump();
 				Assert.Equal((pointer + 2).ToString(), txPointer.Text);
-				Assert.Equal((pointer + 2).ToString(), Named<TextBox>(rx, "m_tbCurrentValue").Text);
-				Assert.Equal("3", Named<TextBox>(rx, "m_tbIncrementCount").Text);
-				Assert.Equal("1", Named<TextBox>(rx, "m_tbDecrementCount").Text);
-				Assert.Equal("2", Named<TextBox>(rx, "m_tbCumulativeOffset").Text);
+				Assert.Equal((pointer + 2).ToString(), DemoApplication.Named<TextBox>(rx, "m_tbCurrentValue").Text);
+				Assert.Equal("3", DemoApplication.Named<TextBox>(rx, "m_tbIncrementCount").Text);
+				Assert.Equal("1", DemoApplication.Named<TextBox>(rx, "m_tbDecrementCount").Text);
+				Assert.Equal("2", DemoApplication.Named<TextBox>(rx, "m_tbCumulativeOffset").Text);
 			});
 		}
 
@@ -192,16 +175,16 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 			{
 				// An electrical connector with its DS3: every page of both layers loads.
 				MountTree(application, ETestTreeNodeType.TestTreeNodeTypeBnc, ETestTreeNodeType.TestTreeNodeTypeDS3);
-				Page<PageElectricalPortTx>(application);
-				Page<PageElectricalPortRx>(application);
-				Page<PageDs3Tx>(application);
-				Page<PageDs3Rx>(application);
+				DemoApplication.Page<PageElectricalPortTx>(application);
+				DemoApplication.Page<PageElectricalPortRx>(application);
+				DemoApplication.Page<PageDs3Tx>(application);
+				DemoApplication.Page<PageDs3Rx>(application);
 
 				// An OC-3 carries three STS-1 timeslots: the section overhead pages offer each.
 				MountTree(application, ETestTreeNodeType.TestTreeNodeTypeOptical, ETestTreeNodeType.TestTreeNodeTypeOc3);
 				Assert.Empty(DemoApplication.Find<PageElectricalPortRx>(application.GetTopFolder(0)));
-				Assert.Equal(3, Named<ComboBox>(Page<PageSectionRsOhTx>(application), "m_cbTimeslot").Items.Count);
-				Assert.Equal(3, Named<ComboBox>(Page<PageSectionRsOhRx>(application), "m_cbTimeslot").Items.Count);
+				Assert.Equal(3, DemoApplication.Named<ComboBox>(DemoApplication.Page<PageSectionRsOhTx>(application), "m_cbTimeslot").Items.Count);
+				Assert.Equal(3, DemoApplication.Named<ComboBox>(DemoApplication.Page<PageSectionRsOhRx>(application), "m_cbTimeslot").Items.Count);
 			});
 		}
 		#endregion

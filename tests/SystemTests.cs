@@ -64,7 +64,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				PageSWOptions page = showPage<PageSWOptions>(application, SYSTEM_FOLDER);
 				DemoApplication.Find<TextBox>(page)[0].Text = "SK-SONET-0123-4567-89AB";
 				ModalDialogCloser dialogs = new ModalDialogCloser(application);
-				click(findNamed<Button>(page, "m_btnApply"));
+				click(DemoApplication.Named<Button>(page, "m_btnApply"));
 				Assert.Equal(new string[] { application.ProtocolTranslator.GetString("Protocol.Presentation.Message.SoftwareOptionKeyApplicationFailed") },
 					dialogs.Stop());
 				Assert.Empty(DemoApplication.Find<ListView>(page)[0].Items);
@@ -79,7 +79,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 		{
 			run(delegate(Application8100 application)
 			{
-				ListView list = findNamed<ListView>(showPage<PageModuleInformations>(application, SYSTEM_FOLDER), "m_moduleDescriptionList");
+				ListView list = DemoApplication.Named<ListView>(showPage<PageModuleInformations>(application, SYSTEM_FOLDER), "m_moduleDescriptionList");
 				InstrumentInterface inventory = InstrumentInterface.Request(application.InstrumentInstance, "/Instrument8100/ModuleInventory", false);
 				IModuleDescription module = (IModuleDescription)((IModuleInventory)inventory.InterfaceInstance).ModuleDescriptionList[0];
 				Assert.Equal(module.ModuleShortName, list.Items[0].SubItems[0].Text);
@@ -99,7 +99,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				PageToolsScript8100 scriptPage = showPage<PageToolsScript8100>(application, TOOLS_FOLDER);
 				pressRecord(scriptPage);
 				PageClockSynchronization clockPage = showPage<PageClockSynchronization>(application, SYSTEM_FOLDER);
-				choose(findNamed<ComboBox>(clockPage, "m_cbInterfaceTypeTx"), EExternalTimingInterfaceType.E1);
+				choose(DemoApplication.Named<ComboBox>(clockPage, "m_cbInterfaceTypeTx"), EExternalTimingInterfaceType.E1);
 				showPage<PageToolsScript8100>(application, TOOLS_FOLDER);
 				pressRecord(scriptPage);
 
@@ -118,7 +118,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 			run(delegate(Application8100 application)
 			{
 				PageClockSynchronization page = showPage<PageClockSynchronization>(application, SYSTEM_FOLDER);
-				ComboBox framing = findNamed<ComboBox>(page, "m_cbFramingRx");
+				ComboBox framing = DemoApplication.Named<ComboBox>(page, "m_cbFramingRx");
 				object other = ((EnumComboBox)framing).SelectedEnumValue.Equals(EExternalTimingFraming.Unframed) ? (object)EExternalTimingFraming.Framed : EExternalTimingFraming.Unframed;
 				choose(framing, other);
 				showPage<PageSuiPreferences8100>(application, SYSTEM_FOLDER);
@@ -127,7 +127,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				InstrumentInterface configuration = InstrumentInterface.Request(application.InstrumentInstance, "/Instrument8100/ExternalTimingRx/Configuration", false);
 				Assert.Equal(other, ((IExternalTimingConfigurationRx)configuration.InterfaceInstance).Framing);
 				InstrumentInterface.Release(configuration);
-				Assert.Equal(other, ((EnumComboBox)findNamed<ComboBox>(showPage<PageClockSynchronization>(application, SYSTEM_FOLDER), "m_cbFramingRx")).SelectedEnumValue);
+				Assert.Equal(other, ((EnumComboBox)DemoApplication.Named<ComboBox>(showPage<PageClockSynchronization>(application, SYSTEM_FOLDER), "m_cbFramingRx")).SelectedEnumValue);
 			});
 		}
 
@@ -159,12 +159,12 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				SdtStatisticRx sdtStatistic = (SdtStatisticRx)statistic.InterfaceInstance;
 				Assert.True(pumpUntil(delegate { return sdtStatistic.TotalCount > 0; }, 3000));
 				DemoApplication.Pump();
-				Assert.Equal(sdtStatistic.TotalCount.ToString(), findNamed<TextBox>(sdt, "m_tbDisruptionCount").Text);
-				Assert.Equal((sdtStatistic.TotalTime / 1000).ToString(), findNamed<TextBox>(sdt, "m_tbTotal").Text);
+				Assert.Equal(sdtStatistic.TotalCount.ToString(), DemoApplication.Named<TextBox>(sdt, "m_tbDisruptionCount").Text);
+				Assert.Equal((sdtStatistic.TotalTime / 1000).ToString(), DemoApplication.Named<TextBox>(sdt, "m_tbTotal").Text);
 				InstrumentInterface.Release(statistic);
 
 				PagePerformanceMonitoring epms = showPage<PagePerformanceMonitoring>(application, TEST_FOLDER);
-				ComboBox standard = findNamed<ComboBox>(epms, "m_cbStandard");
+				ComboBox standard = DemoApplication.Named<ComboBox>(epms, "m_cbStandard");
 				string[] std = ((ObjectItemData)standard.SelectedItem).ItemData.ToString().Split(' ');
 				InstrumentInterface near = InstrumentInterface.Request(application.InstrumentInstance,
 					epms.PageInfo.PagePath + std[0] + "EpmsStatistic[@std='" + std[1] + "'][@end='near']", false);
@@ -174,8 +174,8 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				nearEnd.SetValue("Es", 2L);
 				application.InstrumentInstance.Notify(nearEnd);
 				DemoApplication.Pump();
-				Assert.Equal("3", findNamed<TextBox>(epms, "m_tbUasNearEnd").Text);
-				Assert.Equal("2", findNamed<TextBox>(epms, "m_tbEsNearEnd").Text);
+				Assert.Equal("3", DemoApplication.Named<TextBox>(epms, "m_tbUasNearEnd").Text);
+				Assert.Equal("2", DemoApplication.Named<TextBox>(epms, "m_tbEsNearEnd").Text);
 				InstrumentInterface.Release(near);
 			});
 		}
@@ -205,13 +205,13 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 			{
 				DemoApplication.Run(delegate(Application8100 application)
 				{
-					ComboBox unit = findNamed<ComboBox>(showPage<PageClockSynchronization>(application, SYSTEM_FOLDER), "m_cbFrequencyOffsetUnit");
+					ComboBox unit = DemoApplication.Named<ComboBox>(showPage<PageClockSynchronization>(application, SYSTEM_FOLDER), "m_cbFrequencyOffsetUnit");
 					Assert.Equal("Ppm", ((EnumComboBox)unit).SelectedEnumValue.ToString());
 					choose(unit, Enum.Parse(((EnumComboBox)unit).SelectedEnumValue.GetType(), "Bps"));
 				});
 				DemoApplication.Run(delegate(Application8100 application)
 				{
-					ComboBox unit = findNamed<ComboBox>(showPage<PageClockSynchronization>(application, SYSTEM_FOLDER), "m_cbFrequencyOffsetUnit");
+					ComboBox unit = DemoApplication.Named<ComboBox>(showPage<PageClockSynchronization>(application, SYSTEM_FOLDER), "m_cbFrequencyOffsetUnit");
 					Assert.Equal("Bps", ((EnumComboBox)unit).SelectedEnumValue.ToString());
 				});
 			});
@@ -246,9 +246,9 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				InstrumentInterface.Release(configuration);
 				DemoApplication.Pump();
 				showPage<PageServiceDisruptionTime>(application, TEST_FOLDER);
-				Assert.Equal("5", findNamed<TextBox>(sdt, "m_tbNoDefectTime").Text);
-				Assert.True(findNamed<ComboBox>(sdt, "m_cbNoDefectTimeUnit").Visible);
-				Assert.True(findNamed<ComboBox>(sdt, "m_cbTestPeriodUnit").Visible);
+				Assert.Equal("5", DemoApplication.Named<TextBox>(sdt, "m_tbNoDefectTime").Text);
+				Assert.True(DemoApplication.Named<ComboBox>(sdt, "m_cbNoDefectTimeUnit").Visible);
+				Assert.True(DemoApplication.Named<ComboBox>(sdt, "m_cbTestPeriodUnit").Visible);
 			});
 		}
 
@@ -259,7 +259,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 			{
 				mountTest(application);
 				PagePerformanceMonitoring epms = showPage<PagePerformanceMonitoring>(application, TEST_FOLDER);
-				ComboBox standard = findNamed<ComboBox>(epms, "m_cbStandard");
+				ComboBox standard = DemoApplication.Named<ComboBox>(epms, "m_cbStandard");
 				Assert.True(standard.Items.Count > 1);
 				string[] second = ((ObjectItemData)standard.Items[1]).ItemData.ToString().Split(' ');
 				InstrumentInterface far = InstrumentInterface.Request(application.InstrumentInstance,
@@ -267,7 +267,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				((InstrumentObject)far.InterfaceInstance).SetValue("Ses", 4L);
 
 				choose(standard, ((ObjectItemData)standard.Items[1]).ItemData);
-				Assert.Equal("4", findNamed<TextBox>(epms, "m_tbSesFarEnd").Text);
+				Assert.Equal("4", DemoApplication.Named<TextBox>(epms, "m_tbSesFarEnd").Text);
 				Assert.Equal(1, Convert.ToInt32(application.GetTopFolder(TEST_FOLDER).GetSettingsElement("Epms_Standard").Value));
 				InstrumentInterface.Release(far);
 			});
@@ -351,16 +351,6 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 			throw new InvalidOperationException(typeof(T).Name + " is not in folder " + folder);
 		}
 
-		private static T findNamed<T>(Control root, string name) where T : Control
-		{
-			foreach (T control in DemoApplication.Find<T>(root))
-			{
-				if (control.Name == name)
-					return control;
-			}
-			throw new InvalidOperationException("no " + name + " in " + root.Name);
-		}
-
 		/// <summary>The user's click (PerformClick needs a shown, enabled button).</summary>
 		private static void click(Control control)
 		{
@@ -426,14 +416,14 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 			node.AddChild(ETestTreeNodeType.TestTreeNodeTypeSTS1, 1, 1, 1, -1, -1);
 			DemoApplication.Pump();
 			InstrumentInterface.Release(configurationInterface);
-			findNamed<Button>(showPage<PageTestSetup>(application, TEST_FOLDER), "m_bttnSetup").PerformClick();
+			DemoApplication.Named<Button>(showPage<PageTestSetup>(application, TEST_FOLDER), "m_bttnSetup").PerformClick();
 			Assert.True(pumpUntil(delegate { return DemoApplication.Find<PageServiceDisruptionTime>(application.GetTopFolder(TEST_FOLDER)).Count != 0; }, 5000));
 		}
 
 		private static void mountAndStartTest(Application8100 application)
 		{
 			mountTest(application);
-			Button start = findNamed<Button>(application.GetTopFolder(TEST_FOLDER), "m_bttnStart");
+			Button start = DemoApplication.Named<Button>(application.GetTopFolder(TEST_FOLDER), "m_bttnStart");
 			Assert.True(pumpUntil(delegate { return start.Enabled; }, 3000));
 			start.PerformClick();
 			InstrumentInterface statistic = InstrumentInterface.Request(application.InstrumentInstance, ObjectPaths.Test1WithSlash + "Statistic", false);
@@ -445,7 +435,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 		private static void raiseLosForSeconds(Application8100 application, int seconds)
 		{
 			PageOpticalPortTx tx = showPage<PageOpticalPortTx>(application, TEST_FOLDER);
-			Button alarm = findNamed<Button>(tx, "m_btnAlarmGenerationOnOff");
+			Button alarm = DemoApplication.Named<Button>(tx, "m_btnAlarmGenerationOnOff");
 			alarm.PerformClick();
 			pumpUntil(delegate { return false; }, seconds * 1000 + 1200);
 			alarm.PerformClick();

@@ -25,7 +25,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 		/// </summary>
 		private static ITestTreeNodeConfiguration MountTree(Application8100 application)
 		{
-			Button start = Named<Button>(application.GetTopFolder(0), "m_bttnStart");
+			Button start = DemoApplication.Named<Button>(application.GetTopFolder(0), "m_bttnStart");
 			ITestConfiguration configuration = Configuration(application);
 			configuration.ConfigureTestTree();
 			ITestTreeNodeConfiguration node = configuration.RootTestTreeNode;
@@ -57,23 +57,12 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				ObjectPaths.Test1WithSlash + "Statistic").InterfaceInstance).TestState;
 		}
 
-		/// <summary>The folder's control of the given (designer) name.</summary>
-		private static T Named<T>(Control folder, string name) where T : Control
-		{
-			foreach (T control in DemoApplication.Find<T>(folder))
-			{
-				if (control.Name == name)
-					return control;
-			}
-			throw new InvalidOperationException("no control " + name);
-		}
-
 		/// <summary>Start, Reset, History reset, Save, Report: "1" enabled, "0" disabled.</summary>
 		private static string Buttons(Control folder)
 		{
 			string enabled = string.Empty;
 			foreach (string name in new string[] { "m_bttnStart", "m_bttnReset", "m_bttnHistoryReset", "m_bttnSave", "m_bttnReport" })
-				enabled += Named<Button>(folder, name).Enabled ? "1" : "0";
+				enabled += DemoApplication.Named<Button>(folder, name).Enabled ? "1" : "0";
 			return enabled;
 		}
 
@@ -113,13 +102,13 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 			DemoApplication.Run(delegate(Application8100 application)
 			{
 				TopFolderTest8100 folder = (TopFolderTest8100)application.GetTopFolder(0);
-				Label testTime = Named<Label>(folder, "m_testDescription");
+				Label testTime = DemoApplication.Named<Label>(folder, "m_testDescription");
 				Assert.Equal("[   --:--:-- ]", testTime.Text);
 				MountTree(application);
 				Assert.Equal("11100", Buttons(folder));
 
 				// Every control waits for the state the instrument reports next.
-				Named<Button>(folder, "m_bttnStart").PerformClick();
+				DemoApplication.Named<Button>(folder, "m_bttnStart").PerformClick();
 				Assert.Equal("00000", Buttons(folder));
 				Assert.Equal(ETestState.TestStateMonitoringStarted, TestState(application));
 				PumpUntil(application, ETestState.TestStateMonitoringStopped);
@@ -127,7 +116,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				Assert.Matches(new Regex(@"^\[ +\d\d:\d\d:\d\d \]$"), testTime.Text);
 
 				// While monitoring, Start stops the run; the results are then saved or reported.
-				Named<Button>(folder, "m_bttnStart").PerformClick();
+				DemoApplication.Named<Button>(folder, "m_bttnStart").PerformClick();
 				DemoApplication.Pump();
 				Assert.Equal(ETestState.TestStateAnalysisStopped, TestState(application));
 				Assert.Equal("10011", Buttons(folder));
@@ -141,9 +130,9 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 			{
 				TopFolderTest8100 folder = (TopFolderTest8100)application.GetTopFolder(0);
 				ITestTreeNodeConfiguration sts1 = MountTree(application);
-				Named<Button>(folder, "m_bttnStart").PerformClick();
+				DemoApplication.Named<Button>(folder, "m_bttnStart").PerformClick();
 				PumpUntil(application, ETestState.TestStateMonitoringStopped);
-				Label testTime = Named<Label>(folder, "m_testDescription");
+				Label testTime = DemoApplication.Named<Label>(folder, "m_testDescription");
 				for (int wait = 0; wait < 40 && testTime.Text.EndsWith("00:00:00 ]"); wait++)
 					DemoApplication.Pump();
 				Assert.DoesNotContain("00:00:00", testTime.Text);
@@ -153,18 +142,18 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 					sts1.NodeInformation.DatapathList[2].DataPath + "Injection").InterfaceInstance;
 				injection.AlarmGenerationStatus = true;
 				DemoApplication.Pump();
-				SuiLed8100 history = Named<SuiLed8100>(folder, "m_ledHistoryGlobalStatus");
-				SuiLed8100 current = Named<SuiLed8100>(folder, "m_ledCurrentGlobalStatus");
+				SuiLed8100 history = DemoApplication.Named<SuiLed8100>(folder, "m_ledHistoryGlobalStatus");
+				SuiLed8100 current = DemoApplication.Named<SuiLed8100>(folder, "m_ledCurrentGlobalStatus");
 				Assert.True(history.Value && current.Value);
 				injection.AlarmGenerationStatus = false;
 				DemoApplication.Pump();
 				Assert.True(history.Value);
 				Assert.False(current.Value);
 
-				Named<Button>(folder, "m_bttnHistoryReset").PerformClick();
+				DemoApplication.Named<Button>(folder, "m_bttnHistoryReset").PerformClick();
 				DemoApplication.Pump();
 				Assert.False(history.Value);
-				Named<Button>(folder, "m_bttnReset").PerformClick();
+				DemoApplication.Named<Button>(folder, "m_bttnReset").PerformClick();
 				DemoApplication.Pump();
 				Assert.EndsWith("00:00:00 ]", testTime.Text);
 			});
@@ -177,7 +166,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 			{
 				TopFolderTest8100 folder = (TopFolderTest8100)application.GetTopFolder(0);
 				MountTree(application);
-				TabControl pages = Named<TabControl>(folder, "m_pageFolderTab");
+				TabControl pages = DemoApplication.Named<TabControl>(folder, "m_pageFolderTab");
 				int tabs = pages.TabCount;
 				SettingElement setting = folder.GetSettingsElement("OpticalPortRx_FrequencyOffsetRxUnit");
 				object saved = setting.Value;
@@ -223,11 +212,11 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 			{
 				TopFolderTest8100 folder = (TopFolderTest8100)application.GetTopFolder(0);
 				MountTree(application);
-				Named<Button>(folder, "m_bttnStart").PerformClick();
+				DemoApplication.Named<Button>(folder, "m_bttnStart").PerformClick();
 				PumpUntil(application, ETestState.TestStateMonitoringStopped);
-				Named<Button>(folder, "m_bttnStart").PerformClick();
+				DemoApplication.Named<Button>(folder, "m_bttnStart").PerformClick();
 				DemoApplication.Pump();
-				Assert.True(Named<Button>(folder, "m_bttnReport").Enabled);
+				Assert.True(DemoApplication.Named<Button>(folder, "m_bttnReport").Enabled);
 
 				string file = Path.Combine(application.ReportDataPath, "TestRunTests.txt");
 				string report;
@@ -261,7 +250,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 			{
 				TopFolderTest8100 folder = (TopFolderTest8100)application.GetTopFolder(0);
 				MountTree(application);
-				TabControl pages = Named<TabControl>(folder, "m_pageFolderTab");
+				TabControl pages = DemoApplication.Named<TabControl>(folder, "m_pageFolderTab");
 				pages.SelectedIndex = 2;
 				Dictionary<ETestState, string> expected = new Dictionary<ETestState, string>();
 				expected[ETestState.TestStateNotMounted] = "00000";
@@ -297,7 +286,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 			{
 				TopFolderTest8100 folder = (TopFolderTest8100)application.GetTopFolder(0);
 				MountTree(application);
-				int tabs = Named<TabControl>(folder, "m_pageFolderTab").TabCount;
+				int tabs = DemoApplication.Named<TabControl>(folder, "m_pageFolderTab").TabCount;
 				string file = Path.Combine(application.ConfigurationDataPath, "TestRunTests-bad.cfg");
 				if (content != null)
 					File.WriteAllText(file, content);
@@ -314,7 +303,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				Assert.Equal(TopFolder.LoadTestState.Wait, folder.CurrentLoadTestState);
 				DemoApplication.Pump();
 				Assert.Equal(ETestState.TestStateMonitoringStopped, TestState(application));
-				Assert.Equal(tabs, Named<TabControl>(folder, "m_pageFolderTab").TabCount);
+				Assert.Equal(tabs, DemoApplication.Named<TabControl>(folder, "m_pageFolderTab").TabCount);
 			});
 		}
 		#endregion

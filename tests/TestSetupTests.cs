@@ -19,61 +19,15 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 	public class TestSetupTests
 	{
 		#region Helpers
-		private static PageTestSetup Setup(Application8100 application)
-		{
-			return Assert.Single(DemoApplication.Find<PageTestSetup>(application.GetTopFolder(0)));
-		}
-
-		private static TestSonetSDHDocument Document(PageTestSetup page)
-		{
-			return (TestSonetSDHDocument)Assert.Single(DemoApplication.Find<TestSonetSDHTogglerGridTree>(page)).TestDocument;
-		}
-
-		/// <summary>Clicks the page's button showing text (or, for a child type button, holding it as Tag).</summary>
-		private static void Press(Control page, string text)
-		{
-			foreach (Button button in DemoApplication.Find<Button>(page))
-			{
-				if (button.Visible && (button.Text == text || text.Equals(button.Tag)))
-				{
-					Assert.True(button.Enabled, text + " is disabled");
-					button.PerformClick();
-					DemoApplication.Pump();
-					return;
-				}
-			}
-			throw new InvalidOperationException("no button " + text);
-		}
-
-		/// <summary>Clicks the grid cell of the given place (1-based), as the mouse does.</summary>
-		private static void ClickPlace(PageTestSetup page, int place)
-		{
-			TestSonetSDHGridControlComposite grid = Assert.Single(DemoApplication.Find<TestSonetSDHGridControlComposite>(page));
-			for (int y = 1; y < grid.ClientSize.Height; y += 3)
-			{
-				for (int x = 1; x < grid.ClientSize.Width; x += 3)
-				{
-					Ralsanex.Protocol.Services.Presentation.UI.GridCell cell = grid.GetCellFromScreen(new PointF(x, y));
-					if (cell != null && cell.Location + 1 == place)
-					{
-						grid.m_GridControl_Click(grid, new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
-						DemoApplication.Pump();
-						return;
-					}
-				}
-			}
-			throw new InvalidOperationException("no cell for place " + place);
-		}
-
 		/// <summary>
 		/// Next (into the edited node), the child type's button, then the grid cell of the place:
 		/// the new node becomes the edited one.
 		/// </summary>
 		private static void Add(PageTestSetup page, ETestTreeNodeType type, int place)
 		{
-			Press(page, "Next");
-			Press(page, Document(page).GetNodeName(type));
-			ClickPlace(page, place);
+			DemoApplication.Press(page, "Next");
+			DemoApplication.Press(page, DemoApplication.Document(page).GetNodeName(type));
+			DemoApplication.Click<TestSonetSDHGridControlComposite>(page, place - 1);
 		}
 
 		/// <summary>Selects the node of element in the tree view, as a click on it does.</summary>
@@ -144,7 +98,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 		{
 			DemoApplication.Run(delegate(Application8100 application)
 			{
-				PageTestSetup page = Setup(application);
+				PageTestSetup page = DemoApplication.SetupPage(application);
 				// The editors are shown from the start, not only the Finish button.
 				Assert.True(Assert.Single(DemoApplication.Find<TestSonetSDHTogglerGridTree>(page)).Visible);
 				Assert.True(Assert.Single(DemoApplication.Find<TestSonetSDHDataPathSelectorView>(page)).Visible);
@@ -154,7 +108,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				Add(page, ETestTreeNodeType.TestTreeNodeTypeOc48, 1);
 				Add(page, ETestTreeNodeType.TestTreeNodeTypeSTS1, 10);
 				Add(page, ETestTreeNodeType.TestTreeNodeTypePattern, 1);
-				TestSonetSDHElement sts1 = (TestSonetSDHElement)Document(page).CurrentLayerTestElement;
+				TestSonetSDHElement sts1 = (TestSonetSDHElement)DemoApplication.Document(page).CurrentLayerTestElement;
 				Assert.Equal(ETestTreeNodeType.TestTreeNodeTypeSTS1, sts1.TestTreeNodeType);
 				Assert.Contains("STS1[@id='1,4,1']", (string)sts1.DataPathList[0]);
 
@@ -174,10 +128,10 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 		{
 			DemoApplication.Run(delegate(Application8100 application)
 			{
-				PageTestSetup page = Setup(application);
+				PageTestSetup page = DemoApplication.SetupPage(application);
 				Add(page, ETestTreeNodeType.TestTreeNodeTypeBantam, 1);
 				Add(page, ETestTreeNodeType.TestTreeNodeTypeDS1, 1);
-				TestElement ds1 = Document(page).CurrentEditTestElement;
+				TestElement ds1 = DemoApplication.Document(page).CurrentEditTestElement;
 				IDs1ConfigurationRx configuration = (IDs1ConfigurationRx)InstrumentInterface.Request(application.InstrumentInstance,
 					(string)ds1.DataPathList[0] + "Configuration").InterfaceInstance;
 				Assert.Equal(EDs1Framing.SON1_04_10_G704, configuration.Framing);
@@ -205,11 +159,11 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 		{
 			DemoApplication.Run(delegate(Application8100 application)
 			{
-				PageTestSetup page = Setup(application);
+				PageTestSetup page = DemoApplication.SetupPage(application);
 				Add(page, ETestTreeNodeType.TestTreeNodeTypeOptical, 1);
-				TestElement optical = Document(page).CurrentEditTestElement;
+				TestElement optical = DemoApplication.Document(page).CurrentEditTestElement;
 				Add(page, ETestTreeNodeType.TestTreeNodeTypeOc48, 1);
-				TestElement oc48 = Document(page).CurrentEditTestElement;
+				TestElement oc48 = DemoApplication.Document(page).CurrentEditTestElement;
 				Add(page, ETestTreeNodeType.TestTreeNodeTypeSTS1, 1);
 				Finish(page);
 				Finish(page);
@@ -218,7 +172,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				Assert.False(page.m_bttnSetup.Bounds.IntersectsWith(Assert.Single(DemoApplication.Find<TestSonetSDHTogglerGridTree>(page)).Bounds));
 
 				SelectInTree(page, oc48);
-				AnswerYes(delegate { Press(page, "Delete"); });
+				AnswerYes(delegate { DemoApplication.Press(page, "Delete"); });
 
 				Assert.Null(oc48.ParentNode);
 				Assert.Equal(0, optical.ChildNodes.Count);
@@ -234,14 +188,14 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 		{
 			DemoApplication.Run(delegate(Application8100 application)
 			{
-				PageTestSetup page = Setup(application);
-				TestSonetSDHDocument document = Document(page);
+				PageTestSetup page = DemoApplication.SetupPage(application);
+				TestSonetSDHDocument document = DemoApplication.Document(page);
 				Add(page, ETestTreeNodeType.TestTreeNodeTypeOptical, 1);
 				Add(page, ETestTreeNodeType.TestTreeNodeTypeOc3, 1);
 				Finish(page);
 				Finish(page);
 
-				AnswerYes(delegate { Press(page, "Clear Test"); });
+				AnswerYes(delegate { DemoApplication.Press(page, "Clear Test"); });
 				for (int wait = 0; wait < 5; wait++)
 					DemoApplication.Pump();
 
@@ -262,17 +216,17 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 		{
 			DemoApplication.Run(delegate(Application8100 application)
 			{
-				PageTestSetup page = Setup(application);
-				TestSonetSDHDocument document = Document(page);
+				PageTestSetup page = DemoApplication.SetupPage(application);
+				TestSonetSDHDocument document = DemoApplication.Document(page);
 				Add(page, ETestTreeNodeType.TestTreeNodeTypeOptical, 1);
 				Add(page, ETestTreeNodeType.TestTreeNodeTypeOc48, 1);
-				Press(page, "Next");
+				DemoApplication.Press(page, "Next");
 				Assert.Equal(48, Offered(document, ETestTreeNodeType.TestTreeNodeTypeSTS1));
 				Assert.Equal(16, Offered(document, ETestTreeNodeType.TestTreeNodeTypeSTS3c));
 
 				// An STS-3c takes three STS-1 places.
-				Press(page, document.GetNodeName(ETestTreeNodeType.TestTreeNodeTypeSTS3c));
-				ClickPlace(page, 1);
+				DemoApplication.Press(page, document.GetNodeName(ETestTreeNodeType.TestTreeNodeTypeSTS3c));
+				DemoApplication.Click<TestSonetSDHGridControlComposite>(page, 1 - 1);
 				TestElement sts3c = document.CurrentEditTestElement;
 				Assert.Equal(45, Offered(document, ETestTreeNodeType.TestTreeNodeTypeSTS1));
 				Assert.Equal(15, Offered(document, ETestTreeNodeType.TestTreeNodeTypeSTS3c));
@@ -281,7 +235,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				Assert.True(sts1Places.Contains(4));
 
 				SelectInTree(page, sts3c);
-				AnswerYes(delegate { Press(page, "Delete"); });
+				AnswerYes(delegate { DemoApplication.Press(page, "Delete"); });
 				Assert.Equal(48, Offered(document, ETestTreeNodeType.TestTreeNodeTypeSTS1));
 				Assert.Equal(16, Offered(document, ETestTreeNodeType.TestTreeNodeTypeSTS3c));
 			});

@@ -17,51 +17,6 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 	public class VcatTests
 	{
 		#region Helpers
-		private static PageTestSetup Setup(Application8100 application)
-		{
-			return Assert.Single(DemoApplication.Find<PageTestSetup>(application.GetTopFolder(0)));
-		}
-
-		private static TestSonetSDHDocument Document(PageTestSetup page)
-		{
-			return (TestSonetSDHDocument)Assert.Single(DemoApplication.Find<TestSonetSDHTogglerGridTree>(page)).TestDocument;
-		}
-
-		/// <summary>Clicks the visible button showing text (or holding it as Tag).</summary>
-		private static void Press(Control page, string text)
-		{
-			foreach (Button button in DemoApplication.Find<Button>(page))
-			{
-				if (button.Visible && (button.Text == text || text.Equals(button.Tag)))
-				{
-					button.PerformClick();
-					DemoApplication.Pump();
-					return;
-				}
-			}
-			throw new InvalidOperationException("no button " + text);
-		}
-
-		/// <summary>Clicks the cell of the given location (0-based) of a grid, as the mouse does.</summary>
-		private static void Click<T>(PageTestSetup page, int location) where T : TestGridControl
-		{
-			T grid = Assert.Single(DemoApplication.Find<T>(page));
-			for (int y = 1; y < grid.ClientSize.Height; y += 3)
-			{
-				for (int x = 1; x < grid.ClientSize.Width; x += 3)
-				{
-					Ralsanex.Protocol.Services.Presentation.UI.GridCell cell = grid.GetCellFromScreen(new PointF(x, y));
-					if (cell != null && cell.Location == location)
-					{
-						grid.m_GridControl_Click(grid, new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
-						DemoApplication.Pump();
-						return;
-					}
-				}
-			}
-			throw new InvalidOperationException("no cell " + location);
-		}
-
 		/// <summary>The free places (1-based) the current layer offers for a child type.</summary>
 		private static ArrayList Offered(TestSonetSDHDocument document, ETestTreeNodeType type)
 		{
@@ -74,15 +29,15 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 		/// </summary>
 		private static TestSonetSDHDocument BuildGroup(PageTestSetup page)
 		{
-			TestSonetSDHDocument document = Document(page);
-			Press(page, "Next");
-			Press(page, document.GetNodeName(ETestTreeNodeType.TestTreeNodeTypeOptical));
-			Click<TestSonetSDHGridControlComposite>(page, 0);
-			Press(page, "Next");
-			Press(page, document.GetNodeName(ETestTreeNodeType.TestTreeNodeTypeOc48));
-			Click<TestSonetSDHGridControlComposite>(page, 0);
-			Press(page, "Next");
-			Click<TestSonetSDHVCATGridControl>(page, 1);
+			TestSonetSDHDocument document = DemoApplication.Document(page);
+			DemoApplication.Press(page, "Next");
+			DemoApplication.Press(page, document.GetNodeName(ETestTreeNodeType.TestTreeNodeTypeOptical));
+			DemoApplication.Click<TestSonetSDHGridControlComposite>(page, 0);
+			DemoApplication.Press(page, "Next");
+			DemoApplication.Press(page, document.GetNodeName(ETestTreeNodeType.TestTreeNodeTypeOc48));
+			DemoApplication.Click<TestSonetSDHGridControlComposite>(page, 0);
+			DemoApplication.Press(page, "Next");
+			DemoApplication.Click<TestSonetSDHVCATGridControl>(page, 1);
 			Assert.NotNull(document.FindXMLNodeByTheNodeType(ETestTreeNodeType.ETreeNode_VCAT));
 			return document;
 		}
@@ -90,23 +45,8 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 		/// <summary>The member type's button, then the grid cell of the place (1-based).</summary>
 		private static void AddMember(PageTestSetup page, ETestTreeNodeType type, int place)
 		{
-			Press(page, Document(page).GetNodeName(type));
-			Click<TestSonetSDHGridControlComposite>(page, place - 1);
-		}
-
-		private static T Page<T>(Application8100 application) where T : Control
-		{
-			return Assert.Single(DemoApplication.Find<T>(application.GetTopFolder(0)));
-		}
-
-		private static T Named<T>(Control parent, string name) where T : Control
-		{
-			foreach (T control in DemoApplication.Find<T>(parent))
-			{
-				if (control.Name == name)
-					return control;
-			}
-			throw new InvalidOperationException("no control " + name);
+			DemoApplication.Press(page, DemoApplication.Document(page).GetNodeName(type));
+			DemoApplication.Click<TestSonetSDHGridControlComposite>(page, place - 1);
 		}
 
 		/// <summary>
@@ -115,26 +55,26 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 		/// </summary>
 		private static PageVcatGroupTx FinishTwoMemberGroup(Application8100 application)
 		{
-			PageTestSetup page = Setup(application);
+			PageTestSetup page = DemoApplication.SetupPage(application);
 			BuildGroup(page);
 			AddMember(page, ETestTreeNodeType.TestTreeNodeTypeSTS1Vcg, 2);
 			AddMember(page, ETestTreeNodeType.TestTreeNodeTypeSTS1Vcg, 3);
 			page.m_bttnSetup.PerformClick();
 			for (int wait = 0; wait < 5; wait++)
 				DemoApplication.Pump();
-			return Page<PageVcatGroupTx>(application);
+			return DemoApplication.Page<PageVcatGroupTx>(application);
 		}
 
 		/// <summary>Brings the tab of a page to the front, as a click on the tab does.</summary>
 		private static void Show(Application8100 application, Control page)
 		{
-			Named<TabControl>(application.GetTopFolder(0), "m_pageFolderTab").SelectedTab = (TabPage)page.Parent;
+			DemoApplication.Named<TabControl>(application.GetTopFolder(0), "m_pageFolderTab").SelectedTab = (TabPage)page.Parent;
 			DemoApplication.Pump();
 		}
 
 		private static bool Invalid(VcgMemberInfoTx row)
 		{
-			return Named<TextBox>(row, "m_tbSq").BackColor == Color.Red;
+			return DemoApplication.Named<TextBox>(row, "m_tbSq").BackColor == Color.Red;
 		}
 		#endregion
 
@@ -145,26 +85,26 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 			DemoApplication.Run(delegate(Application8100 application)
 			{
 				PageVcatGroupTx tx = FinishTwoMemberGroup(application);
-				PageVcatGroupRx rx = Page<PageVcatGroupRx>(application);
+				PageVcatGroupRx rx = DemoApplication.Page<PageVcatGroupRx>(application);
 				Assert.Equal(2, DemoApplication.Find<VcgMemberInfoTx>(tx).Count);
 				Assert.Equal(2, DemoApplication.Find<VcgMemberInfoRx>(rx).Count);
-				Assert.Equal(2, DemoApplication.Find<VcgMemberInfoDiffDelayRx>(Page<PageVcatDiffDelayRx>(application)).Count);
+				Assert.Equal(2, DemoApplication.Find<VcgMemberInfoDiffDelayRx>(DemoApplication.Page<PageVcatDiffDelayRx>(application)).Count);
 				// Each Rx row receives the SQ its member's Tx side sends (0, 1).
-				Assert.Equal("1", Named<TextBox>(DemoApplication.Find<VcgMemberInfoRx>(rx)[1], "m_tbAcsq").Text);
+				Assert.Equal("1", DemoApplication.Named<TextBox>(DemoApplication.Find<VcgMemberInfoRx>(rx)[1], "m_tbAcsq").Text);
 
 				// The test runs; the first member's alarm (LOM is the first type offered) on.
-				Button start = Named<Button>(application.GetTopFolder(0), "m_bttnStart");
+				Button start = DemoApplication.Named<Button>(application.GetTopFolder(0), "m_bttnStart");
 				start.PerformClick();
 				DemoApplication.Pump();
 				for (int wait = 0; wait < 40 && !start.Enabled; wait++)
 					DemoApplication.Pump();
 				Show(application, tx);
-				Named<Button>(DemoApplication.Find<VcgMemberInfoTx>(tx)[0], "m_btnAlarmGenerationOnOff").PerformClick();
+				DemoApplication.Named<Button>(DemoApplication.Find<VcgMemberInfoTx>(tx)[0], "m_btnAlarmGenerationOnOff").PerformClick();
 				for (int wait = 0; wait < 5; wait++)
 					DemoApplication.Pump();
-				Assert.True(Named<SuiLed8100>(DemoApplication.Find<VcgMemberInfoRx>(rx)[0], "m_ledLomC").Value);
-				Assert.False(Named<SuiLed8100>(DemoApplication.Find<VcgMemberInfoRx>(rx)[1], "m_ledLomC").Value);
-				Assert.True(Named<SuiLed8100>(rx, "m_ledLomC").Value);
+				Assert.True(DemoApplication.Named<SuiLed8100>(DemoApplication.Find<VcgMemberInfoRx>(rx)[0], "m_ledLomC").Value);
+				Assert.False(DemoApplication.Named<SuiLed8100>(DemoApplication.Find<VcgMemberInfoRx>(rx)[1], "m_ledLomC").Value);
+				Assert.True(DemoApplication.Named<SuiLed8100>(rx, "m_ledLomC").Value);
 			});
 		}
 		#endregion
@@ -179,7 +119,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 		{
 			DemoApplication.Run(delegate(Application8100 application)
 			{
-				PageTestSetup page = Setup(application);
+				PageTestSetup page = DemoApplication.SetupPage(application);
 				TestSonetSDHDocument document = BuildGroup(page);
 				Assert.Equal(48, Offered(document, ETestTreeNodeType.TestTreeNodeTypeSTS1Vcg).Count);
 				Assert.Equal(16, Offered(document, ETestTreeNodeType.TestTreeNodeTypeSTS3cVcg).Count);
@@ -202,17 +142,17 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				Show(application, tx);
 				VcgMemberInfoTx first = DemoApplication.Find<VcgMemberInfoTx>(tx)[0];
 				VcgMemberInfoTx second = DemoApplication.Find<VcgMemberInfoTx>(tx)[1];
-				Assert.Equal("1", Named<TextBox>(second, "m_tbSq").Text);
+				Assert.Equal("1", DemoApplication.Named<TextBox>(second, "m_tbSq").Text);
 				Assert.False(Invalid(first) || Invalid(second));
 
-				SuiInputTextBox8100 sq = Named<SuiInputTextBox8100>(second, "m_tbSq");
+				SuiInputTextBox8100 sq = DemoApplication.Named<SuiInputTextBox8100>(second, "m_tbSq");
 				sq.ValidationMethod(sq, new Ralsanex.Kernos.UI.VirtualKeyboard.ValidationArgs("0"));
 				DemoApplication.Pump();
 				Assert.True(Invalid(first) && Invalid(second));
 
-				Named<Button>(tx, "m_btnResequenceSq").PerformClick();
+				DemoApplication.Named<Button>(tx, "m_btnResequenceSq").PerformClick();
 				DemoApplication.Pump();
-				Assert.Equal("1", Named<TextBox>(second, "m_tbSq").Text);
+				Assert.Equal("1", DemoApplication.Named<TextBox>(second, "m_tbSq").Text);
 				Assert.False(Invalid(first) || Invalid(second));
 			});
 		}
@@ -227,16 +167,16 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 			DemoApplication.Run(delegate(Application8100 application)
 			{
 				PageVcatGroupTx tx = FinishTwoMemberGroup(application);
-				PageVcatGroupRx rx = Page<PageVcatGroupRx>(application);
+				PageVcatGroupRx rx = DemoApplication.Page<PageVcatGroupRx>(application);
 				Show(application, tx);
-				SuiInputTextBox8100 sq = Named<SuiInputTextBox8100>(DemoApplication.Find<VcgMemberInfoTx>(tx)[1], "m_tbSq");
+				SuiInputTextBox8100 sq = DemoApplication.Named<SuiInputTextBox8100>(DemoApplication.Find<VcgMemberInfoTx>(tx)[1], "m_tbSq");
 				sq.ValidationMethod(sq, new Ralsanex.Kernos.UI.VirtualKeyboard.ValidationArgs("0"));
 				Show(application, rx);
-				Assert.True(Named<SuiLed8100>(rx, "m_ledSqmC").Value);
+				Assert.True(DemoApplication.Named<SuiLed8100>(rx, "m_ledSqmC").Value);
 
-				Named<Button>(rx, "m_btnCopyAcsq").PerformClick();
+				DemoApplication.Named<Button>(rx, "m_btnCopyAcsq").PerformClick();
 				DemoApplication.Pump();
-				Assert.False(Named<SuiLed8100>(rx, "m_ledSqmC").Value);
+				Assert.False(DemoApplication.Named<SuiLed8100>(rx, "m_ledSqmC").Value);
 			});
 		}
 		#endregion
