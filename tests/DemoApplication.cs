@@ -55,6 +55,17 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 			{
 				Assert.Null(failure);
 				Assert.True(program.IsAlive, "the program ended before its window was shown");
+				// The window shows before its folders have laid out their pages (posted updates).
+				bool ready = false;
+				for (int wait = 0; wait < 100 && !ready; wait++)
+				{
+					application.Invoke((MethodInvoker)delegate
+					{
+						Pump();
+						ready = Find<PageBase8100>(application.GetTopFolder(0)).Exists(delegate(PageBase8100 page) { return page.Visible; });
+					});
+				}
+				application.Invoke((MethodInvoker)Pump);
 				application.Invoke((MethodInvoker)delegate { check(application); });
 			}
 			finally
