@@ -201,19 +201,19 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 		{
 			IFramingList framingList = e3ConfigTx.GetAvailableFramings();
 
-			m_cbFraming.FillFromList(framingList, typeof(EE3Framing), ((Application8100)SuiBase.Instance).SonetSdhTranslator, "SonetSdh.Framing.E3");
+			m_cbFraming.FillFromList(framingList, typeof(EE3Framing), ((Application8100)Instance).SonetSdhTranslator, "SonetSdh.Framing.E3");
 		}
 
 		private void loadInjection(IE3Injection e3Injection)
 		{
 			IAlarmTypeList alarmList = e3Injection.GetAvailableAlarmTypes();
-			m_cbAlarmType.FillFromList(alarmList, typeof(EE3AlarmType), ((Application8100)SuiBase.Instance).SonetSdhTranslator, "SonetSdh.Alarms.E3");
+			m_cbAlarmType.FillFromList(alarmList, typeof(EE3AlarmType), ((Application8100)Instance).SonetSdhTranslator, "SonetSdh.Alarms.E3");
 
 			IErrorTypeList manualErrorList = e3Injection.GetAvailableErrorTypes(EErrorGenerationMode.eEGMmanual);
-			m_cbManualErrorInjectionType.FillFromList(manualErrorList, typeof(EE3ErrorType), ((Application8100)SuiBase.Instance).SonetSdhTranslator, "SonetSdh.Errors.E3");
+			m_cbManualErrorInjectionType.FillFromList(manualErrorList, typeof(EE3ErrorType), ((Application8100)Instance).SonetSdhTranslator, "SonetSdh.Errors.E3");
 
 			IErrorTypeList autoErrorList = e3Injection.GetAvailableErrorTypes(EErrorGenerationMode.eEGMautomatic);
-			m_cbAutoErrorInjectionType.FillFromList(autoErrorList, typeof(EE3ErrorType), ((Application8100)SuiBase.Instance).SonetSdhTranslator, "SonetSdh.Errors.E3");
+			m_cbAutoErrorInjectionType.FillFromList(autoErrorList, typeof(EE3ErrorType), ((Application8100)Instance).SonetSdhTranslator, "SonetSdh.Errors.E3");
 		}
 
 		private void setConfigurationTx(IE3ConfigurationTx e3ConfigTx)
@@ -274,9 +274,9 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 			base.Page_Load(sender, e);
 
 			// requests for instrument objects			
-			m_e3ConfigurationTx = InstrumentInterface.Request(((Application8100)SuiBase.Instance).InstrumentInstance,
+			m_e3ConfigurationTx = InstrumentInterface.Request(((Application8100)Instance).InstrumentInstance,
 			                                                  PageInfo.PagePath + "Configuration");
-			m_e3Injection = InstrumentInterface.Request(((Application8100)SuiBase.Instance).InstrumentInstance,
+			m_e3Injection = InstrumentInterface.Request(((Application8100)Instance).InstrumentInstance,
 			                                            PageInfo.PagePath + "Injection");
 
 			// event handlers
@@ -492,7 +492,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 
 			// Spare-bit texts are not part of the base page, so they are translated here after the
 			// base strings.
-			Translator sonetSdhTranslat = ((Application8100)SuiBase.Instance).SonetSdhTranslator;
+			Translator sonetSdhTranslat = ((Application8100)Instance).SonetSdhTranslator;
 
 			m_gbSpareBits.Text = sonetSdhTranslat.GetString("SonetSdh.SpareBits");
 			m_lblG751Bit12.Text = sonetSdhTranslat.GetString("SonetSdh.SpareBits.E3.G751Bit12");

@@ -368,8 +368,8 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100 {
             base.Page_Load(sender, e);
             // Both frame objects are requested up front so the combo box can switch between them
             // without a new instrument request; Dispose releases exactly these two.
-            m_gfpOhInjectionData = InstrumentInterface.Request(((Application8100)SuiBase.Instance).InstrumentInstance, PageInfo.PagePath + "OhInjection[@frame='data']");
-            m_gfpOhInjectionMgt = InstrumentInterface.Request(((Application8100)SuiBase.Instance).InstrumentInstance, PageInfo.PagePath + "OhInjection[@frame='mgt']");
+            m_gfpOhInjectionData = InstrumentInterface.Request(((Application8100)Instance).InstrumentInstance, PageInfo.PagePath + "OhInjection[@frame='data']");
+            m_gfpOhInjectionMgt = InstrumentInterface.Request(((Application8100)Instance).InstrumentInstance, PageInfo.PagePath + "OhInjection[@frame='mgt']");
             m_gfpOhInjectionData.NotifyObjectChanged += new EventHandler(m_gfpOhInjectionData_NotifyObjectChanged);
             m_gfpOhInjectionMgt.NotifyObjectChanged += new EventHandler(m_gfpOhInjectionMgt_NotifyObjectChanged);
             // Starts on the data frame to match loadCombobox, which selects the data entry; if
@@ -433,8 +433,8 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100 {
         /// instrument and are converted to binary because the text boxes hold binary text.
         /// </summary>
         protected virtual void setVirtualKeyboards(IGfpChannelOhInjection injection) {
-            m_tbCid.EditLabel = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.InputDialog.EditLabel.EnterCid");
-            m_tbCid.InputDialogTitle = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.InputDialog.Title.Cid");
+            m_tbCid.EditLabel = ((Application8100)Instance).SonetSdhTranslator.GetString("SonetSdh.InputDialog.EditLabel.EnterCid");
+            m_tbCid.InputDialogTitle = ((Application8100)Instance).SonetSdhTranslator.GetString("SonetSdh.InputDialog.Title.Cid");
             m_tbCid.KeyboardType = KeyboardType.IntegerBinary;
             m_tbCid.ValidationMethod = new ValidateFromExternalSourceCallback(cidValidateProc);
             // A minimum of 0 and a maximum of 255 would appear as "0" and "11111111"; here the
@@ -442,36 +442,36 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100 {
             m_tbCid.MinValue = SuiConversion.ConvertBase(injection.GetMemberMinValue("OhCid").ToString(), SuiConversion.BaseDecimal, SuiConversion.BaseBinary);
             m_tbCid.MaxValue = SuiConversion.ConvertBase(injection.GetMemberMaxValue("OhCid").ToString(), SuiConversion.BaseDecimal, SuiConversion.BaseBinary);
 
-            m_tbExi.EditLabel = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.InputDialog.EditLabel.EnterExi");
-            m_tbExi.InputDialogTitle = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.InputDialog.Title.Exi");
+            m_tbExi.EditLabel = ((Application8100)Instance).SonetSdhTranslator.GetString("SonetSdh.InputDialog.EditLabel.EnterExi");
+            m_tbExi.InputDialogTitle = ((Application8100)Instance).SonetSdhTranslator.GetString("SonetSdh.InputDialog.Title.Exi");
             m_tbExi.KeyboardType = KeyboardType.IntegerBinary;
             m_tbExi.ValidationMethod = new ValidateFromExternalSourceCallback(exiValidateProc);
             m_tbExi.MinValue = SuiConversion.ConvertBase(injection.GetMemberMinValue("OhExi").ToString(), SuiConversion.BaseDecimal, SuiConversion.BaseBinary);
             m_tbExi.MaxValue = SuiConversion.ConvertBase(injection.GetMemberMaxValue("OhExi").ToString(), SuiConversion.BaseDecimal, SuiConversion.BaseBinary);
 
-            m_tbPfi.EditLabel = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.InputDialog.EditLabel.EnterPfi");
-            m_tbPfi.InputDialogTitle = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.InputDialog.Title.Pfi");
+            m_tbPfi.EditLabel = ((Application8100)Instance).SonetSdhTranslator.GetString("SonetSdh.InputDialog.EditLabel.EnterPfi");
+            m_tbPfi.InputDialogTitle = ((Application8100)Instance).SonetSdhTranslator.GetString("SonetSdh.InputDialog.Title.Pfi");
             m_tbPfi.KeyboardType = KeyboardType.IntegerBinary;
             m_tbPfi.ValidationMethod = new ValidateFromExternalSourceCallback(pfiValidateProc);
             m_tbPfi.MinValue = SuiConversion.ConvertBase(injection.GetMemberMinValue("OhPfi").ToString(), SuiConversion.BaseDecimal, SuiConversion.BaseBinary);
             m_tbPfi.MaxValue = SuiConversion.ConvertBase(injection.GetMemberMaxValue("OhPfi").ToString(), SuiConversion.BaseDecimal, SuiConversion.BaseBinary);
 
-            m_tbPti.EditLabel = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.InputDialog.EditLabel.EnterPti");
-            m_tbPti.InputDialogTitle = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.InputDialog.Title.Pti");
+            m_tbPti.EditLabel = ((Application8100)Instance).SonetSdhTranslator.GetString("SonetSdh.InputDialog.EditLabel.EnterPti");
+            m_tbPti.InputDialogTitle = ((Application8100)Instance).SonetSdhTranslator.GetString("SonetSdh.InputDialog.Title.Pti");
             m_tbPti.KeyboardType = KeyboardType.IntegerBinary;
             m_tbPti.ValidationMethod = new ValidateFromExternalSourceCallback(ptiValidateProc);
             m_tbPti.MinValue = SuiConversion.ConvertBase(injection.GetMemberMinValue("OhPti").ToString(), SuiConversion.BaseDecimal, SuiConversion.BaseBinary);
             m_tbPti.MaxValue = SuiConversion.ConvertBase(injection.GetMemberMaxValue("OhPti").ToString(), SuiConversion.BaseDecimal, SuiConversion.BaseBinary);
 
-            m_tbSpare.EditLabel = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.InputDialog.EditLabel.EnterSpare");
-            m_tbSpare.InputDialogTitle = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.InputDialog.Title.Spare");
+            m_tbSpare.EditLabel = ((Application8100)Instance).SonetSdhTranslator.GetString("SonetSdh.InputDialog.EditLabel.EnterSpare");
+            m_tbSpare.InputDialogTitle = ((Application8100)Instance).SonetSdhTranslator.GetString("SonetSdh.InputDialog.Title.Spare");
             m_tbSpare.KeyboardType = KeyboardType.IntegerBinary;
             m_tbSpare.ValidationMethod = new ValidateFromExternalSourceCallback(spareValidateProc);
             m_tbSpare.MinValue = SuiConversion.ConvertBase(injection.GetMemberMinValue("OhSpare").ToString(), SuiConversion.BaseDecimal, SuiConversion.BaseBinary);
             m_tbSpare.MaxValue = SuiConversion.ConvertBase(injection.GetMemberMaxValue("OhSpare").ToString(), SuiConversion.BaseDecimal, SuiConversion.BaseBinary);
 
-            m_tbUpi.EditLabel = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.InputDialog.EditLabel.EnterUpi");
-            m_tbUpi.InputDialogTitle = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.InputDialog.Title.Upi");
+            m_tbUpi.EditLabel = ((Application8100)Instance).SonetSdhTranslator.GetString("SonetSdh.InputDialog.EditLabel.EnterUpi");
+            m_tbUpi.InputDialogTitle = ((Application8100)Instance).SonetSdhTranslator.GetString("SonetSdh.InputDialog.Title.Upi");
             m_tbUpi.KeyboardType = KeyboardType.IntegerBinary;
             m_tbUpi.ValidationMethod = new ValidateFromExternalSourceCallback(upiValidateProc);
             m_tbUpi.MinValue = SuiConversion.ConvertBase(injection.GetMemberMinValue("OhUpi").ToString(), SuiConversion.BaseDecimal, SuiConversion.BaseBinary);
@@ -607,18 +607,18 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100 {
         /// its text from the common protocol translator, not the SONET/SDH one.
         /// </summary>
         public override void LoadStrings() {
-            m_gbFrameType.Text = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.Gfp.Oh.FrameTypeSelection");
-            m_gbOverwrite.Text = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.Gfp.Oh.Overwrite");
-            m_btnDefault.Text = SuiBase.Instance.ProtocolTranslator.GetString("Protocol.Common.Default");
+            m_gbFrameType.Text = ((Application8100)Instance).SonetSdhTranslator.GetString("SonetSdh.Gfp.Oh.FrameTypeSelection");
+            m_gbOverwrite.Text = ((Application8100)Instance).SonetSdhTranslator.GetString("SonetSdh.Gfp.Oh.Overwrite");
+            m_btnDefault.Text = Instance.ProtocolTranslator.GetString("Protocol.Common.Default");
 
-            m_sepExtensionHeader.Text = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.Gfp.Oh.ExtensionHeader");
-            m_sepTypeHeader.Text = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.Gfp.Oh.TypeHeader");
-            m_lblCid.Text = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.Gfp.Cid");
-            m_lblPfi.Text = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.Gfp.Oh.Pfi");
-            m_lblExi.Text = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.Gfp.Exi");
-            m_lblPti.Text = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.Gfp.Oh.Pti");
-            m_lblSpare.Text = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.Gfp.Oh.Spare");
-            m_lblUpi.Text = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.Gfp.Upi");
+            m_sepExtensionHeader.Text = ((Application8100)Instance).SonetSdhTranslator.GetString("SonetSdh.Gfp.Oh.ExtensionHeader");
+            m_sepTypeHeader.Text = ((Application8100)Instance).SonetSdhTranslator.GetString("SonetSdh.Gfp.Oh.TypeHeader");
+            m_lblCid.Text = ((Application8100)Instance).SonetSdhTranslator.GetString("SonetSdh.Gfp.Cid");
+            m_lblPfi.Text = ((Application8100)Instance).SonetSdhTranslator.GetString("SonetSdh.Gfp.Oh.Pfi");
+            m_lblExi.Text = ((Application8100)Instance).SonetSdhTranslator.GetString("SonetSdh.Gfp.Exi");
+            m_lblPti.Text = ((Application8100)Instance).SonetSdhTranslator.GetString("SonetSdh.Gfp.Oh.Pti");
+            m_lblSpare.Text = ((Application8100)Instance).SonetSdhTranslator.GetString("SonetSdh.Gfp.Oh.Spare");
+            m_lblUpi.Text = ((Application8100)Instance).SonetSdhTranslator.GetString("SonetSdh.Gfp.Upi");
         }
     }
 }

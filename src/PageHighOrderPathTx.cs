@@ -500,27 +500,27 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
             IAlarmTypeList alarmList = injection.GetAvailableAlarmTypes();
             m_cbAlarmType.FillFromList
                 (alarmList, typeof(EPathAlarmType),
-                 ((Application8100)(SuiBase.Instance)).SonetSdhTranslator, alarmKeyBase.ToString());
+                 ((Application8100)(Instance)).SonetSdhTranslator, alarmKeyBase.ToString());
 
             // LOAD MANUAL ERROR INJECTION TYPE COMBO
             IErrorTypeList errorListManual =
                 injection.GetAvailableErrorTypes(EErrorGenerationMode.eManual);
             m_cbManualErrorInjectionType.FillFromList
                 (errorListManual, typeof(EPathErrorType), 
-                ((Application8100)SuiBase.Instance).SonetSdhTranslator, errorKeyBase.ToString());
+                ((Application8100)Instance).SonetSdhTranslator, errorKeyBase.ToString());
 
             // LOAD AUTOMATED ERROR INJECTION TYPE COMBO
             IErrorTypeList errorListAuto =
                 injection.GetAvailableErrorTypes(EErrorGenerationMode.eAutomatic);
             m_cbAutoErrorInjectionType.FillFromList
                 (errorListAuto, typeof(EPathErrorType), 
-                ((Application8100)SuiBase.Instance).SonetSdhTranslator, errorKeyBase.ToString());
+                ((Application8100)Instance).SonetSdhTranslator, errorKeyBase.ToString());
 
             // LOAD TRACE FORMAT COMBO
             ITraceFormatList traceFormats = injection.GetAvailableTraceFormats();
             m_cbFormatSelection.FillFromList
                 (traceFormats, typeof(ETraceFormat),
-                ((Application8100)SuiBase.Instance).SonetSdhTranslator, "SonetSdh.Trace.Formats");
+                ((Application8100)Instance).SonetSdhTranslator, "SonetSdh.Trace.Formats");
         }
         /// <summary>
         /// Copies each instrument value into its control, then sets the control's enabled state
@@ -612,9 +612,9 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
             // MANUAL ERROR AMOUNT
             m_tbManualErrorInjectionAmount.MaskString = StringManipulations.InjectionAmountMask;
             m_tbManualErrorInjectionAmount.EditLabel =
-                ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.InputDialog.EditLabel.EnterErrorsToSend");
+                ((Application8100)Instance).SonetSdhTranslator.GetString("SonetSdh.InputDialog.EditLabel.EnterErrorsToSend");
             m_tbManualErrorInjectionAmount.InputDialogTitle =
-                ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.InputDialog.Title.ManualErrorInjection");
+                ((Application8100)Instance).SonetSdhTranslator.GetString("SonetSdh.InputDialog.Title.ManualErrorInjection");
             m_tbManualErrorInjectionAmount.KeyboardType =
                 Ralsanex.Kernos.UI.VirtualKeyboard.KeyboardType.DecimalNumeric;
             // Entry is accepted only if the instrument takes the value. The validator writes it
@@ -628,10 +628,10 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
             m_tbAutoErrorInjectionRate.MaskString = StringManipulations.InjectionRateMask;
 
             m_tbAutoErrorInjectionRate.EditLabel =
-                ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.InputDialog.EditLabel.EnterRate");
+                ((Application8100)Instance).SonetSdhTranslator.GetString("SonetSdh.InputDialog.EditLabel.EnterRate");
 
             m_tbAutoErrorInjectionRate.InputDialogTitle =
-                ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.InputDialog.Title.AutomatedErrorInjection");
+                ((Application8100)Instance).SonetSdhTranslator.GetString("SonetSdh.InputDialog.Title.AutomatedErrorInjection");
 
             m_tbAutoErrorInjectionRate.KeyboardType =
                 Ralsanex.Kernos.UI.VirtualKeyboard.KeyboardType.ScientificNumeric;
@@ -651,10 +651,10 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
             // TRACE
             m_tbMessageEntry.MaskString = "";
             m_tbMessageEntry.EditLabel =
-                ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.InputDialog.EditLabel.EnterTraceMessage");
+                ((Application8100)Instance).SonetSdhTranslator.GetString("SonetSdh.InputDialog.EditLabel.EnterTraceMessage");
 
             m_tbMessageEntry.InputDialogTitle =
-                ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.InputDialog.Title.TraceMessage");
+                ((Application8100)Instance).SonetSdhTranslator.GetString("SonetSdh.InputDialog.Title.TraceMessage");
 
             m_tbMessageEntry.ValidationMethod =
                 new Ralsanex.Kernos.UI.VirtualKeyboard.ValidateFromExternalSourceCallback(messageValidateProc);
@@ -694,7 +694,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
             // The object path is the page path with "Injection" appended, so each page position
             // gets its own injection object.
             m_hopInjection = InstrumentInterface.Request
-                (((Application8100)SuiBase.Instance).InstrumentInstance, PageInfo.PagePath + "Injection");
+                (((Application8100)Instance).InstrumentInstance, PageInfo.PagePath + "Injection");
             m_hopInjection.NotifyObjectChanged += new EventHandler(m_hopInjection_NotifyObjectChanged);
             // The first fill of every control happens here, after the handler is attached, so a
             // change that arrives during the load still triggers a later refresh.
@@ -929,23 +929,23 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
         /// </summary>
         public override void LoadStrings()
         {
-            m_gbAlarmGeneration.Text = SuiBase.Instance.ProtocolTranslator.GetString("Protocol.Injection.AlarmGeneration");
-            m_btnAlarmGenerationOnOff.Text = SuiBase.Instance.ProtocolTranslator.GetString("Protocol.Presentation.OnOff");
-            m_lblAlarmType.Text = SuiBase.Instance.ProtocolTranslator.GetString("Protocol.Common.Type");
-            m_gbErrorInjection.Text = SuiBase.Instance.ProtocolTranslator.GetString("Protocol.Injection.ErrorInjection");
-            m_sepAuto.Text = SuiBase.Instance.ProtocolTranslator.GetString("Protocol.Injection.Automated");
-            m_sepManual.Text = SuiBase.Instance.ProtocolTranslator.GetString("Protocol.Injection.Manual");
-            m_lblManualErrorInjectionType.Text = SuiBase.Instance.ProtocolTranslator.GetString("Protocol.Common.Type");
-            m_btnSend.Text = SuiBase.Instance.ProtocolTranslator.GetString("Protocol.Presentation.Send");
-            m_lblManualErrorInjectionAmount.Text = SuiBase.Instance.ProtocolTranslator.GetString("Protocol.Common.Amount");
-            m_btnAutoErrorInjectionOnOff.Text = SuiBase.Instance.ProtocolTranslator.GetString("Protocol.Presentation.OnOff");
-            m_lblAutoErrorInjectionType.Text = SuiBase.Instance.ProtocolTranslator.GetString("Protocol.Common.Type");
-            m_chkContinuous.Text = SuiBase.Instance.ProtocolTranslator.GetString("Protocol.Injection.Continuous");
-            m_lblAutoErrorInjectionRate.Text = SuiBase.Instance.ProtocolTranslator.GetString("Protocol.Common.Rate");
-            m_gbJ1Trace.Text = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.Trace.J1Trace");
-            m_chkTraceEnable.Text = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.Trace.EnableTrace");
-            m_lblMessageEntry.Text = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.Trace.Message");
-            m_lblFormatSelection.Text = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.Trace.Format");
+            m_gbAlarmGeneration.Text = Instance.ProtocolTranslator.GetString("Protocol.Injection.AlarmGeneration");
+            m_btnAlarmGenerationOnOff.Text = Instance.ProtocolTranslator.GetString("Protocol.Presentation.OnOff");
+            m_lblAlarmType.Text = Instance.ProtocolTranslator.GetString("Protocol.Common.Type");
+            m_gbErrorInjection.Text = Instance.ProtocolTranslator.GetString("Protocol.Injection.ErrorInjection");
+            m_sepAuto.Text = Instance.ProtocolTranslator.GetString("Protocol.Injection.Automated");
+            m_sepManual.Text = Instance.ProtocolTranslator.GetString("Protocol.Injection.Manual");
+            m_lblManualErrorInjectionType.Text = Instance.ProtocolTranslator.GetString("Protocol.Common.Type");
+            m_btnSend.Text = Instance.ProtocolTranslator.GetString("Protocol.Presentation.Send");
+            m_lblManualErrorInjectionAmount.Text = Instance.ProtocolTranslator.GetString("Protocol.Common.Amount");
+            m_btnAutoErrorInjectionOnOff.Text = Instance.ProtocolTranslator.GetString("Protocol.Presentation.OnOff");
+            m_lblAutoErrorInjectionType.Text = Instance.ProtocolTranslator.GetString("Protocol.Common.Type");
+            m_chkContinuous.Text = Instance.ProtocolTranslator.GetString("Protocol.Injection.Continuous");
+            m_lblAutoErrorInjectionRate.Text = Instance.ProtocolTranslator.GetString("Protocol.Common.Rate");
+            m_gbJ1Trace.Text = ((Application8100)Instance).SonetSdhTranslator.GetString("SonetSdh.Trace.J1Trace");
+            m_chkTraceEnable.Text = ((Application8100)Instance).SonetSdhTranslator.GetString("SonetSdh.Trace.EnableTrace");
+            m_lblMessageEntry.Text = ((Application8100)Instance).SonetSdhTranslator.GetString("SonetSdh.Trace.Message");
+            m_lblFormatSelection.Text = ((Application8100)Instance).SonetSdhTranslator.GetString("SonetSdh.Trace.Format");
         }
         #endregion String Loading
     }

@@ -51,6 +51,12 @@ namespace Ralsanex.Protocol.Design.Sui
 			m_pagePosIndex = pagePosIndex;
 		}
 
+		/// <summary>The main window, as the pages name it.</summary>
+		protected static SuiBase Instance
+		{
+			get { return SuiBase.Instance; }
+		}
+
 		/// <summary>
 		/// The page type and data path shown; setting it writes the page title.
 		/// </summary>
