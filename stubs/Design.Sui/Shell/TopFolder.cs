@@ -757,7 +757,7 @@ namespace Ralsanex.Protocol.Design.Sui
 		public TopFolderAbout(int itabNumber) : base(itabNumber)
 		{
 			m_topFolderType = Sui.TopFolderType.ABOUT;
-			m_hdlFolderManager = new FolderManagerAbout(this);
+			m_hdlFolderManager = new FolderManagerSinglePage(this, (int)CommonPageType.ABOUT);
 			displayAllActivePages();
 		}
 	}
@@ -874,12 +874,15 @@ namespace Ralsanex.Protocol.Design.Sui
 	}
 
 	/// <summary>
-	/// Folder manager of the Tools folder: the script page.
+	/// Folder manager of a folder of one page (the Tools and About folders).
 	/// </summary>
-	public class FolderManagerTools : FolderManager
+	public class FolderManagerSinglePage : FolderManager
 	{
-		public FolderManagerTools(TopFolder topFolder) : base(topFolder)
+		private readonly int m_pageType;
+
+		internal FolderManagerSinglePage(TopFolder topFolder, int pageType) : base(topFolder)
 		{
+			m_pageType = pageType;
 		}
 
 		public override ArrayList PagePriorityMap
@@ -887,7 +890,7 @@ namespace Ralsanex.Protocol.Design.Sui
 			get
 			{
 				ArrayList map = new ArrayList();
-				map.Add((int)CommonPageType.SCRIPT);
+				map.Add(m_pageType);
 				return map;
 			}
 		}
@@ -895,35 +898,18 @@ namespace Ralsanex.Protocol.Design.Sui
 		public override void AddPageDisplayAvailable()
 		{
 			PagesAvailableContainer pages = new PagesAvailableContainer(m_hdlTopFolder);
-			pages.AddPagesAvailable((int)CommonPageType.SCRIPT, string.Empty);
+			pages.AddPagesAvailable(m_pageType, string.Empty);
 			m_hdlTopFolder.PagesAvailable = pages;
 		}
 	}
 
 	/// <summary>
-	/// Folder manager of the About folder: the About page.
+	/// Folder manager of the Tools folder: the script page.
 	/// </summary>
-	internal class FolderManagerAbout : FolderManager
+	public class FolderManagerTools : FolderManagerSinglePage
 	{
-		public FolderManagerAbout(TopFolder topFolder) : base(topFolder)
+		public FolderManagerTools(TopFolder topFolder) : base(topFolder, (int)CommonPageType.SCRIPT)
 		{
-		}
-
-		public override ArrayList PagePriorityMap
-		{
-			get
-			{
-				ArrayList map = new ArrayList();
-				map.Add((int)CommonPageType.ABOUT);
-				return map;
-			}
-		}
-
-		public override void AddPageDisplayAvailable()
-		{
-			PagesAvailableContainer pages = new PagesAvailableContainer(m_hdlTopFolder);
-			pages.AddPagesAvailable((int)CommonPageType.ABOUT, string.Empty);
-			m_hdlTopFolder.PagesAvailable = pages;
 		}
 	}
 	#endregion
