@@ -100,7 +100,6 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		private string				m_moniker;
 		private EInstrumentState	m_instrumentState;
 		private Hashtable			m_objects		= new Hashtable();	// path -> InstrumentObject
-		private Hashtable			m_references	= new Hashtable();	// path -> int
 		private Hashtable			m_interfaces	= new Hashtable();	// path -> ArrayList of InstrumentInterface
 		private Hashtable			m_pending		= new Hashtable();	// paths with a notification posted
 		private Control				m_uiThread;
@@ -197,37 +196,6 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		#endregion
 
 		#region Objects by path
-
-		/// <summary>
-		/// The object at the given path, counted until ReleaseInterfaceInstance.
-		/// </summary>
-		public object GetInterfaceInstance(string path)
-		{
-			lock (SyncRoot)
-			{
-				object count = m_references[path];
-				m_references[path] = count == null ? 1 : (int)count + 1;
-				return GetObject(path);
-			}
-		}
-
-		/// <summary>
-		/// Gives back an object obtained with GetInterfaceInstance; the last release forgets it
-		/// unless it keeps state the instrument needs (test objects, tree configuration).
-		/// </summary>
-		public void ReleaseInterfaceInstance(string path)
-		{
-			lock (SyncRoot)
-			{
-				object count = m_references[path];
-				if (count == null)
-					return;
-				if ((int)count > 1)
-					m_references[path] = (int)count - 1;
-				else
-					m_references.Remove(path);
-			}
-		}
 
 		/// <summary>
 		/// The object at the given path (its transparent proxy), created on first use.
@@ -416,13 +384,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		/// </summary>
 		public void NotifyAll()
 		{
-			ArrayList paths;
-			lock (SyncRoot)
-			{
-				paths = new ArrayList(m_interfaces.Keys);
-			}
-			foreach (string path in paths)
-				NotifyPath(path);
+			notifyListened(false);
 		}
 
 		/// <summary>
@@ -431,6 +393,12 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		/// </summary>
 		public void NotifyStatistics()
 		{
+			notifyListened(true);
+		}
+
+		/// <summary>Tells every listened path (or only the statistics) that its object changed.</summary>
+		private void notifyListened(bool statisticsOnly)
+		{
 			ArrayList paths;
 			lock (SyncRoot)
 			{
@@ -438,7 +406,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			}
 			foreach (string path in paths)
 			{
-				if (path.IndexOf("Statistic") != -1 || path.EndsWith("AlarmSummary"))
+				if (!statisticsOnly || path.IndexOf("Statistic") != -1 || path.EndsWith("AlarmSummary"))
 					NotifyPath(path);
 			}
 		}
@@ -447,12 +415,11 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 
 		private void raiseNotify(string path)
 		{
-			ArrayList listeners;
+			ICollection listeners;
 			lock (SyncRoot)
 			{
 				m_pending.Remove(path);
-				listeners = (ArrayList)m_interfaces[path];
-				listeners = listeners == null ? new ArrayList() : new ArrayList(listeners);
+				listeners = Listeners(path);
 			}
 			foreach (InstrumentInterface listener in listeners)
 				listener.RaiseNotifyObjectChanged();
@@ -574,14 +541,11 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		{
 			ArrayList members = new ArrayList();
 			TestTreeNode group = m_root.FindByDataPath(path);
-			if (group != null && group != m_root && group.Parent != null)
+			if (group != null && group != m_root)
 			{
 				string direction = path.IndexOf("/Rx/") != -1 ? "Rx" : "Tx";
-				foreach (TestTreeNode member in group.Parent.Children)
-				{
-					if (member.MemberOf == group)
-						members.Add(member.DataPathFor(direction));
-				}
+				foreach (TestTreeNode member in group.VcatMembers)
+					members.Add(member.DataPathFor(direction));
 			}
 			return members;
 		}

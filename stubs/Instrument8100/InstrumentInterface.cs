@@ -93,7 +93,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		{
 			m_instrument		= instrument;
 			m_path				= path;
-			m_interfaceInstance	= instrument.GetInterfaceInstance(path);
+			m_interfaceInstance	= instrument.GetObject(path);
 		}
 
 		/// <summary>
@@ -178,7 +178,6 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			if (m_listening)
 				m_instrument.RemoveListener(m_path, this);
 			m_listening = false;
-			m_instrument.ReleaseInterfaceInstance(m_path);
 			return true;
 		}
 

@@ -275,15 +275,13 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			TestTreeNode node = m_instrument.RootNode.FindByDataPath(rxPath);
 			if (node == null || node.Parent == null)
 				return false;
-			foreach (TestTreeNode member in node.Parent.Children)
+			ArrayList members = node.MemberOf != null ? new ArrayList(new TestTreeNode[] { node }) : node.VcatMembers;
+			foreach (TestTreeNode member in members)
 			{
-				if ((member == node && member.MemberOf != null) || member.MemberOf == node)
-				{
-					VcgMemberInjection tx = m_instrument.FindObject(member.DataPathFor("Tx") + "VcatInjection") as VcgMemberInjection;
-					VcgMemberInjection rx = m_instrument.FindObject(member.DataPathFor("Rx") + "VcatInjection") as VcgMemberInjection;
-					if (tx != null && rx != null && tx.Sq != rx.Sq)
-						return true;
-				}
+				VcgMemberInjection tx = m_instrument.FindObject(member.DataPathFor("Tx") + "VcatInjection") as VcgMemberInjection;
+				VcgMemberInjection rx = m_instrument.FindObject(member.DataPathFor("Rx") + "VcatInjection") as VcgMemberInjection;
+				if (tx != null && rx != null && tx.Sq != rx.Sq)
+					return true;
 			}
 			return false;
 		}

@@ -976,24 +976,19 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 				return m_values[member] == null ? m_instrument.FirstVcatMember(m_path) : null;
 			if (member != "GroupSize" && member != "GroupType")
 				return null;
-			int size = 0;
 			EVcgMemberType memberType = EVcgMemberType.Sts1;
 			// The group node now at the path (the tree may have been built again since).
 			TestTreeNode group = m_instrument.RootNode.FindByDataPath(m_path);
 			if (group == null || group.Parent == null)
 				return null;
-			foreach (TestTreeNode node in group.Parent.Children)
-			{
-				if (node.MemberOf != group)
-					continue;
-				if (size++ == 0)
-				{
-					string name = node.TypeName;
-					memberType = name.EndsWith("STS3cVcg") ? EVcgMemberType.Sts3c : name.EndsWith("AU3v") ? EVcgMemberType.Vc3 : name.EndsWith("AU4v") ? EVcgMemberType.Vc4 : EVcgMemberType.Sts1;
-				}
-			}
+			ArrayList members = group.VcatMembers;
 			if (member == "GroupSize")
-				return size;
+				return members.Count;
+			if (members.Count > 0)
+			{
+				string name = ((TestTreeNode)members[0]).TypeName;
+				memberType = name.EndsWith("STS3cVcg") ? EVcgMemberType.Sts3c : name.EndsWith("AU3v") ? EVcgMemberType.Vc3 : name.EndsWith("AU4v") ? EVcgMemberType.Vc4 : EVcgMemberType.Sts1;
+			}
 			return memberType;
 		}
 	}
@@ -1024,11 +1019,8 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 				injections.Add(this);
 				return injections;
 			}
-			foreach (TestTreeNode node in member.Parent.Children)
-			{
-				if (node.MemberOf != null && node.MemberOf == member.MemberOf)
-					injections.Add(m_instrument.FindObject(node.DataPathFor(direction) + "VcatInjection"));
-			}
+			foreach (TestTreeNode node in member.MemberOf.VcatMembers)
+				injections.Add(m_instrument.FindObject(node.DataPathFor(direction) + "VcatInjection"));
 			return injections;
 		}
 

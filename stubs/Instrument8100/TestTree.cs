@@ -79,6 +79,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		private Instrument					m_instrument;
 		private TestTreeNode				m_parent;
 		private ETestTreeNodeType			m_type;
+		private string						m_typeName;
 		private int[]						m_indices;
 		private ArrayList					m_children	= new ArrayList();
 		private string[]					m_dataPaths;
@@ -106,6 +107,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			m_instrument	= instrument;
 			m_parent		= parent;
 			m_type			= type;
+			m_typeName		= NameOf(type);
 			m_indices		= indices;
 			if (parent == null)
 				m_dataPaths = new string[] { Instrument.TestPath };
@@ -141,15 +143,17 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		/// </summary>
 		public string TypeName
 		{
-			get
+			get { return m_typeName; }
+		}
+
+		private static string NameOf(ETestTreeNodeType type)
+		{
+			foreach (string name in Enum.GetNames(typeof(ETestTreeNodeType)))
 			{
-				foreach (string name in Enum.GetNames(typeof(ETestTreeNodeType)))
-				{
-					if (name.StartsWith("TestTreeNodeType") && m_type.Equals(Enum.Parse(typeof(ETestTreeNodeType), name)))
-						return name;
-				}
-				return m_type.ToString();
+				if (name.StartsWith("TestTreeNodeType") && type.Equals(Enum.Parse(typeof(ETestTreeNodeType), name)))
+					return name;
 			}
+			return type.ToString();
 		}
 
 		/// <summary>Position of the node: five indices, -1 where unused.</summary>
@@ -285,6 +289,26 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		public TestTreeNode MemberOf
 		{
 			get { return m_vcatGroup; }
+		}
+
+		/// <summary>
+		/// The members of this VCAT group, in the order they were added (empty for other nodes).
+		/// </summary>
+		public ArrayList VcatMembers
+		{
+			get
+			{
+				ArrayList members = new ArrayList();
+				if (m_parent != null)
+				{
+					foreach (TestTreeNode node in m_parent.Children)
+					{
+						if (node.MemberOf == this)
+							members.Add(node);
+					}
+				}
+				return members;
+			}
 		}
 
 		/// <summary>The first VCAT group among the children (null when there is none).</summary>
