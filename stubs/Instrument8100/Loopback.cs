@@ -543,7 +543,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 					AddErrors(counter, count);
 				}
 			}
-			countPerformance();
+			countPerformance(active);
 			foreach (Counter counter in m_counters.Values)
 			{
 				if (counter.SecondCount > 0)
@@ -577,9 +577,9 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		/// One second of error performance for every Rx statistic that saw an alarm or errors:
 		/// remote defects (RDI, RAI) and remote errors (REI, FEBE) count for the far end, the
 		/// others for the near end; a second with a defect, or with 30% of its blocks errored,
-		/// is severely errored.
+		/// is severely errored. active holds the alarms generated this second, by counter key.
 		/// </summary>
-		private void countPerformance()
+		private void countPerformance(Hashtable active)
 		{
 			Hashtable errors = new Hashtable();
 			Hashtable defects = new Hashtable();
@@ -594,7 +594,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 					errors[end] = 0L;
 				if (key[1] == "Error")
 					errors[end] = (long)errors[end] + ((Counter)entry.Value).SecondCount;
-				else if (IsAlarmActive(key[0], key[2]))
+				else if (active.Contains(entry.Key) || (key[2] == "sqm" && IsAlarmActive(key[0], key[2])))
 					defects[end] = true;
 			}
 			foreach (string end in errors.Keys)
