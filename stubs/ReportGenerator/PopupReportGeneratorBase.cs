@@ -169,12 +169,7 @@ namespace Ralsanex.Protocol.Design.ReportGenerator
 			{
 				generateReport(currentDoc);
 			}
-			catch(IOException)
-			{
-				displayErrorOpenFileMessage(new OpenSaveException("AccessDenied"), m_saveReportFileName);
-				return;
-			}
-			catch(UnauthorizedAccessException)
+			catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
 			{
 				displayErrorOpenFileMessage(new OpenSaveException("AccessDenied"), m_saveReportFileName);
 				return;

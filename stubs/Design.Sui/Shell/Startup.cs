@@ -240,7 +240,7 @@ namespace Ralsanex.Protocol.Design.Sui
 			ShowInTaskbar = false;
 			StartPosition = FormStartPosition.CenterScreen;
 			ClientSize = new Size(400, 180);
-			BackColor = Color.FromArgb(117, 166, 240);
+			BackColor = new WindowMaker().ShellColor;
 
 			m_lblProductName = new Label();
 			m_lblProductName.Location = new Point(10, 10);

@@ -1,6 +1,7 @@
 // Small working replacement of the absent Ralsanex.Protocol.Design.Sui framework, written from this program's calls.
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Xml;
@@ -161,11 +162,8 @@ namespace Ralsanex.Protocol.Design.Sui
 			string selectedKey = null;
 			for (int i = 0; i < m_pageFolderTab.TabPages.Count; i++)
 			{
-				foreach (Control control in m_pageFolderTab.TabPages[i].Controls)
+				foreach (PageBase page in pagesOn(m_pageFolderTab.TabPages[i]))
 				{
-					PageBase page = control as PageBase;
-					if (page == null)
-						continue;
 					string key = pageKey(page.PageInfo);
 					if (i == m_pageFolderTab.SelectedIndex && selectedKey == null)
 						selectedKey = key;
@@ -267,7 +265,9 @@ namespace Ralsanex.Protocol.Design.Sui
 
 		private void updatePages()
 		{
+			// A rebuild now also answers a posted one.
 			m_pagesDirty = false;
+			m_updatePending = false;
 			try
 			{
 				displayAllActivePages();
@@ -287,12 +287,19 @@ namespace Ralsanex.Protocol.Design.Sui
 		{
 			for (int i = 0; i < m_pageFolderTab.TabPages.Count; i++)
 			{
-				foreach (Control control in m_pageFolderTab.TabPages[i].Controls)
-				{
-					PageBase page = control as PageBase;
-					if (page != null)
-						page.Visible = show && (i == m_currentDisplayTab);
-				}
+				foreach (PageBase page in pagesOn(m_pageFolderTab.TabPages[i]))
+					page.Visible = show && (i == m_currentDisplayTab);
+			}
+		}
+
+		/// <summary>The pages on a tab.</summary>
+		private static IEnumerable<PageBase> pagesOn(TabPage tab)
+		{
+			foreach (Control control in tab.Controls)
+			{
+				PageBase page = control as PageBase;
+				if (page != null)
+					yield return page;
 			}
 		}
 
@@ -303,10 +310,9 @@ namespace Ralsanex.Protocol.Design.Sui
 		{
 			for (int i = 0; i < m_pageFolderTab.TabPages.Count; i++)
 			{
-				foreach (Control control in m_pageFolderTab.TabPages[i].Controls)
+				foreach (PageBase page in pagesOn(m_pageFolderTab.TabPages[i]))
 				{
-					PageBase page = control as PageBase;
-					if (page != null && page.PageInfo.PageType == pageType)
+					if (page.PageInfo.PageType == pageType)
 					{
 						if (show && (!m_topFolderIsLocked || i == 0))
 						{
@@ -362,8 +368,7 @@ namespace Ralsanex.Protocol.Design.Sui
 
 		private void doPendingUpdate()
 		{
-			m_updatePending = false;
-			if (!IsDisposed)
+			if (m_updatePending && !IsDisposed)
 				updatePages();
 		}
 
@@ -457,10 +462,9 @@ namespace Ralsanex.Protocol.Design.Sui
 			int contextId = HelpTopicIdFactoryBase.Instance().GetContextId("MAIN_APPLICATION");
 			if (m_pageFolderTab.SelectedTab != null)
 			{
-				foreach (Control control in m_pageFolderTab.SelectedTab.Controls)
+				foreach (PageBase page in pagesOn(m_pageFolderTab.SelectedTab))
 				{
-					PageBase page = control as PageBase;
-					if (page != null && page.PageInfo.PageType > 0)
+					if (page.PageInfo.PageType > 0)
 					{
 						contextId = getValidPageContextId(page.PageInfo);
 						break;
@@ -483,9 +487,10 @@ namespace Ralsanex.Protocol.Design.Sui
 				SuiPreferencesBase preferences = (SuiBase.Instance != null) ? SuiBase.Instance.SuiPreferencesInstance : null;
 				if (preferences != null)
 				{
+					string pagePath = getKeySettingsPagePath(pageType);
 					foreach (SettingElement element in settings.Elements)
 					{
-						string value = preferences.GetSavedSetting(getKeySettingsPagePath(pageType) + "." + element.Key);
+						string value = preferences.GetSavedSetting(pagePath + "." + element.Key);
 						if (value != null && element.PersistencyFlag != 0)
 							element.ValueString = value;
 					}
