@@ -32,7 +32,7 @@ namespace Ralsanex.Protocol.Design.Sui
 			m_bttnDelete = new Button();
 			m_bttnDelete.Text = "Delete";
 			m_bttnDelete.SetBounds(446, 4, 56, 24);
-			m_bttnDelete.Click += new EventHandler(onDeleteClick);
+			m_bttnDelete.Click += new EventHandler(m_bttnDelete_Click);
 			m_bttnMove = new Button();
 			m_bttnMove.Text = "Move";
 			m_bttnMove.SetBounds(504, 4, 56, 24);
@@ -76,11 +76,6 @@ namespace Ralsanex.Protocol.Design.Sui
 		}
 
 		#region Buttons
-		private void onDeleteClick(object sender, EventArgs e)
-		{
-			m_bttnDelete_Click(sender, e);
-		}
-
 		/// <summary>Deletes the edited element (the instrument removes it, then the document).</summary>
 		protected virtual void m_bttnDelete_Click(object sender, EventArgs e)
 		{

@@ -82,13 +82,8 @@ namespace Ralsanex.Protocol.Design.Sui
 		/// <summary>Hooks the mouse click of the grid.</summary>
 		protected void InitializeComponent()
 		{
-			MouseClick -= new MouseEventHandler(onMouseClick);
-			MouseClick += new MouseEventHandler(onMouseClick);
-		}
-
-		private void onMouseClick(object sender, MouseEventArgs e)
-		{
-			m_GridControl_Click(sender, e);
+			MouseClick -= new MouseEventHandler(m_GridControl_Click);
+			MouseClick += new MouseEventHandler(m_GridControl_Click);
 		}
 
 		#region Sub-grids

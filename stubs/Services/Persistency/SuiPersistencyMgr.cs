@@ -74,8 +74,7 @@ namespace Ralsanex.Protocol.Services.Persistency
 		/// </summary>
 		public virtual bool Save(string strFileName, string testDataPath)
 		{
-			m_DataModelWriter.LoadFromString(new XmlDataModel().SaveToString());
-			fillXMLDataModel();
+			refillDataModel();
 			try
 			{
 				new ValidFileAccess().Save(strFileName, m_DataModelWriter.SaveToString());
@@ -103,9 +102,15 @@ namespace Ralsanex.Protocol.Services.Persistency
 		/// </summary>
 		public virtual string GenerateReportDataModel(string testDataPath, int nTestNumber)
 		{
+			refillDataModel();
+			return m_DataModelWriter.SaveToString();
+		}
+
+		/// <summary>The writer's data model, emptied and filled with the container's state.</summary>
+		private void refillDataModel()
+		{
 			m_DataModelWriter.LoadFromString(new XmlDataModel().SaveToString());
 			fillXMLDataModel();
-			return m_DataModelWriter.SaveToString();
 		}
 		#endregion
 	}

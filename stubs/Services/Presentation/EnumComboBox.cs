@@ -121,7 +121,7 @@ namespace Ralsanex.Protocol.Services.Presentation
 				foreach (object value in list)
 				{
 					object enumValue = Enum.ToObject(enumType, value);
-					Items.Add(new ComboBoxItem(translator.GetString(prefix + "." + StringManipulations.MemberName(enumType, Convert.ToInt64(enumValue))), enumValue));
+					Items.Add(new ComboBoxItem(StringManipulations.GetStringFromEnumValue(enumType, enumValue, translator, prefix), enumValue));
 				}
 			}
 			finally

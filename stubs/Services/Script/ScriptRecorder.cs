@@ -35,14 +35,6 @@ namespace Ralsanex.Protocol.Services.Script.Recorder
 
 		#region Recording state
 		/// <summary>
-		/// True while calls are recorded.
-		/// </summary>
-		public static bool IsRecording
-		{
-			get{return s_isRecording;}
-		}
-
-		/// <summary>
 		/// Starts recording, after what is already queued (see ClearQueue).
 		/// </summary>
 		public static void StartRecording()
@@ -87,16 +79,8 @@ namespace Ralsanex.Protocol.Services.Script.Recorder
 
 		#region Generation
 		/// <summary>
-		/// Records the creation of the proxied object with no constructor parameter; an empty
-		/// name gives it a generated one.
-		/// </summary>
-		public static void GenerateObjectInstantiation(RecorderProxy proxy, string name)
-		{
-			GenerateObjectInstantiation(proxy, name, false, new object[0]);
-		}
-
-		/// <summary>
-		/// Records the creation of the proxied object with the given constructor parameters.
+		/// Records the creation of the proxied object with the given constructor parameters; an
+		/// empty name gives it a generated one.
 		/// </summary>
 		public static void GenerateObjectInstantiation(RecorderProxy proxy, string name, params object[] ctorParameters)
 		{
@@ -192,9 +176,7 @@ namespace Ralsanex.Protocol.Services.Script.Recorder
 				if(!keepOutput && isLeftOut(methodName))
 					return;
 
-				string[] parameters = new string[call.ArgCount];
-				for(int i = 0; i < parameters.Length; i++)
-					parameters[i] = formatValue(call.Args[i]);
+				string[] parameters = formatValues(call.Args);
 				if(s_outputVariable != null && s_outputVariableParameter <= parameters.Length)
 				{
 					parameters[s_outputVariableParameter - 1] = s_outputVariable;
@@ -258,10 +240,15 @@ namespace Ralsanex.Protocol.Services.Script.Recorder
 
 		private static string formatParameters(object[] parameters)
 		{
+			return String.Join(", ", formatValues(parameters));
+		}
+
+		private static string[] formatValues(object[] parameters)
+		{
 			string[] values = new string[parameters == null ? 0 : parameters.Length];
 			for(int i = 0; i < values.Length; i++)
 				values[i] = formatValue(parameters[i]);
-			return String.Join(", ", values);
+			return values;
 		}
 
 		// A value as a VB expression.

@@ -90,12 +90,10 @@ namespace Ralsanex.Kernos.UI.VirtualKeyboard
 		/// <summary>Digits and A to F.</summary>
 		Hexadecimal = 0x10,
 		HexaDecimal = 0x10,
-		HexPad = 0x10,
 		KeypadHexa = 0x10,
 		kHexadecimal2 = 0x10,
 		enHexa2 = 0x10,
-		kTypeValidationHexadecimal = 0x10,
-		HexaNumericIndicators = 0x10
+		kTypeValidationHexadecimal = 0x10
 		#endregion
 	}
 }
