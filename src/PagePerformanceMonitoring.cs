@@ -412,8 +412,16 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 			// With no active standard the combo box is disabled.
 			m_cbStandard.Enabled = (m_cbStandard.Items.Count > 0);
 			// The combo box index is taken from the stored setting; the list holds only the
-			// standards whose near or far statistic is active, so an index outside it selects the
-			// first standard.
+			// standards whose near or far statistic is active.
+			selectSavedStandard();
+		}
+
+		/// <summary>
+		/// Selects the saved position of the standard list, or the first entry when the saved
+		/// position is outside the list.
+		/// </summary>
+		protected void selectSavedStandard()
+		{
 			m_cbStandard.SelectedIndex = ((int)m_epmsStandardSelectionSetting.Value < m_cbStandard.Items.Count) ? (int)m_epmsStandardSelectionSetting.Value : (m_cbStandard.Items.Count > 0 ? 0 : -1);
 		}
 

@@ -203,9 +203,8 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 
             // The combo box is disabled when no pair is supported at either end.
             m_cbStandard.Enabled = m_cbStandard.Items.Count > 0;
-            // This restores the saved selection as a position in the filtered list, or the first
-            // pair when the saved position is outside it.
-            m_cbStandard.SelectedIndex = ((int)m_epmsStandardSelectionSetting.Value < m_cbStandard.Items.Count) ? (int)m_epmsStandardSelectionSetting.Value : (m_cbStandard.Items.Count > 0 ? 0 : -1);
+            // This restores the saved selection as a position in the filtered list.
+            selectSavedStandard();
         }
 
         protected override void requestEpmsInstrumentInterface()

@@ -93,12 +93,6 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 			return (k - 1) * Width * Height + (m - 1) * Width + l;
 		}
 
-		public override int GetIndexFromDataPath(string datapath)
-		{
-			base.GetIndexFromDataPath(datapath);
-			return GetIndex();
-		}
-
 		/// <summary>The levels set, for example " [2,5,3]".</summary>
 		public override string GetIndexNumbering()
 		{

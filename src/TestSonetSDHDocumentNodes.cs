@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using System.Runtime.InteropServices;
 using Ralsanex.Protocol.Design.Sui;
 using Ralsanex.Protocol.SonetSdh.Instrument8100;
 using Ralsanex.Protocol.SonetSdh.Instrument8100.Interop;
@@ -37,11 +36,6 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
                 }
                 else
                     UnLockTheDocument();
-            }
-            catch (COMException comException)
-            {
-                LogError(comException);
-                UnLockTheDocument();
             }
             catch (Exception ex)
             {
