@@ -112,6 +112,24 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 			throw new InvalidOperationException("no control " + name);
 		}
 
+		/// <summary>Brings the tab of a page to the front, as a click on the tab does.</summary>
+		public static void Show(Application8100 application, Control page)
+		{
+			Named<TabControl>(application.GetTopFolder(0), "m_pageFolderTab").SelectedTab = (TabPage)page.Parent;
+			Pump();
+		}
+
+		/// <summary>Starts the test with the Test folder's Start button and waits until the run is reported.</summary>
+		public static void StartTest(Application8100 application)
+		{
+			Button start = Named<Button>(application.GetTopFolder(0), "m_bttnStart");
+			start.PerformClick();
+			// The folder stays locked on its first tab until the instrument reports the run.
+			Pump();
+			for (int wait = 0; wait < 40 && !start.Enabled; wait++)
+				Pump();
+		}
+
 		/// <summary>The one page of that type in the Test folder.</summary>
 		public static T Page<T>(Application8100 application) where T : Control
 		{
@@ -127,6 +145,37 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 		public static TestSonetSDHDocument Document(PageTestSetup page)
 		{
 			return (TestSonetSDHDocument)Assert.Single(Find<TestSonetSDHTogglerGridTree>(page)).TestDocument;
+		}
+
+		/// <summary>
+		/// Next (into the edited node), the child type's button, then the grid cell of the place:
+		/// the new node becomes the edited one.
+		/// </summary>
+		public static void Add(PageTestSetup page, Instrument8100.Interop.ETestTreeNodeType type, int place)
+		{
+			Press(page, "Next");
+			AddMember(page, type, place);
+		}
+
+		/// <summary>The child type's button, then the grid cell of the place (1-based).</summary>
+		public static void AddMember(PageTestSetup page, Instrument8100.Interop.ETestTreeNodeType type, int place)
+		{
+			Press(page, Document(page).GetNodeName(type));
+			Click<TestSonetSDHGridControlComposite>(page, place - 1);
+		}
+
+		/// <summary>The free places (1-based) the current layer offers for a child type.</summary>
+		public static System.Collections.ArrayList Offered(TestSonetSDHDocument document, Instrument8100.Interop.ETestTreeNodeType type)
+		{
+			return (System.Collections.ArrayList)document.CurrentLayerTestElement.ListOfAvailableTestElement[document.GetNodeName(type)];
+		}
+
+		/// <summary>Presses Finish (or Setup) and lets the folder build its pages.</summary>
+		public static void Finish(PageTestSetup page)
+		{
+			page.m_bttnSetup.PerformClick();
+			for (int wait = 0; wait < 5; wait++)
+				Pump();
 		}
 
 		/// <summary>Clicks the page's button showing text (or, for a child type button, holding it as Tag).</summary>

@@ -42,20 +42,14 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 		{
 			MountTree(application, ETestTreeNodeType.TestTreeNodeTypeOptical, ETestTreeNodeType.TestTreeNodeTypeOc3,
 				ETestTreeNodeType.TestTreeNodeTypeSTS1);
-			Button start = DemoApplication.Named<Button>(application.GetTopFolder(0), "m_bttnStart");
-			start.PerformClick();
-			// The folder stays locked on its first tab until the instrument reports the run.
-			DemoApplication.Pump();
-			for (int wait = 0; wait < 40 && !start.Enabled; wait++)
-				DemoApplication.Pump();
+			DemoApplication.StartTest(application);
 		}
 
 		/// <summary>Brings the tab of a page to the front, as a click on the tab does; returns the page.</summary>
 		private static T Show<T>(Application8100 application) where T : Control
 		{
 			T page = DemoApplication.Page<T>(application);
-			DemoApplication.Named<TabControl>(application.GetTopFolder(0), "m_pageFolderTab").SelectedTab = (TabPage)page.Parent;
-			DemoApplication.Pump();
+			DemoApplication.Show(application, page);
 			Assert.True(page.Visible);
 			return page;
 		}

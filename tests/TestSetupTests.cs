@@ -19,17 +19,6 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 	public class TestSetupTests
 	{
 		#region Helpers
-		/// <summary>
-		/// Next (into the edited node), the child type's button, then the grid cell of the place:
-		/// the new node becomes the edited one.
-		/// </summary>
-		private static void Add(PageTestSetup page, ETestTreeNodeType type, int place)
-		{
-			DemoApplication.Press(page, "Next");
-			DemoApplication.Press(page, DemoApplication.Document(page).GetNodeName(type));
-			DemoApplication.Click<TestSonetSDHGridControlComposite>(page, place - 1);
-		}
-
 		/// <summary>Selects the node of element in the tree view, as a click on it does.</summary>
 		private static void SelectInTree(PageTestSetup page, TestElement element)
 		{
@@ -78,18 +67,6 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 			return DemoApplication.Find<T>(application.GetTopFolder(0)).Count;
 		}
 
-		/// <summary>Number of places the current layer offers for a child type.</summary>
-		private static int Offered(TestSonetSDHDocument document, ETestTreeNodeType type)
-		{
-			return ((ArrayList)document.CurrentLayerTestElement.ListOfAvailableTestElement[document.GetNodeName(type)]).Count;
-		}
-
-		private static void Finish(PageTestSetup page)
-		{
-			page.m_bttnSetup.PerformClick();
-			for (int wait = 0; wait < 5; wait++)
-				DemoApplication.Pump();
-		}
 		#endregion
 
 		#region Jobs
@@ -104,15 +81,15 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				Assert.True(Assert.Single(DemoApplication.Find<TestSonetSDHDataPathSelectorView>(page)).Visible);
 				Assert.True(Assert.Single(DemoApplication.Find<TestSonetSDHPropertyGridView>(page)).Visible);
 
-				Add(page, ETestTreeNodeType.TestTreeNodeTypeOptical, 1);
-				Add(page, ETestTreeNodeType.TestTreeNodeTypeOc48, 1);
-				Add(page, ETestTreeNodeType.TestTreeNodeTypeSTS1, 10);
-				Add(page, ETestTreeNodeType.TestTreeNodeTypePattern, 1);
+				DemoApplication.Add(page, ETestTreeNodeType.TestTreeNodeTypeOptical, 1);
+				DemoApplication.Add(page, ETestTreeNodeType.TestTreeNodeTypeOc48, 1);
+				DemoApplication.Add(page, ETestTreeNodeType.TestTreeNodeTypeSTS1, 10);
+				DemoApplication.Add(page, ETestTreeNodeType.TestTreeNodeTypePattern, 1);
 				TestSonetSDHElement sts1 = (TestSonetSDHElement)DemoApplication.Document(page).CurrentLayerTestElement;
 				Assert.Equal(ETestTreeNodeType.TestTreeNodeTypeSTS1, sts1.TestTreeNodeType);
 				Assert.Contains("STS1[@id='1,4,1']", (string)sts1.DataPathList[0]);
 
-				Finish(page);
+				DemoApplication.Finish(page);
 				Assert.Equal("Setup", page.m_bttnSetup.Text);
 				Assert.True(page.Enabled);
 				Assert.Equal(1, PagesOf<PageOpticalPortTx>(application));
@@ -129,8 +106,8 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 			DemoApplication.Run(delegate(Application8100 application)
 			{
 				PageTestSetup page = DemoApplication.SetupPage(application);
-				Add(page, ETestTreeNodeType.TestTreeNodeTypeBantam, 1);
-				Add(page, ETestTreeNodeType.TestTreeNodeTypeDS1, 1);
+				DemoApplication.Add(page, ETestTreeNodeType.TestTreeNodeTypeBantam, 1);
+				DemoApplication.Add(page, ETestTreeNodeType.TestTreeNodeTypeDS1, 1);
 				TestElement ds1 = DemoApplication.Document(page).CurrentEditTestElement;
 				IDs1ConfigurationRx configuration = (IDs1ConfigurationRx)InstrumentInterface.Request(application.InstrumentInstance,
 					(string)ds1.DataPathList[0] + "Configuration").InterfaceInstance;
@@ -160,13 +137,13 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 			DemoApplication.Run(delegate(Application8100 application)
 			{
 				PageTestSetup page = DemoApplication.SetupPage(application);
-				Add(page, ETestTreeNodeType.TestTreeNodeTypeOptical, 1);
+				DemoApplication.Add(page, ETestTreeNodeType.TestTreeNodeTypeOptical, 1);
 				TestElement optical = DemoApplication.Document(page).CurrentEditTestElement;
-				Add(page, ETestTreeNodeType.TestTreeNodeTypeOc48, 1);
+				DemoApplication.Add(page, ETestTreeNodeType.TestTreeNodeTypeOc48, 1);
 				TestElement oc48 = DemoApplication.Document(page).CurrentEditTestElement;
-				Add(page, ETestTreeNodeType.TestTreeNodeTypeSTS1, 1);
-				Finish(page);
-				Finish(page);
+				DemoApplication.Add(page, ETestTreeNodeType.TestTreeNodeTypeSTS1, 1);
+				DemoApplication.Finish(page);
+				DemoApplication.Finish(page);
 				Assert.Equal("Finish", page.m_bttnSetup.Text);
 				// Setup lays the editors out again: the buttons stay beside the tree.
 				Assert.False(page.m_bttnSetup.Bounds.IntersectsWith(Assert.Single(DemoApplication.Find<TestSonetSDHTogglerGridTree>(page)).Bounds));
@@ -190,10 +167,10 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 			{
 				PageTestSetup page = DemoApplication.SetupPage(application);
 				TestSonetSDHDocument document = DemoApplication.Document(page);
-				Add(page, ETestTreeNodeType.TestTreeNodeTypeOptical, 1);
-				Add(page, ETestTreeNodeType.TestTreeNodeTypeOc3, 1);
-				Finish(page);
-				Finish(page);
+				DemoApplication.Add(page, ETestTreeNodeType.TestTreeNodeTypeOptical, 1);
+				DemoApplication.Add(page, ETestTreeNodeType.TestTreeNodeTypeOc3, 1);
+				DemoApplication.Finish(page);
+				DemoApplication.Finish(page);
 
 				AnswerYes(delegate { DemoApplication.Press(page, "Clear Test"); });
 				for (int wait = 0; wait < 5; wait++)
@@ -204,7 +181,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				Assert.Equal(0, PagesOf<PageOpticalPortTx>(application));
 				Assert.Equal(0, PagesOf<PageSectionRsTx>(application));
 				// The user can build a new tree.
-				Add(page, ETestTreeNodeType.TestTreeNodeTypeBnc, 1);
+				DemoApplication.Add(page, ETestTreeNodeType.TestTreeNodeTypeBnc, 1);
 				Assert.Equal(1, document.TestCaseElement.ChildNodes.Count);
 			});
 		}
@@ -218,26 +195,25 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 			{
 				PageTestSetup page = DemoApplication.SetupPage(application);
 				TestSonetSDHDocument document = DemoApplication.Document(page);
-				Add(page, ETestTreeNodeType.TestTreeNodeTypeOptical, 1);
-				Add(page, ETestTreeNodeType.TestTreeNodeTypeOc48, 1);
+				DemoApplication.Add(page, ETestTreeNodeType.TestTreeNodeTypeOptical, 1);
+				DemoApplication.Add(page, ETestTreeNodeType.TestTreeNodeTypeOc48, 1);
 				DemoApplication.Press(page, "Next");
-				Assert.Equal(48, Offered(document, ETestTreeNodeType.TestTreeNodeTypeSTS1));
-				Assert.Equal(16, Offered(document, ETestTreeNodeType.TestTreeNodeTypeSTS3c));
+				Assert.Equal(48, DemoApplication.Offered(document, ETestTreeNodeType.TestTreeNodeTypeSTS1).Count);
+				Assert.Equal(16, DemoApplication.Offered(document, ETestTreeNodeType.TestTreeNodeTypeSTS3c).Count);
 
 				// An STS-3c takes three STS-1 places.
-				DemoApplication.Press(page, document.GetNodeName(ETestTreeNodeType.TestTreeNodeTypeSTS3c));
-				DemoApplication.Click<TestSonetSDHGridControlComposite>(page, 1 - 1);
+				DemoApplication.AddMember(page, ETestTreeNodeType.TestTreeNodeTypeSTS3c, 1);
 				TestElement sts3c = document.CurrentEditTestElement;
-				Assert.Equal(45, Offered(document, ETestTreeNodeType.TestTreeNodeTypeSTS1));
-				Assert.Equal(15, Offered(document, ETestTreeNodeType.TestTreeNodeTypeSTS3c));
-				ArrayList sts1Places = (ArrayList)document.CurrentLayerTestElement.ListOfAvailableTestElement[document.GetNodeName(ETestTreeNodeType.TestTreeNodeTypeSTS1)];
+				Assert.Equal(45, DemoApplication.Offered(document, ETestTreeNodeType.TestTreeNodeTypeSTS1).Count);
+				Assert.Equal(15, DemoApplication.Offered(document, ETestTreeNodeType.TestTreeNodeTypeSTS3c).Count);
+				ArrayList sts1Places = DemoApplication.Offered(document, ETestTreeNodeType.TestTreeNodeTypeSTS1);
 				Assert.False(sts1Places.Contains(1) || sts1Places.Contains(3));
 				Assert.True(sts1Places.Contains(4));
 
 				SelectInTree(page, sts3c);
 				AnswerYes(delegate { DemoApplication.Press(page, "Delete"); });
-				Assert.Equal(48, Offered(document, ETestTreeNodeType.TestTreeNodeTypeSTS1));
-				Assert.Equal(16, Offered(document, ETestTreeNodeType.TestTreeNodeTypeSTS3c));
+				Assert.Equal(48, DemoApplication.Offered(document, ETestTreeNodeType.TestTreeNodeTypeSTS1).Count);
+				Assert.Equal(16, DemoApplication.Offered(document, ETestTreeNodeType.TestTreeNodeTypeSTS3c).Count);
 			});
 		}
 		#endregion

@@ -17,12 +17,6 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 	public class VcatTests
 	{
 		#region Helpers
-		/// <summary>The free places (1-based) the current layer offers for a child type.</summary>
-		private static ArrayList Offered(TestSonetSDHDocument document, ETestTreeNodeType type)
-		{
-			return (ArrayList)document.CurrentLayerTestElement.ListOfAvailableTestElement[document.GetNodeName(type)];
-		}
-
 		/// <summary>
 		/// Optical, OC-48, Next, the HOP-VCG cell of the VCAT grid: the OC-48 is the current layer
 		/// and offers the members.
@@ -30,23 +24,12 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 		private static TestSonetSDHDocument BuildGroup(PageTestSetup page)
 		{
 			TestSonetSDHDocument document = DemoApplication.Document(page);
-			DemoApplication.Press(page, "Next");
-			DemoApplication.Press(page, document.GetNodeName(ETestTreeNodeType.TestTreeNodeTypeOptical));
-			DemoApplication.Click<TestSonetSDHGridControlComposite>(page, 0);
-			DemoApplication.Press(page, "Next");
-			DemoApplication.Press(page, document.GetNodeName(ETestTreeNodeType.TestTreeNodeTypeOc48));
-			DemoApplication.Click<TestSonetSDHGridControlComposite>(page, 0);
+			DemoApplication.Add(page, ETestTreeNodeType.TestTreeNodeTypeOptical, 1);
+			DemoApplication.Add(page, ETestTreeNodeType.TestTreeNodeTypeOc48, 1);
 			DemoApplication.Press(page, "Next");
 			DemoApplication.Click<TestSonetSDHVCATGridControl>(page, 1);
 			Assert.NotNull(document.FindXMLNodeByTheNodeType(ETestTreeNodeType.ETreeNode_VCAT));
 			return document;
-		}
-
-		/// <summary>The member type's button, then the grid cell of the place (1-based).</summary>
-		private static void AddMember(PageTestSetup page, ETestTreeNodeType type, int place)
-		{
-			DemoApplication.Press(page, DemoApplication.Document(page).GetNodeName(type));
-			DemoApplication.Click<TestSonetSDHGridControlComposite>(page, place - 1);
 		}
 
 		/// <summary>
@@ -57,19 +40,10 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 		{
 			PageTestSetup page = DemoApplication.SetupPage(application);
 			BuildGroup(page);
-			AddMember(page, ETestTreeNodeType.TestTreeNodeTypeSTS1Vcg, 2);
-			AddMember(page, ETestTreeNodeType.TestTreeNodeTypeSTS1Vcg, 3);
-			page.m_bttnSetup.PerformClick();
-			for (int wait = 0; wait < 5; wait++)
-				DemoApplication.Pump();
+			DemoApplication.AddMember(page, ETestTreeNodeType.TestTreeNodeTypeSTS1Vcg, 2);
+			DemoApplication.AddMember(page, ETestTreeNodeType.TestTreeNodeTypeSTS1Vcg, 3);
+			DemoApplication.Finish(page);
 			return DemoApplication.Page<PageVcatGroupTx>(application);
-		}
-
-		/// <summary>Brings the tab of a page to the front, as a click on the tab does.</summary>
-		private static void Show(Application8100 application, Control page)
-		{
-			DemoApplication.Named<TabControl>(application.GetTopFolder(0), "m_pageFolderTab").SelectedTab = (TabPage)page.Parent;
-			DemoApplication.Pump();
 		}
 
 		private static bool Invalid(VcgMemberInfoTx row)
@@ -93,12 +67,8 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				Assert.Equal("1", DemoApplication.Named<TextBox>(DemoApplication.Find<VcgMemberInfoRx>(rx)[1], "m_tbAcsq").Text);
 
 				// The test runs; the first member's alarm (LOM is the first type offered) on.
-				Button start = DemoApplication.Named<Button>(application.GetTopFolder(0), "m_bttnStart");
-				start.PerformClick();
-				DemoApplication.Pump();
-				for (int wait = 0; wait < 40 && !start.Enabled; wait++)
-					DemoApplication.Pump();
-				Show(application, tx);
+				DemoApplication.StartTest(application);
+				DemoApplication.Show(application, tx);
 				DemoApplication.Named<Button>(DemoApplication.Find<VcgMemberInfoTx>(tx)[0], "m_btnAlarmGenerationOnOff").PerformClick();
 				for (int wait = 0; wait < 5; wait++)
 					DemoApplication.Pump();
@@ -121,11 +91,11 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 			{
 				PageTestSetup page = DemoApplication.SetupPage(application);
 				TestSonetSDHDocument document = BuildGroup(page);
-				Assert.Equal(48, Offered(document, ETestTreeNodeType.TestTreeNodeTypeSTS1Vcg).Count);
-				Assert.Equal(16, Offered(document, ETestTreeNodeType.TestTreeNodeTypeSTS3cVcg).Count);
-				AddMember(page, ETestTreeNodeType.TestTreeNodeTypeSTS3cVcg, 4);
-				Assert.Equal(45, Offered(document, ETestTreeNodeType.TestTreeNodeTypeSTS1Vcg).Count);
-				Assert.Equal(15, Offered(document, ETestTreeNodeType.TestTreeNodeTypeSTS3cVcg).Count);
+				Assert.Equal(48, DemoApplication.Offered(document, ETestTreeNodeType.TestTreeNodeTypeSTS1Vcg).Count);
+				Assert.Equal(16, DemoApplication.Offered(document, ETestTreeNodeType.TestTreeNodeTypeSTS3cVcg).Count);
+				DemoApplication.AddMember(page, ETestTreeNodeType.TestTreeNodeTypeSTS3cVcg, 4);
+				Assert.Equal(45, DemoApplication.Offered(document, ETestTreeNodeType.TestTreeNodeTypeSTS1Vcg).Count);
+				Assert.Equal(15, DemoApplication.Offered(document, ETestTreeNodeType.TestTreeNodeTypeSTS3cVcg).Count);
 			});
 		}
 
@@ -139,7 +109,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 			DemoApplication.Run(delegate(Application8100 application)
 			{
 				PageVcatGroupTx tx = FinishTwoMemberGroup(application);
-				Show(application, tx);
+				DemoApplication.Show(application, tx);
 				VcgMemberInfoTx first = DemoApplication.Find<VcgMemberInfoTx>(tx)[0];
 				VcgMemberInfoTx second = DemoApplication.Find<VcgMemberInfoTx>(tx)[1];
 				Assert.Equal("1", DemoApplication.Named<TextBox>(second, "m_tbSq").Text);
@@ -168,10 +138,10 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 			{
 				PageVcatGroupTx tx = FinishTwoMemberGroup(application);
 				PageVcatGroupRx rx = DemoApplication.Page<PageVcatGroupRx>(application);
-				Show(application, tx);
+				DemoApplication.Show(application, tx);
 				SuiInputTextBox8100 sq = DemoApplication.Named<SuiInputTextBox8100>(DemoApplication.Find<VcgMemberInfoTx>(tx)[1], "m_tbSq");
 				sq.ValidationMethod(sq, new Ralsanex.Kernos.UI.VirtualKeyboard.ValidationArgs("0"));
-				Show(application, rx);
+				DemoApplication.Show(application, rx);
 				Assert.True(DemoApplication.Named<SuiLed8100>(rx, "m_ledSqmC").Value);
 
 				DemoApplication.Named<Button>(rx, "m_btnCopyAcsq").PerformClick();
