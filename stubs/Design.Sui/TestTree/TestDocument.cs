@@ -289,7 +289,8 @@ namespace Ralsanex.Protocol.Design.Sui
 		}
 
 		/// <summary>
-		/// Saves the document to TestDocument.xml in the temporary folder (a trace of the tree).
+		/// Saves the document to the temporary folder, named after its class (TestSonetSDHDocument.xml
+		/// for the program's document): a trace of the tree.
 		/// </summary>
 		public void Save()
 		{
