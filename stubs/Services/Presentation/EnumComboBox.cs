@@ -18,7 +18,6 @@ namespace Ralsanex.Protocol.Services.Presentation
 	public class EnumComboBox : ComboBox
 	{
 		#region Members
-		private int m_listItemHeight = 28;
 		private StringTrimming m_textTrimMode = StringTrimming.EllipsisCharacter;
 		private SettingElement m_settingElement;
 		private bool m_noEvent;
@@ -28,14 +27,18 @@ namespace Ralsanex.Protocol.Services.Presentation
 		{
 			DrawMode = DrawMode.OwnerDrawVariable;
 			DropDownStyle = ComboBoxStyle.DropDownList;
+			ItemHeight = 28;
 		}
 
 		#region Properties
-		/// <summary>Height of an item of the dropped-down list.</summary>
+		/// <summary>
+		/// Height of an item of the dropped-down list. Mono sizes the list from ItemHeight (and
+		/// the box from its font), so the list's item height is kept there.
+		/// </summary>
 		public int ListItemHeight
 		{
-			get { return m_listItemHeight; }
-			set { m_listItemHeight = value; }
+			get { return ItemHeight; }
+			set { ItemHeight = value; }
 		}
 
 		/// <summary>How an item text too long for the box is cut.</summary>
@@ -147,9 +150,35 @@ namespace Ralsanex.Protocol.Services.Presentation
 			base.OnSelectionChangeCommitted(e);
 		}
 
+		/// <summary>
+		/// A choice made with the keys is the user's, as one made with the mouse (Mono raises no
+		/// SelectionChangeCommitted for it).
+		/// </summary>
+		protected override void OnKeyDown(KeyEventArgs e)
+		{
+			int before = SelectedIndex;
+			base.OnKeyDown(e);
+			commitKeyChoice(before);
+		}
+
+		protected override void OnKeyPress(KeyPressEventArgs e)
+		{
+			int before = SelectedIndex;
+			base.OnKeyPress(e);
+			commitKeyChoice(before);
+		}
+
+		private void commitKeyChoice(int before)
+		{
+			if (SelectedIndex != before && SelectedIndex >= 0)
+			{
+				OnSelectionChangeCommitted(EventArgs.Empty);
+			}
+		}
+
 		protected override void OnMeasureItem(MeasureItemEventArgs e)
 		{
-			e.ItemHeight = m_listItemHeight;
+			e.ItemHeight = ItemHeight;
 			base.OnMeasureItem(e);
 		}
 
