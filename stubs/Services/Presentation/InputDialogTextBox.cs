@@ -124,7 +124,7 @@ namespace Ralsanex.Protocol.Design.Sui
 			settings.Title = m_inputDialogTitle;
 			settings.Label = m_editLabel;
 			settings.Value = Text;
-			settings.KeyboardType = m_keyboardType;
+			settings.KeyboardType = keyboardTypeOfMask();
 			settings.ValidationMethod = new ValidateFromExternalSourceCallback(validateEntry);
 			settings.Tag = this;
 			if (SuiBase.Instance.VirtualKeyboard.ShowKeyboard(FindForm(), settings) == DialogResult.OK)
@@ -141,6 +141,28 @@ namespace Ralsanex.Protocol.Design.Sui
 					m_settingElement.Value = Text;
 				}
 			}
+		}
+
+		/// <summary>
+		/// The keys the keyboard offers for the box: those of the base its mask holds (b: binary,
+		/// h: hexadecimal, # or 9: decimal, on the box's own numeric keyboard if it names one), the
+		/// full keyboard for a box without digits in its mask (a text).
+		/// </summary>
+		private KeyboardType keyboardTypeOfMask()
+		{
+			if (MaskString.IndexOf('b') >= 0)
+			{
+				return KeyboardType.Binary;
+			}
+			if (MaskString.IndexOf('h') >= 0)
+			{
+				return KeyboardType.Hexadecimal;
+			}
+			if (MaskString.IndexOf('#') >= 0 || MaskString.IndexOf('9') >= 0)
+			{
+				return ((m_keyboardType & KeyboardType.ALLOW_NUMBERS) != 0) ? m_keyboardType : KeyboardType.Exponential;
+			}
+			return KeyboardType.Full;
 		}
 
 		/// <summary>

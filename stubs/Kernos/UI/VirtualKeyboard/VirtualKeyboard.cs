@@ -2,6 +2,7 @@
 // written from this program's calls.
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace Ralsanex.Kernos.UI.VirtualKeyboard
@@ -137,7 +138,13 @@ namespace Ralsanex.Kernos.UI.VirtualKeyboard
 		private void m_bttnOk_Click(object sender, EventArgs e)
 		{
 			ValidationArgs args = new ValidationArgs(m_tbValue.Text);
-			if (m_keyboardSettings.ValidationMethod != null)
+			string refusal = checkKeyboardType(m_tbValue.Text);
+			if (refusal != null)
+			{
+				args.IsValid = false;
+				args.ErrorMessage = refusal;
+			}
+			else if (m_keyboardSettings.ValidationMethod != null)
 				m_keyboardSettings.ValidationMethod(this, args);
 			if (args.IsValid)
 			{
@@ -150,6 +157,44 @@ namespace Ralsanex.Kernos.UI.VirtualKeyboard
 				m_tbValue.SelectAll();
 				m_tbValue.Focus();
 			}
+		}
+		#endregion
+
+		#region Keyboard type
+		/// <summary>
+		/// Null when the value reads as an entry of the keyboard type (a binary, hexadecimal or
+		/// decimal number; any text on the full keyboard), else the message refusing it.
+		/// </summary>
+		private string checkKeyboardType(string value)
+		{
+			KeyboardType type = m_keyboardSettings.KeyboardType;
+			string digits = value.Replace(" ", string.Empty).ToUpperInvariant();
+			double number;
+			if ((type & KeyboardType.Binary) != 0)
+			{
+				return isOfDigits(digits, "01") ? null : "Enter a binary value (0 and 1).";
+			}
+			if ((type & KeyboardType.Hexadecimal) != 0)
+			{
+				return isOfDigits(digits, "0123456789ABCDEF") ? null : "Enter a hexadecimal value (0 to 9, A to F).";
+			}
+			if ((type & KeyboardType.ALLOW_NUMBERS) != 0 && !double.TryParse(value.Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out number))
+			{
+				return "Enter a number.";
+			}
+			return null;
+		}
+
+		private static bool isOfDigits(string value, string digits)
+		{
+			foreach (char c in value)
+			{
+				if (digits.IndexOf(c) < 0)
+				{
+					return false;
+				}
+			}
+			return value.Length > 0;
 		}
 		#endregion
 	}
