@@ -2,6 +2,7 @@
 // program's calls.
 using System;
 using System.ComponentModel;
+using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 
@@ -9,7 +10,7 @@ namespace Ralsanex.Kernos.UI.Controls.Win
 {
 	/// <summary>
 	/// A push button with margins around its image and text, and a checked state that each click
-	/// flips (TopFolderTest8100 reads it on its Start button).
+	/// flips (TopFolderTest8100 reads it on its Start button); a checked button looks pressed.
 	/// </summary>
 	public class XButton : Button
 	{
@@ -49,7 +50,11 @@ namespace Ralsanex.Kernos.UI.Controls.Win
 		public bool Checked
 		{
 			get { return m_checked; }
-			set { m_checked = value; }
+			set
+			{
+				m_checked = value;
+				Invalidate();
+			}
 		}
 		#endregion
 
@@ -60,7 +65,24 @@ namespace Ralsanex.Kernos.UI.Controls.Win
 		protected override void OnClick(EventArgs e)
 		{
 			m_checked = !m_checked;
+			Invalidate();
 			base.OnClick(e);
+		}
+
+		/// <summary>
+		/// A checked button is drawn pressed: sunken, its text moved down and right by a pixel.
+		/// </summary>
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			if (!m_checked)
+			{
+				base.OnPaint(e);
+				return;
+			}
+			ControlPaint.DrawButton(e.Graphics, ClientRectangle, Enabled ? ButtonState.Pushed : ButtonState.Pushed | ButtonState.Inactive);
+			Rectangle text = new Rectangle(Padding.Left + 1, Padding.Top + 1, ClientSize.Width - Padding.Horizontal, ClientSize.Height - Padding.Vertical);
+			TextRenderer.DrawText(e.Graphics, Text, Font, text, Enabled ? ForeColor : SystemColors.GrayText,
+				TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.WordBreak);
 		}
 		#endregion
 	}
