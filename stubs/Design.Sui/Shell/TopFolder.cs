@@ -215,9 +215,13 @@ namespace Ralsanex.Protocol.Design.Sui
 					else
 					{
 						page = inventory.CreatePage(this, pagePos, pageInfo);
-						// A page made after the window scaled its controls gets the same scale.
+						// A page made after the window scaled its controls gets the same scale,
+						// and so does each control added to it later (rows a page adds as it loads).
 						if (page != null && m_scale != new SizeF(1f, 1f))
+						{
 							page.Scale(m_scale);
+							scaleAddedControls(page);
+						}
 					}
 					pagePos++;
 					if (page == null)
@@ -390,6 +394,22 @@ namespace Ralsanex.Protocol.Design.Sui
 		{
 			m_scale = new SizeF(m_scale.Width * dx, m_scale.Height * dy);
 			base.ScaleCore(dx, dy);
+		}
+
+		/// <summary>
+		/// Scales each control added later to the control or below it by the folder's scale.
+		/// </summary>
+		private void scaleAddedControls(Control control)
+		{
+			control.ControlAdded += new ControlEventHandler(scaledControl_ControlAdded);
+			foreach (Control child in control.Controls)
+				scaleAddedControls(child);
+		}
+
+		private void scaledControl_ControlAdded(object sender, ControlEventArgs e)
+		{
+			e.Control.Scale(m_scale);
+			scaleAddedControls(e.Control);
 		}
 
 		private static string pageKey(PageIdentifier pageInfo)
