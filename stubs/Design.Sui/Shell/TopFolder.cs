@@ -492,6 +492,23 @@ namespace Ralsanex.Protocol.Design.Sui
 				}
 			}
 			Help.ShowHelp(this, SuiBase.Instance.HelpResolver.HelpfileURL, HelpNavigator.TopicId, contextId.ToString());
+			// Mono has no help viewer: the call made is told on the console.
+			Console.Out.WriteLine("HELP " + SuiBase.Instance.HelpResolver.HelpfileURL + " " + contextId);
+			Console.Out.Flush();
+		}
+
+		/// <summary>
+		/// F1 on a control of the folder's pages is the folder's help request: Mono hands the
+		/// request to the focused control alone, without passing it up to its parents.
+		/// </summary>
+		protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+		{
+			if (keyData == Keys.F1 && !Focused)
+			{
+				OnHelpRequested(new HelpEventArgs(MousePosition));
+				return true;
+			}
+			return base.ProcessCmdKey(ref msg, keyData);
 		}
 		#endregion
 
