@@ -60,7 +60,19 @@ namespace Ralsanex.Protocol.Design.Sui
 			string[] args = Environment.GetCommandLineArgs();
 			for (int i = 1; i < args.Length; i++)
 			{
-				parseArgument(args[i]);
+				// A numeric argument that does not read as a number asks for the help.
+				try
+				{
+					parseArgument(args[i]);
+				}
+				catch (FormatException)
+				{
+					m_isCommandLineHelpRequired = true;
+				}
+				catch (OverflowException)
+				{
+					m_isCommandLineHelpRequired = true;
+				}
 			}
 		}
 
