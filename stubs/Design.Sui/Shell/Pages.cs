@@ -508,7 +508,7 @@ namespace Ralsanex.Protocol.Design.Sui
 			}
 			catch (OpenSaveException ose)
 			{
-				displayOpenSaveException(ose, fileName);
+				displayOpenSaveException(ose, Path.Combine(popupOpenSave.FolderName, popupOpenSave.FileName));
 			}
 			catch (IOException)
 			{

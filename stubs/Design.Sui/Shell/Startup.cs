@@ -409,7 +409,7 @@ namespace Ralsanex.Protocol.Design.Sui
 
 		/// <summary>
 		/// Asks for an existing file; true when one was chosen. A chosen file that does not
-		/// exist throws OpenSaveException("FileNotFound").
+		/// exist throws OpenSaveException("FileNotFound"), FolderName and FileName naming it.
 		/// </summary>
 		public bool ShowOpenDlg(ref int parentHWND, ref int dialogHWND)
 		{
@@ -419,9 +419,9 @@ namespace Ralsanex.Protocol.Design.Sui
 				dialog.CheckFileExists = false;
 				if (dialog.ShowDialog() != DialogResult.OK)
 					return false;
+				accept(dialog.FileName);
 				if (!File.Exists(dialog.FileName))
 					throw new OpenSaveException("FileNotFound");
-				accept(dialog.FileName);
 				return true;
 			}
 		}
