@@ -141,7 +141,8 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		/// The name an alarm or error type is matched by on both sides: the enum member name
 		/// without its lower-case prefix and the leading words naming the layer or direction,
 		/// which differ between the Tx and Rx enums (rsaLof -> lof, rseB1 -> b1,
-		/// eGfpTxErrorCHecCorrectable and eErrorCHecCorrectable -> errorcheccorrectable).
+		/// eGfpTxErrorCHecCorrectable and eErrorCHecCorrectable -> errorcheccorrectable,
+		/// eE1_ALARM_TYPE_TS16_AIS -> ts16ais).
 		/// </summary>
 		public static string Normalize(object value)
 		{
@@ -151,7 +152,11 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 				i++;
 			if (i < name.Length)
 				name = name.Substring(i);
-			if (name.IndexOf('_') != -1)
+			// An E1 name keeps every word after its kind (eE1_ALARM_TYPE_LOS_MFRAME -> LOS_MFRAME).
+			int kind = Math.Max(name.IndexOf("ALARM_TYPE_"), name.IndexOf("ERROR_TYPE_"));
+			if (kind != -1)
+				name = name.Substring(kind + "ALARM_TYPE_".Length);
+			else if (name.IndexOf('_') != -1)
 				name = name.Substring(name.LastIndexOf('_') + 1);
 			bool stripped = true;
 			while (stripped)

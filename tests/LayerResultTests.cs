@@ -1,0 +1,58 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+
+using Ralsanex.Protocol.Services.Presentation;
+using Ralsanex.Protocol.SonetSdh.Instrument8100.Interop;
+using Xunit;
+
+namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
+{
+	/// <summary>
+	/// What the Rx pages of the port, SONET/SDH, PDH and pattern layers show follows what was set
+	/// on the Tx pages (and, for the expected values, on the Rx pages).
+	/// </summary>
+	public class LayerResultTests
+	{
+		#region Helpers
+		/// <summary>Picks a value in a page's combo box as the user does.</summary>
+		private static void Choose(Control page, string combo, object value)
+		{
+			EnumComboBox box = DemoApplication.Named<EnumComboBox>(page, combo);
+			box.SelectedEnumValue = value;
+			Assert.Equal(value, box.SelectedEnumValue);
+			typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { EventArgs.Empty });
+			DemoApplication.Pump();
+		}
+
+		private static bool Led(Control page, string name)
+		{
+			return DemoApplication.Named<SuiLed8100>(page, name).Value;
+		}
+		#endregion
+
+		[Fact]
+		public void EachE1AlarmGeneratedLightsItsOwnRxRowOnly()
+		{
+			DemoApplication.Run(delegate(Application8100 application)
+			{
+				LayerTests.MountTree(application, ETestTreeNodeType.TestTreeNodeTypeBantam, ETestTreeNodeType.TestTreeNodeTypeE1);
+				PageE1Tx tx = LayerTests.Show<PageE1Tx>(application);
+				PageE1Rx rx = DemoApplication.Page<PageE1Rx>(application);
+
+				Choose(tx, "m_cbAlarmType", EE1AlarmType.eE1_ALARM_TYPE_LOS_MFRAME);
+				DemoApplication.Named<Button>(tx, "m_btnAlarmGenerationOnOff").PerformClick();
+				DemoApplication.Pump();
+				Assert.True(Led(rx, "m_ledCurrentLosMframe"));
+				Assert.False(Led(rx, "m_ledCurrentRaiMframe"));
+				Assert.False(Led(rx, "m_ledCurrentLosCrcMframe"));
+
+				Choose(tx, "m_cbAlarmType", EE1AlarmType.eE1_ALARM_TYPE_AIS);
+				Assert.True(Led(rx, "m_ledCurrentAis"));
+				Assert.False(Led(rx, "m_ledCurrentTs16Ais"));
+				Assert.False(Led(rx, "m_ledCurrentLosMframe"));
+			});
+		}
+
+	}
+}
