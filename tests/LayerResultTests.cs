@@ -54,5 +54,28 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 			});
 		}
 
+		[Fact]
+		public void SpareBitsSetOnAPdhTxPageOfferTheirFieldsValuesAndShowOnItsRxPage()
+		{
+			DemoApplication.Run(delegate(Application8100 application)
+			{
+				LayerTests.MountTree(application, ETestTreeNodeType.TestTreeNodeTypeBantam, ETestTreeNodeType.TestTreeNodeTypeE1);
+				PageE1Tx tx = LayerTests.Show<PageE1Tx>(application);
+				PageE1Rx rx = DemoApplication.Page<PageE1Rx>(application);
+				ComboBox sa6 = DemoApplication.Named<ComboBox>(tx, "m_cbSa6");
+				Assert.Equal(16, sa6.Items.Count);
+				Assert.Equal(2, DemoApplication.Named<ComboBox>(tx, "m_cbSi0").Items.Count);
+				// The items show the bits reversed: "0011" is the value 12, shown alike on the Rx page.
+				sa6.SelectedIndex = sa6.FindStringExact("0011");
+				typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(sa6, new object[] { EventArgs.Empty });
+				DemoApplication.Pump();
+				Assert.Equal("0011", DemoApplication.Named<TextBox>(rx, "m_tbSa6").Text);
+				Assert.Equal("0000", DemoApplication.Named<TextBox>(rx, "m_tbSa5").Text);
+
+				// E4 (G.751) has three spare bits, 14 to 16.
+				LayerTests.MountTree(application, ETestTreeNodeType.TestTreeNodeTypeBnc, ETestTreeNodeType.TestTreeNodeTypeE4);
+				Assert.Equal(8, DemoApplication.Named<ComboBox>(DemoApplication.Page<PageE4Tx>(application), "m_cbG751Bit141516").Items.Count);
+			});
+		}
 	}
 }

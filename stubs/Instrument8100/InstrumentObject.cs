@@ -486,9 +486,30 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 				max = 86400000;
 			else if (member.Length <= 3 || member.StartsWith("OhByte"))
 				max = 255;
+			else if (member.StartsWith("SpareBit"))
+			{
+				// A spare-bit field holds its bits; its mask is the one value of the mask member.
+				max = SpareBitMask(member);
+				min = member.EndsWith("Mask") ? max : 0;
+			}
 			else
 				return false;
 			return true;
+		}
+
+		/// <summary>
+		/// The mask of a PDH spare-bit field (SpareBitSa4 or SpareBitSa4Mask), one bit a spare
+		/// bit: E1 Si0 and Si1 one bit, Sa4 to Sa8 the four of a sub-multiframe, TS16 frame 0
+		/// bits 5, 7 and 8; E2 (G.742) and E3 (G.751) bit 12; E4 (G.751) bits 14 to 16.
+		/// </summary>
+		protected int SpareBitMask(string member)
+		{
+			string field = member.Substring("SpareBit".Length).Replace("Mask", string.Empty);
+			if (field.StartsWith("Sa"))
+				return 15;
+			if (field == "Ts16" || (field == "G751" && m_path.IndexOf("/E4[") != -1))
+				return 7;
+			return 1;
 		}
 
 		#endregion
