@@ -21,7 +21,21 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 			EnumComboBox box = DemoApplication.Named<EnumComboBox>(page, combo);
 			box.SelectedEnumValue = value;
 			Assert.Equal(value, box.SelectedEnumValue);
+			Commit(box);
+		}
+
+		/// <summary>What a combo box raises when the user picks its selected item.</summary>
+		private static void Commit(ComboBox box)
+		{
 			typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { EventArgs.Empty });
+			DemoApplication.Pump();
+		}
+
+		/// <summary>Clicks a page's check box as the user does (the click ticks it).</summary>
+		private static void Tick(Control page, string name)
+		{
+			CheckBox box = DemoApplication.Named<CheckBox>(page, name);
+			typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { EventArgs.Empty });
 			DemoApplication.Pump();
 		}
 
@@ -67,14 +81,47 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				Assert.Equal(2, DemoApplication.Named<ComboBox>(tx, "m_cbSi0").Items.Count);
 				// The items show the bits reversed: "0011" is the value 12, shown alike on the Rx page.
 				sa6.SelectedIndex = sa6.FindStringExact("0011");
-				typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(sa6, new object[] { EventArgs.Empty });
-				DemoApplication.Pump();
+				Commit(sa6);
 				Assert.Equal("0011", DemoApplication.Named<TextBox>(rx, "m_tbSa6").Text);
 				Assert.Equal("0000", DemoApplication.Named<TextBox>(rx, "m_tbSa5").Text);
 
 				// E4 (G.751) has three spare bits, 14 to 16.
 				LayerTests.MountTree(application, ETestTreeNodeType.TestTreeNodeTypeBnc, ETestTreeNodeType.TestTreeNodeTypeE4);
 				Assert.Equal(8, DemoApplication.Named<ComboBox>(DemoApplication.Page<PageE4Tx>(application), "m_cbG751Bit141516").Items.Count);
+			});
+		}
+
+		[Fact]
+		public void ATraceOrSignalLabelOtherThanExpectedRaisesTimOrPlmWhenItsMonitoringIsEnabled()
+		{
+			DemoApplication.Run(delegate(Application8100 application)
+			{
+				LayerTests.MountTree(application, ETestTreeNodeType.TestTreeNodeTypeOptical, ETestTreeNodeType.TestTreeNodeTypeStm1,
+					ETestTreeNodeType.TestTreeNodeTypeAU4);
+				PageSectionRsTx rsTx = LayerTests.Show<PageSectionRsTx>(application);
+				PageSectionRsRx rsRx = DemoApplication.Page<PageSectionRsRx>(application);
+				Assert.True(LayerTests.Enter(rsTx, "m_tbMessageEntry", "RALSANEX-J0").IsValid);
+				Assert.True(LayerTests.Enter(rsRx, "m_tbExpectedMessageEntry", "OTHER-J0").IsValid);
+				Assert.False(Led(rsRx, "m_ledCurrentTims"));
+				Tick(rsRx, "m_chkTimsEnable");
+				Assert.True(Led(rsRx, "m_ledCurrentTims"));
+				Assert.True(LayerTests.Enter(rsRx, "m_tbExpectedMessageEntry", "RALSANEX-J0").IsValid);
+				Assert.False(Led(rsRx, "m_ledCurrentTims"));
+				Assert.True(Led(rsRx, "m_ledHistoryTims"));
+
+				PageHighOrderPathOhTx ohTx = LayerTests.Show<PageHighOrderPathOhTx>(application);
+				PageHighOrderPathOhRx ohRx = DemoApplication.Page<PageHighOrderPathOhRx>(application);
+				PageHighOrderPathRx hopRx = DemoApplication.Page<PageHighOrderPathRx>(application);
+				Choose(ohTx, "m_cbPathSignalLabel", EPathSignalLabelSdh.LockedTu);
+				Assert.False(Led(hopRx, "m_ledCurrentPlmP"));
+				Tick(ohRx, "m_chkPlmpUneqp");
+				Assert.True(Led(hopRx, "m_ledCurrentPlmP"));
+				Assert.False(Led(hopRx, "m_ledCurrentUneqP"));
+				// Nothing sent but another label expected: unequipped.
+				Choose(ohTx, "m_cbPathSignalLabel", EPathSignalLabelSdh.Unequipped);
+				Choose(ohRx, "m_cbExpectedPathSignalLabel", EPathSignalLabelSdh.AsyncC4);
+				Assert.False(Led(hopRx, "m_ledCurrentPlmP"));
+				Assert.True(Led(hopRx, "m_ledCurrentUneqP"));
 			});
 		}
 	}

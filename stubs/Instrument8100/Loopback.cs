@@ -259,6 +259,11 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 				GetCounter(rxPath, "Alarm", alarmName).History = true;
 				return true;
 			}
+			if (ExpectedMismatch(rxPath, alarmName))
+			{
+				GetCounter(rxPath, "Alarm", alarmName).History = true;
+				return true;
+			}
 			foreach (InstrumentObject tx in TxObjects)
 			{
 				if (RxPathOf(tx.ObjectPath) == rxPath || GroupStatisticOf(tx.ObjectPath) == rxPath)
@@ -269,6 +274,42 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 				}
 			}
 			return false;
+		}
+
+		/// <summary>
+		/// True when the named alarm of an Rx statistic is a mismatch its layer's Rx injection,
+		/// with that monitoring enabled, sees: TIM (TIM-S) when the trace received (J0, J1, J2,
+		/// TU-3 J1) is not the expected one in the expected format; UNEQ when the signal label
+		/// received is unequipped and another is expected, PLM when another one is received.
+		/// </summary>
+		private bool ExpectedMismatch(string rxPath, string alarmName)
+		{
+			string name = Normalize(alarmName);
+			bool tim = name.EndsWith("tim") || name.EndsWith("tims");
+			bool uneq = name.EndsWith("uneq");
+			string injectionPath = SidePath(rxPath, "/Rx/", "Statistic", "/Rx/", "Injection");
+			if (!(tim || uneq || name.EndsWith("plm")) || injectionPath == null || !m_instrument.HasObject(injectionPath))
+				return false;
+			InstrumentObject expected = m_instrument.FindObject(injectionPath);
+			RxStatistic received = m_instrument.FindObject(rxPath) as RxStatistic;
+			if (received == null || !true.Equals(expected.GetValue(tim ? "TimMonitoringStatus" : "PlmMonitoringStatus")))
+				return false;
+			if (!tim)
+			{
+				long label = Number(received.Received("PathSignalLabel"));
+				return label != Number(expected.GetValue("PathSignalLabel")) && (label == 0) == uneq;
+			}
+			object format = expected.GetValue("ExpectedTraceFormat");
+			if (format == null)
+				format = Enum.ToObject(typeof(ETraceFormat), 0);
+			string trace = Convert.ToString(expected.GetValue("ExpectedTrace[" + format + "]")).TrimEnd(' ', '\0');
+			return Number(received.Received("TraceFormat")) != Number(format) || Convert.ToString(received.Received("Trace")).TrimEnd(' ', '\0') != trace;
+		}
+
+		/// <summary>An enum or number kept by an object as a number (0 when none is kept).</summary>
+		private static long Number(object value)
+		{
+			return value == null ? 0 : Convert.ToInt64(value);
 		}
 
 		/// <summary>
@@ -411,6 +452,10 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		/// </summary>
 		public void TxChanged(InstrumentObject tx)
 		{
+			// An Rx injection holds what its statistic expects: the statistic compares again.
+			string expectedBy = SidePath(tx.ObjectPath, "/Rx/", "Injection", "/Rx/", "Statistic");
+			if (expectedBy != null)
+				m_instrument.NotifyPath(expectedBy);
 			string rxPath = RxPathOf(tx.ObjectPath);
 			if (rxPath == null)
 				return;
@@ -838,6 +883,14 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		/// </summary>
 		public RxStatistic(Instrument instrument, string path) : base(instrument, path)
 		{
+		}
+
+		/// <summary>
+		/// What the statistic receives of a member: the Tx side's value (null when it keeps none).
+		/// </summary>
+		public object Received(string member)
+		{
+			return Compute(member, typeof(object));
 		}
 
 		/// <summary>
