@@ -124,5 +124,35 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				Assert.True(Led(hopRx, "m_ledCurrentUneqP"));
 			});
 		}
+
+		[Fact]
+		public void APatternOrInversionOtherThanSentGivesLssAndUserPatternsTakeTheir32Bits()
+		{
+			DemoApplication.Run(delegate(Application8100 application)
+			{
+				LayerTests.MountTree(application, ETestTreeNodeType.TestTreeNodeTypeBantam, ETestTreeNodeType.TestTreeNodeTypeDS1,
+					ETestTreeNodeType.TestTreeNodeTypePattern);
+				PagePatternTx tx = LayerTests.Show<PagePatternTx>(application);
+				PagePatternRx rx = DemoApplication.Page<PagePatternRx>(application);
+				Assert.False(Led(rx, "m_ledCurrentLss"));
+				Choose(tx, "m_cbTestPattern", EPattern.ePattern_ITU_PRBS_2exp9_1_SP);
+				Tick(tx, "m_chkInvert");
+				Choose(rx, "m_cbTestPattern", EPattern.ePattern_ITU_PRBS_2exp15_1_SP);
+				Assert.True(Led(rx, "m_ledCurrentLss"));
+				Choose(rx, "m_cbTestPattern", EPattern.ePattern_ITU_PRBS_2exp9_1_SP);
+				Assert.True(Led(rx, "m_ledCurrentLss"));
+				Tick(rx, "m_chkInvert");
+				Assert.False(Led(rx, "m_ledCurrentLss"));
+				Assert.True(Led(rx, "m_ledHistoryLss"));
+
+				// The user patterns are numbered 1 to 10 and hold any 32 bits.
+				Choose(tx, "m_cbTestPattern", EPattern.ePattern_UserPattern);
+				Assert.Equal("1", Convert.ToString(DemoApplication.Named<ComboBox>(tx, "m_cbPatternNb").SelectedItem));
+				SuiInputTextBox8100 value = DemoApplication.Named<SuiInputTextBox8100>(tx, "m_tbValue");
+				Assert.Equal("FFFFFFFF", value.MaxValue.ToString().Replace(" ", string.Empty));
+				Assert.True(LayerTests.Enter(tx, "m_tbValue", "FFFFFFFE").IsValid);
+				Assert.Equal("FFFFFFFE", value.Text.Replace(" ", string.Empty));
+			});
+		}
 	}
 }

@@ -430,6 +430,9 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			Type type = MemberType(member);
 			if (type == null || !(type.IsPrimitive || type == typeof(decimal)))
 				type = member.EndsWith("Rate") ? typeof(double) : typeof(int);
+			// A 32-bit value above int.MaxValue is given as the int of the same bits.
+			if (type == typeof(int) && upper && max > int.MaxValue)
+				return unchecked((int)(uint)max);
 			return Convert.ChangeType(upper ? max : min, type);
 		}
 
@@ -486,6 +489,13 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 				max = 86400000;
 			else if (member.Length <= 3 || member.StartsWith("OhByte"))
 				max = 255;
+			else if (member == "CurrentUserPatternIndex")
+			{
+				min = 1;
+				max = 10;
+			}
+			else if (member.StartsWith("UserPattern") && member.IndexOf('[') == -1)
+				max = uint.MaxValue;	// the 32 bits of a user pattern (UserPattern1 to 10)
 			else if (member.StartsWith("SpareBit"))
 			{
 				// A spare-bit field holds its bits; its mask is the one value of the mask member.

@@ -281,10 +281,13 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		/// with that monitoring enabled, sees: TIM (TIM-S) when the trace received (J0, J1, J2,
 		/// TU-3 J1) is not the expected one in the expected format; UNEQ when the signal label
 		/// received is unequipped and another is expected, PLM when another one is received.
+		/// LSS when a pattern receiver expects another pattern than is sent (see PatternMismatch).
 		/// </summary>
 		private bool ExpectedMismatch(string rxPath, string alarmName)
 		{
 			string name = Normalize(alarmName);
+			if (name.EndsWith("lss"))
+				return PatternMismatch(rxPath);
 			bool tim = name.EndsWith("tim") || name.EndsWith("tims");
 			bool uneq = name.EndsWith("uneq");
 			string injectionPath = SidePath(rxPath, "/Rx/", "Statistic", "/Rx/", "Injection");
@@ -304,6 +307,24 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 				format = Enum.ToObject(typeof(ETraceFormat), 0);
 			string trace = Convert.ToString(expected.GetValue("ExpectedTrace[" + format + "]")).TrimEnd(' ', '\0');
 			return Number(received.Received("TraceFormat")) != Number(format) || Convert.ToString(received.Received("Trace")).TrimEnd(' ', '\0') != trace;
+		}
+
+		/// <summary>
+		/// True when the pattern receiver of an Rx statistic (its Configuration) expects another
+		/// pattern, or another inversion, than its Tx side sends; live traffic is not compared.
+		/// </summary>
+		private bool PatternMismatch(string rxPath)
+		{
+			string rxConfiguration = rxPath.Substring(0, rxPath.LastIndexOf('/') + 1) + "Configuration";
+			string txConfiguration = rxConfiguration.Replace("/Rx/", "/Tx/");
+			if (!m_instrument.HasObject(rxConfiguration) || !m_instrument.HasObject(txConfiguration))
+				return false;
+			InstrumentObject expected = m_instrument.FindObject(rxConfiguration);
+			InstrumentObject sent = m_instrument.FindObject(txConfiguration);
+			if (true.Equals(expected.GetValue("ReceiveLiveStatus")))
+				return false;
+			return Number(expected.GetValue("Pattern")) != Number(sent.GetValue("Pattern"))
+				|| true.Equals(expected.GetValue("InvertedPatternStatus")) != true.Equals(sent.GetValue("InvertedPatternStatus"));
 		}
 
 		/// <summary>An enum or number kept by an object as a number (0 when none is kept).</summary>
@@ -452,8 +473,11 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		/// </summary>
 		public void TxChanged(InstrumentObject tx)
 		{
-			// An Rx injection holds what its statistic expects: the statistic compares again.
+			// An Rx injection holds what its statistic expects, a configuration (Tx or Rx) the
+			// pattern sent or expected: the statistic compares again.
 			string expectedBy = SidePath(tx.ObjectPath, "/Rx/", "Injection", "/Rx/", "Statistic");
+			if (expectedBy == null)
+				expectedBy = SidePath(tx.ObjectPath.Replace("/Tx/", "/Rx/"), "/Rx/", "Configuration", "/Rx/", "Statistic");
 			if (expectedBy != null)
 				m_instrument.NotifyPath(expectedBy);
 			string rxPath = RxPathOf(tx.ObjectPath);
