@@ -154,5 +154,25 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				Assert.Equal("FFFFFFFE", value.Text.Replace(" ", string.Empty));
 			});
 		}
+
+		[Fact]
+		public void AutomatedErrorsAreCountedAtTheBitRateOfTheirLayer()
+		{
+			DemoApplication.Run(delegate(Application8100 application)
+			{
+				LayerTests.MountTree(application, ETestTreeNodeType.TestTreeNodeTypeBantam, ETestTreeNodeType.TestTreeNodeTypeDS1);
+				DemoApplication.StartTest(application);
+				PageDs1Tx tx = LayerTests.Show<PageDs1Tx>(application);
+				PageDs1Rx rx = DemoApplication.Page<PageDs1Rx>(application);
+				Assert.True(LayerTests.Enter(tx, "m_tbAutoErrorInjectionRate", "1E-3").IsValid);
+				DemoApplication.Named<Button>(tx, "m_btnAutoErrorInjectionOnOff").PerformClick();
+				TextBox count = DemoApplication.Named<TextBox>(rx, "m_tbCrc6Count");
+				for (int wait = 0; wait < 40 && count.Text == "0"; wait++)
+					DemoApplication.Pump();
+				// 1544 errors a second at 1E-3 of 1.544 Mb/s.
+				long errors = long.Parse(System.Text.RegularExpressions.Regex.Replace(count.Text, "[^0-9]", string.Empty));
+				Assert.True(errors > 0 && errors % 1544 == 0, count.Text);
+			});
+		}
 	}
 }

@@ -16,7 +16,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 	{
 		#region Members
 
-		/// <summary>Bits per second the error rates apply to (an STS-1 / STM-0 payload).</summary>
+		/// <summary>Bits per second the error rates apply to on a layer of no known rate (an STS-1 / STM-0).</summary>
 		public const double BitRate = 51840000;
 
 		private Instrument	m_instrument;
@@ -449,6 +449,21 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			return string.Empty;
 		}
 
+		/// <summary>
+		/// Bits per second of the layer of an Rx statistic, the error rates apply to: that of its
+		/// node (a connector's line, the payload a pattern fills), else BitRate.
+		/// </summary>
+		public double BitRateOf(string rxPath)
+		{
+			TestTreeNode node = m_instrument.RootNode.FindByDataPath(rxPath);
+			if (node != null && node.Parent == m_instrument.RootNode && node.Children.Count != 0)
+				node = (TestTreeNode)node.Children[0];
+			if (node != null && node.TypeName == "TestTreeNodeTypePattern")
+				node = node.Parent;
+			long rate = node == null ? 0 : PortStatistic.NodeRate(node);
+			return rate == 0 ? BitRate : rate;
+		}
+
 		private ArrayList TxObjects
 		{
 			get
@@ -611,7 +626,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 				{
 					object rate = tx.GetValue("AutomatedErrorRate");
 					Counter counter = GetCounter(rxPath, "Error", type.ToString());
-					counter.Pending += (rate == null ? 1e-9 : Convert.ToDouble(rate)) * BitRate;
+					counter.Pending += (rate == null ? 1e-9 : Convert.ToDouble(rate)) * BitRateOf(rxPath);
 					long count = (long)Math.Floor(counter.Pending);
 					counter.Pending -= count;
 					AddErrors(counter, count);
@@ -810,7 +825,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 					return ChangeType(erroredSeconds, type);
 				case "Rate":
 					double running = m_instrument.TestStatistic.RunningSeconds;
-					return ChangeType(running == 0 ? 0.0 : count / (running * Loopback.BitRate), type);
+					return ChangeType(running == 0 ? 0.0 : count / (running * loopback.BitRateOf(m_rxPath)), type);
 			}
 			return null;
 		}
@@ -1047,9 +1062,22 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			TestTreeNode connector = instrument.RootNode.FindByDataPath(statisticPath);
 			if (connector == null || connector.Children.Count == 0)
 				return 0;
-			string line = ((TestTreeNode)connector.Children[0]).TypeName.Substring("TestTreeNodeType".Length).ToLower();
-			string[] names = new string[] { "oc3", "stm1", "sts3ce", "stm1e", "oc12", "stm4", "oc48", "stm16", "sts1e", "stm0e", "ds1", "e1", "ds3", "e3", "e4" };
-			long[] rates = new long[] { 155520000, 155520000, 155520000, 155520000, 622080000, 622080000, 2488320000, 2488320000, 51840000, 51840000, 1544000, 2048000, 44736000, 34368000, 139264000 };
+			return NodeRate((TestTreeNode)connector.Children[0]);
+		}
+
+		/// <summary>
+		/// Bit rate (bps) of a test-tree node: line rates, high- and low-order paths (VCAT members
+		/// as their path), PDH signals; 0 for other nodes.
+		/// </summary>
+		public static long NodeRate(TestTreeNode node)
+		{
+			string line = node.TypeName.StartsWith("TestTreeNodeType") ? node.TypeName.Substring("TestTreeNodeType".Length).ToLower() : string.Empty;
+			string[] names = new string[] { "oc3", "stm1", "sts3ce", "stm1e", "oc12", "stm4", "oc48", "stm16", "sts1e", "stm0e", "ds1", "e1", "ds3", "e3", "e4",
+				"sts1", "au3", "sts1vcg", "au3v", "sts3c", "au4", "sts3cvcg", "au4v", "sts6c", "au42c", "sts9c", "au43c", "sts12c", "au44c", "sts24c", "au48c", "sts48c", "au416c",
+				"vt15", "tu11", "vt2", "tu12", "vt6", "tu2", "tu3", "e2" };
+			long[] rates = new long[] { 155520000, 155520000, 155520000, 155520000, 622080000, 622080000, 2488320000, 2488320000, 51840000, 51840000, 1544000, 2048000, 44736000, 34368000, 139264000,
+				51840000, 51840000, 51840000, 51840000, 155520000, 155520000, 155520000, 155520000, 311040000, 311040000, 466560000, 466560000, 622080000, 622080000, 1244160000, 1244160000, 2488320000, 2488320000,
+				1728000, 1728000, 2304000, 2304000, 6912000, 6912000, 49536000, 8448000 };
 			int index = Array.IndexOf(names, line);
 			return index == -1 ? 0 : rates[index];
 		}
