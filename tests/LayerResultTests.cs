@@ -174,5 +174,22 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				Assert.True(errors > 0 && errors % 1544 == 0, count.Text);
 			});
 		}
+
+		[Fact]
+		public void ALinearApsSetOnTheMsOverheadTxPageKeepsAndShowsDecodedOnItsRxPage()
+		{
+			DemoApplication.Run(delegate(Application8100 application)
+			{
+				LayerTests.MountTree(application, ETestTreeNodeType.TestTreeNodeTypeOptical, ETestTreeNodeType.TestTreeNodeTypeOc3);
+				PageLineMultiplexOhTx tx = LayerTests.Show<PageLineMultiplexOhTx>(application);
+				PageLineMultiplexOhRx rx = DemoApplication.Page<PageLineMultiplexOhRx>(application);
+				Choose(tx, "m_cbRequest", EApsLinearRequest._MENU8_APS_LINEAR_REQUEST_SD);
+				Choose(tx, "m_cbChannel", EApsLinearChannelId._MENU8_APS_LINEAR_CHID_1);
+				Assert.Equal(EApsLinearRequest._MENU8_APS_LINEAR_REQUEST_SD, DemoApplication.Named<EnumComboBox>(tx, "m_cbRequest").SelectedEnumValue);
+				Assert.Equal(EApsLinearChannelId._MENU8_APS_LINEAR_CHID_1, DemoApplication.Named<EnumComboBox>(tx, "m_cbChannel").SelectedEnumValue);
+				Assert.Equal(DemoApplication.Named<ComboBox>(tx, "m_cbRequest").Text, DemoApplication.Named<TextBox>(rx, "m_tbRequest").Text);
+				Assert.Equal(DemoApplication.Named<ComboBox>(tx, "m_cbChannel").Text, DemoApplication.Named<TextBox>(rx, "m_tbChannel").Text);
+			});
+		}
 	}
 }

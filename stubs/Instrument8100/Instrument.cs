@@ -508,6 +508,10 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 					}
 					NotifyAll();
 					break;
+				case "SetLinearAps":
+				case "SetRingAps":
+					setAps(instrumentObject, name == "SetLinearAps", args);
+					break;
 				case "GenerateReportData":
 					return TestConfiguration.BuildReportData(this);
 				case "ApplySoftwareOptionKey":
@@ -516,6 +520,20 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 					return null;
 			}
 			return type == typeof(void) ? null : instrumentObject.DefaultFor(name, type);
+		}
+
+		/// <summary>
+		/// SetLinearAps or SetRingAps on a multiplex section overhead injection: the APS its K1/K2
+		/// bytes send, in the switching mode the call names (the injection has no mode setter).
+		/// </summary>
+		private static void setAps(InstrumentObject ohInjection, bool linear, object[] args)
+		{
+			string[] members = linear
+				? new string[] { "ApsLinearRequest", "ApsChannel", "ApsProtectedChannel", "ApsArchitecture", "ApsLinearOperationMode" }
+				: new string[] { "ApsRingRequest", "ApsDestinationNodeId", "ApsSourceNodeId", "ApsBridgeRequest", "ApsRingOperationMode" };
+			for (int i = 0; i < members.Length; i++)
+				ohInjection.SetValue(members[i], args[i]);
+			ohInjection.SetValue("ApsSwitchingMode", linear ? Interop.EApsSwitchingMode.Linear : Interop.EApsSwitchingMode.Ring);
 		}
 
 		/// <summary>
