@@ -191,5 +191,31 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				Assert.Equal(DemoApplication.Named<ComboBox>(tx, "m_cbChannel").Text, DemoApplication.Named<TextBox>(rx, "m_tbChannel").Text);
 			});
 		}
+
+		[Fact]
+		public void TheElectricalPortRxReceivesTheLevelAndPresenceItsTxSends()
+		{
+			DemoApplication.Run(delegate(Application8100 application)
+			{
+				LayerTests.MountTree(application, ETestTreeNodeType.TestTreeNodeTypeBantam, ETestTreeNodeType.TestTreeNodeTypeDS1);
+				PageElectricalPortTx tx = LayerTests.Show<PageElectricalPortTx>(application);
+				PageElectricalPortRx rx = DemoApplication.Page<PageElectricalPortRx>(application);
+				TextBox amplitude = DemoApplication.Named<TextBox>(rx, "m_tbAmplitude");
+				// DS1 pulses of 3 V into 100 ohms.
+				Assert.Equal("6.00", amplitude.Text);
+				Assert.Equal("19.5", DemoApplication.Named<TextBox>(rx, "m_tbPowerLevel").Text);
+				Choose(rx, "m_cbTerminationMode", ETerminationMode.TERM_MODE_MONITOR);
+				Assert.Equal("0.60", amplitude.Text);
+
+				// The first alarm type offered is LOS: nothing is sent any more.
+				SuiPresenceLed8100 presence = DemoApplication.Named<SuiPresenceLed8100>(rx, "m_ledInputPresence");
+				Assert.True(presence.Value);
+				DemoApplication.Named<Button>(tx, "m_btnAlarmOnOff").PerformClick();
+				DemoApplication.Pump();
+				Assert.False(presence.Value);
+				Assert.False(DemoApplication.Named<SuiPresenceLed8100>(tx, "m_ledOutputPresence").Value);
+				Assert.Equal("0.00", amplitude.Text);
+			});
+		}
 	}
 }

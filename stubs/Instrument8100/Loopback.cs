@@ -495,6 +495,10 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 				expectedBy = SidePath(tx.ObjectPath.Replace("/Tx/", "/Rx/"), "/Rx/", "Configuration", "/Rx/", "Statistic");
 			if (expectedBy != null)
 				m_instrument.NotifyPath(expectedBy);
+			// A connector's output follows its injection (an electrical one sends no LOS).
+			string output = tx.ObjectPath.Substring(0, tx.ObjectPath.LastIndexOf('/') + 1) + "Statistic";
+			if (m_instrument.HasObject(output) && m_instrument.FindObject(output) is PortStatistic)
+				m_instrument.NotifyPath(output);
 			string rxPath = RxPathOf(tx.ObjectPath);
 			if (rxPath == null)
 				return;
@@ -938,7 +942,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		/// </summary>
 		protected override object Compute(string member, Type type)
 		{
-			if (member == "InputStatus" || member == "PowerLevel" || member == "Frequency" || member == "NominalFrequency")
+			if (member == "InputStatus" || member == "PowerLevel" || member == "Frequency" || member == "NominalFrequency" || member == "Amplitude")
 			{
 				// A connector receives what its Tx side sends: an optical one while its laser is
 				// on, at the nominal bit rate of its line.
@@ -947,6 +951,8 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 					return ChangeType(present, type);
 				if (member == "PowerLevel" && present && m_path.IndexOf("/Optical[") != -1)
 					return ChangeType(PortStatistic.OpticalPower, type);
+				if ((member == "PowerLevel" || member == "Amplitude") && m_path.IndexOf("/Optical[") == -1)
+					return ChangeType(PortStatistic.ElectricalLevel(m_instrument, m_path, member == "Amplitude"), type);
 				if (member == "NominalFrequency" || (member == "Frequency" && present))
 					return ChangeType(PortStatistic.LineRate(m_instrument, m_path), type);
 			}
@@ -1042,15 +1048,48 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		}
 
 		/// <summary>
-		/// True when the connector of a Tx statistic path sends: always for an electrical one,
-		/// while the laser is on (its configuration's LaserStatus) for an optical one.
+		/// True when the connector of a Tx statistic path sends: an electrical one unless its
+		/// injection generates LOS, an optical one while the laser is on (its configuration's
+		/// LaserStatus).
 		/// </summary>
 		public static bool SignalSent(Instrument instrument, string txStatisticPath)
 		{
 			if (txStatisticPath.IndexOf("/Optical[") == -1)
-				return true;
+				return !LosGenerated(instrument, txStatisticPath.Substring(0, txStatisticPath.LastIndexOf('/') + 1) + "Injection");
 			string configurationPath = txStatisticPath.Substring(0, txStatisticPath.LastIndexOf('/') + 1) + "Configuration";
 			return instrument.HasObject(configurationPath) && true.Equals(instrument.FindObject(configurationPath).GetValue("LaserStatus"));
+		}
+
+		/// <summary>True when the connector injection at the path generates LOS.</summary>
+		private static bool LosGenerated(Instrument instrument, string injectionPath)
+		{
+			if (!instrument.HasObject(injectionPath))
+				return false;
+			InstrumentObject injection = instrument.FindObject(injectionPath);
+			return true.Equals(injection.GetValue("AlarmGenerationStatus")) && Loopback.Normalize(injection.GetValue("AlarmType")) == "los";
+		}
+
+		/// <summary>
+		/// Amplitude (Vpp) or power (dBm) an electrical connector's Rx statistic receives: the
+		/// nominal pulses of its line (DS1 and E1 6 Vpp, DS3 1.2, E3 2, STS-1 and STM-0 1.6, the
+		/// CMI lines 1), 20 dB down in monitor termination; the power is that of half the
+		/// amplitude as rms volts into the connector's impedance (Bantam 100 ohms for DS1, 120
+		/// for E1, BNC 75). 0 while nothing is received.
+		/// </summary>
+		public static double ElectricalLevel(Instrument instrument, string rxStatisticPath, bool amplitude)
+		{
+			TestTreeNode connector = instrument.RootNode.FindByDataPath(rxStatisticPath);
+			if (connector == null || connector.Parent != instrument.RootNode || connector.Children.Count == 0 || !SignalSent(instrument, rxStatisticPath.Replace("/Rx/", "/Tx/")))
+				return 0;
+			string line = ((TestTreeNode)connector.Children[0]).TypeName.Substring("TestTreeNodeType".Length).ToLower();
+			int index = Array.IndexOf(new string[] { "ds1", "e1", "ds3", "e3", "sts1e", "stm0e" }, line);
+			double volts = index == -1 ? 1.0 : new double[] { 6.0, 6.0, 1.2, 2.0, 1.6, 1.6 }[index];
+			string configuration = rxStatisticPath.Substring(0, rxStatisticPath.LastIndexOf('/') + 1) + "Configuration";
+			object termination = instrument.HasObject(configuration) ? instrument.FindObject(configuration).GetValue("TerminationMode") : null;
+			if (termination != null && Convert.ToInt32(termination) == (int)ETerminationMode.TERM_MODE_MONITOR)
+				volts /= 10;
+			double ohms = connector.TypeName.EndsWith("Bantam") ? (line == "ds1" ? 100 : 120) : 75;
+			return amplitude ? volts : 10 * Math.Log10(volts * volts / 4 / ohms * 1000);
 		}
 
 		/// <summary>
