@@ -2,6 +2,7 @@ using System;
 using System.Reflection;
 using System.Windows.Forms;
 
+using Ralsanex.Protocol.Design.Sui;
 using Ralsanex.Protocol.Services.Presentation;
 using Ralsanex.Protocol.SonetSdh.Instrument8100.Interop;
 using Xunit;
@@ -215,6 +216,27 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				Assert.False(presence.Value);
 				Assert.False(DemoApplication.Named<SuiPresenceLed8100>(tx, "m_ledOutputPresence").Value);
 				Assert.Equal("0.00", amplitude.Text);
+			});
+		}
+
+		[Fact]
+		public void TheElectricalPortOfADs3NodeOffersLineCodingLboAndTerminationInTestSetup()
+		{
+			DemoApplication.Run(delegate(Application8100 application)
+			{
+				PageTestSetup page = DemoApplication.SetupPage(application);
+				DemoApplication.Add(page, ETestTreeNodeType.TestTreeNodeTypeBnc, 1);
+				DemoApplication.Add(page, ETestTreeNodeType.TestTreeNodeTypeDS3, 1);
+				System.Collections.Generic.List<string> settings = new System.Collections.Generic.List<string>();
+				foreach (TestPropertyGridControl control in DemoApplication.Find<TestPropertyGridControl>(page))
+				{
+					if (control.Visible)
+						settings.Add(control.Label.Text);
+				}
+				Assert.Contains("Framing", settings);
+				Assert.Contains("Lbo", settings);
+				Assert.Contains("Line Coding", settings);
+				Assert.Contains("Termination Mode", settings);
 			});
 		}
 	}

@@ -364,6 +364,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		/// </summary>
 		public InstrumentInterface Request(Instrument instrument, string path, bool notify, Type interfaceClass)
 		{
+			path = TestTreeNode.InstrumentPath(path);
 			lock (m_interfaces)
 			{
 				string key = path + "|" + interfaceClass.Name;

@@ -485,7 +485,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			foreach (string dataPath in node.DataPaths)
 			{
 				InstrumentObject item = new InstrumentObject(instrument, dataPath + "#DataPath");
-				item.SetValue("DataPath", dataPath);
+				item.SetValue("DataPath", TestTreeNode.ProgramPath(dataPath));
 				item.SetValue("Direction", Instrument.StateValue(typeof(ETestTreeNodeDirection), "edirCFP"));
 				items.Add(item.Instance);
 			}

@@ -186,12 +186,14 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			get { return m_configuration; }
 		}
 
-		/// <summary>Step name of the node in its data paths (the type name without prefix).</summary>
+		/// <summary>Step name of the node in its data paths (the type name without prefix; Ds1, Ds3).</summary>
 		private string StepName
 		{
 			get
 			{
 				string name = TypeName;
+				if (name == "TestTreeNodeTypeDS1" || name == "TestTreeNodeTypeDS3")
+					return "Ds" + name.Substring(name.Length - 1);
 				foreach (string prefix in s_typePrefixes)
 				{
 					if (name.StartsWith(prefix) && name.Length > prefix.Length)
@@ -349,10 +351,12 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		}
 
 		/// <summary>
-		/// The deepest node one of whose data paths starts the given path (null when none).
+		/// The deepest node one of whose data paths starts the given path (null when none); the
+		/// path may have the program's form (see ProgramPath).
 		/// </summary>
 		public TestTreeNode FindByDataPath(string path)
 		{
+			path = InstrumentPath(path);
 			foreach (TestTreeNode child in m_children)
 			{
 				TestTreeNode found = child.FindByDataPath(path);
@@ -375,6 +379,38 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			foreach (TestTreeNode child in m_children)
 				child.CollectDeepestFirst(nodes);
 			nodes.Add(this);
+		}
+
+		#endregion
+
+		#region The program's form of the paths
+
+		/// <summary>
+		/// A data path as the program reads it: the step of an electrical connector (Bantam, Bnc)
+		/// names its port and its direction, e.g. .../Tx/Bantam[@id='1'][@dir='Tx']/Ds1[@id='1']/.
+		/// </summary>
+		public static string ProgramPath(string path)
+		{
+			foreach (string direction in new string[] { "Tx", "Rx" })
+			{
+				int start = path.IndexOf("/" + direction + "/");
+				if (start == -1)
+					continue;
+				start += direction.Length + 2;
+				if (string.CompareOrdinal(path, start, "Bantam[", 0, 7) != 0 && string.CompareOrdinal(path, start, "Bnc[", 0, 4) != 0)
+					return path;
+				return path.Insert(path.IndexOf(']', start) + 1, "[@dir='" + direction + "']");
+			}
+			return path;
+		}
+
+		/// <summary>
+		/// The instrument's form of a path the program gives: a connector's direction attribute
+		/// is dropped (the path names its direction already).
+		/// </summary>
+		public static string InstrumentPath(string path)
+		{
+			return path == null ? null : path.Replace("[@dir='Tx']", string.Empty).Replace("[@dir='Rx']", string.Empty);
 		}
 
 		#endregion
