@@ -177,7 +177,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 		}
 
 		[Fact]
-		public void ALinearApsSetOnTheMsOverheadTxPageKeepsAndShowsDecodedOnItsRxPage()
+		public void AnApsSetOnTheMsOverheadTxPageKeepsAndShowsDecodedOnItsRxPage()
 		{
 			DemoApplication.Run(delegate(Application8100 application)
 			{
@@ -190,6 +190,13 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				Assert.Equal(EApsLinearChannelId._MENU8_APS_LINEAR_CHID_1, DemoApplication.Named<EnumComboBox>(tx, "m_cbChannel").SelectedEnumValue);
 				Assert.Equal(DemoApplication.Named<ComboBox>(tx, "m_cbRequest").Text, DemoApplication.Named<TextBox>(rx, "m_tbRequest").Text);
 				Assert.Equal(DemoApplication.Named<ComboBox>(tx, "m_cbChannel").Text, DemoApplication.Named<TextBox>(rx, "m_tbChannel").Text);
+
+				// A ring APS, read in ring mode.
+				Choose(tx, "m_cbSwitchingMode", EApsSwitchingMode.Ring);
+				Choose(rx, "m_cbSwitchingMode", EApsSwitchingMode.Ring);
+				Choose(tx, "m_cbRequest", EApsRingRequest._MENU8_APS_RING_REQUEST_SF_R);
+				Assert.Equal(EApsRingRequest._MENU8_APS_RING_REQUEST_SF_R, DemoApplication.Named<EnumComboBox>(tx, "m_cbRequest").SelectedEnumValue);
+				Assert.Equal(DemoApplication.Named<ComboBox>(tx, "m_cbRequest").Text, DemoApplication.Named<TextBox>(rx, "m_tbRequest").Text);
 			});
 		}
 

@@ -458,7 +458,8 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 
 		/// <summary>
 		/// The range of the members that have one: error rates, error amounts, trace texts
-		/// (characters), overhead bytes, sequence indicators and time settings.
+		/// (characters), overhead bytes, sequence indicators, time settings, the user pattern
+		/// number and values, and the PDH spare bits.
 		/// </summary>
 		protected virtual bool GetRange(string member, out double min, out double max)
 		{

@@ -250,7 +250,8 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		/// <summary>
 		/// True when the Tx side of the given Rx statistic generates the named alarm, or, for
 		/// the SQ mismatch of a VCAT member (of any member, for the group), when the SQ the
-		/// member's Tx side sends differs from its expected SQ (then seen in the history too).
+		/// member's Tx side sends differs from its expected SQ (then seen in the history too);
+		/// likewise for a trace, label or pattern other than expected (see ExpectedMismatch).
 		/// </summary>
 		public bool IsAlarmActive(string rxPath, string alarmName)
 		{
