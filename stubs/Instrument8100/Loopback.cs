@@ -946,7 +946,8 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			if (member == "InputStatus" || member == "PowerLevel" || member == "Frequency" || member == "NominalFrequency" || member == "Amplitude")
 			{
 				// A connector receives what its Tx side sends: an optical one while its laser is
-				// on, at the nominal bit rate of its line.
+				// on, an electrical one while it sends no LOS (at its line's level), at the
+				// nominal bit rate of its line.
 				bool present = PortStatistic.SignalSent(m_instrument, m_path.Replace("/Rx/", "/Tx/"));
 				if (member == "InputStatus")
 					return ChangeType(present, type);
