@@ -16,7 +16,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 	{
 		#region Members
 
-		/// <summary>Bits per second the error rates apply to (an STS-1 / STM-0 payload).</summary>
+		/// <summary>Bits per second the error rates apply to on a layer of no known rate (an STS-1 / STM-0).</summary>
 		public const double BitRate = 51840000;
 
 		private Instrument	m_instrument;
@@ -141,7 +141,8 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		/// The name an alarm or error type is matched by on both sides: the enum member name
 		/// without its lower-case prefix and the leading words naming the layer or direction,
 		/// which differ between the Tx and Rx enums (rsaLof -> lof, rseB1 -> b1,
-		/// eGfpTxErrorCHecCorrectable and eErrorCHecCorrectable -> errorcheccorrectable).
+		/// eGfpTxErrorCHecCorrectable and eErrorCHecCorrectable -> errorcheccorrectable,
+		/// eE1_ALARM_TYPE_TS16_AIS -> ts16ais).
 		/// </summary>
 		public static string Normalize(object value)
 		{
@@ -151,7 +152,11 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 				i++;
 			if (i < name.Length)
 				name = name.Substring(i);
-			if (name.IndexOf('_') != -1)
+			// An E1 name keeps every word after its kind (eE1_ALARM_TYPE_LOS_MFRAME -> LOS_MFRAME).
+			int kind = Math.Max(name.IndexOf("ALARM_TYPE_"), name.IndexOf("ERROR_TYPE_"));
+			if (kind != -1)
+				name = name.Substring(kind + "ALARM_TYPE_".Length);
+			else if (name.IndexOf('_') != -1)
 				name = name.Substring(name.LastIndexOf('_') + 1);
 			bool stripped = true;
 			while (stripped)
@@ -245,11 +250,17 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		/// <summary>
 		/// True when the Tx side of the given Rx statistic generates the named alarm, or, for
 		/// the SQ mismatch of a VCAT member (of any member, for the group), when the SQ the
-		/// member's Tx side sends differs from its expected SQ (then seen in the history too).
+		/// member's Tx side sends differs from its expected SQ (then seen in the history too);
+		/// likewise for a trace, label or pattern other than expected (see ExpectedMismatch).
 		/// </summary>
 		public bool IsAlarmActive(string rxPath, string alarmName)
 		{
 			if (Normalize(alarmName) == "sqm" && SqMismatch(rxPath))
+			{
+				GetCounter(rxPath, "Alarm", alarmName).History = true;
+				return true;
+			}
+			if (ExpectedMismatch(rxPath, alarmName))
 			{
 				GetCounter(rxPath, "Alarm", alarmName).History = true;
 				return true;
@@ -264,6 +275,63 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 				}
 			}
 			return false;
+		}
+
+		/// <summary>
+		/// True when the named alarm of an Rx statistic is a mismatch its layer's Rx injection,
+		/// with that monitoring enabled, sees: TIM (TIM-S) when the trace received (J0, J1, J2,
+		/// TU-3 J1) is not the expected one in the expected format; UNEQ when the signal label
+		/// received is unequipped and another is expected, PLM when another one is received.
+		/// LSS when a pattern receiver expects another pattern than is sent (see PatternMismatch).
+		/// </summary>
+		private bool ExpectedMismatch(string rxPath, string alarmName)
+		{
+			string name = Normalize(alarmName);
+			if (name.EndsWith("lss"))
+				return PatternMismatch(rxPath);
+			bool tim = name.EndsWith("tim") || name.EndsWith("tims");
+			bool uneq = name.EndsWith("uneq");
+			string injectionPath = SidePath(rxPath, "/Rx/", "Statistic", "/Rx/", "Injection");
+			if (!(tim || uneq || name.EndsWith("plm")) || injectionPath == null || !m_instrument.HasObject(injectionPath))
+				return false;
+			InstrumentObject expected = m_instrument.FindObject(injectionPath);
+			RxStatistic received = m_instrument.FindObject(rxPath) as RxStatistic;
+			if (received == null || !true.Equals(expected.GetValue(tim ? "TimMonitoringStatus" : "PlmMonitoringStatus")))
+				return false;
+			if (!tim)
+			{
+				long label = Number(received.Received("PathSignalLabel"));
+				return label != Number(expected.GetValue("PathSignalLabel")) && (label == 0) == uneq;
+			}
+			object format = expected.GetValue("ExpectedTraceFormat");
+			if (format == null)
+				format = Enum.ToObject(typeof(ETraceFormat), 0);
+			string trace = Convert.ToString(expected.GetValue("ExpectedTrace[" + format + "]")).TrimEnd(' ', '\0');
+			return Number(received.Received("TraceFormat")) != Number(format) || Convert.ToString(received.Received("Trace")).TrimEnd(' ', '\0') != trace;
+		}
+
+		/// <summary>
+		/// True when the pattern receiver of an Rx statistic (its Configuration) expects another
+		/// pattern, or another inversion, than its Tx side sends; live traffic is not compared.
+		/// </summary>
+		private bool PatternMismatch(string rxPath)
+		{
+			string rxConfiguration = rxPath.Substring(0, rxPath.LastIndexOf('/') + 1) + "Configuration";
+			string txConfiguration = rxConfiguration.Replace("/Rx/", "/Tx/");
+			if (!m_instrument.HasObject(rxConfiguration) || !m_instrument.HasObject(txConfiguration))
+				return false;
+			InstrumentObject expected = m_instrument.FindObject(rxConfiguration);
+			InstrumentObject sent = m_instrument.FindObject(txConfiguration);
+			if (true.Equals(expected.GetValue("ReceiveLiveStatus")))
+				return false;
+			return Number(expected.GetValue("Pattern")) != Number(sent.GetValue("Pattern"))
+				|| true.Equals(expected.GetValue("InvertedPatternStatus")) != true.Equals(sent.GetValue("InvertedPatternStatus"));
+		}
+
+		/// <summary>An enum or number kept by an object as a number (0 when none is kept).</summary>
+		private static long Number(object value)
+		{
+			return value == null ? 0 : Convert.ToInt64(value);
 		}
 
 		/// <summary>
@@ -382,6 +450,21 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			return string.Empty;
 		}
 
+		/// <summary>
+		/// Bits per second of the layer of an Rx statistic, the error rates apply to: that of its
+		/// node (a connector's line, the payload a pattern fills), else BitRate.
+		/// </summary>
+		public double BitRateOf(string rxPath)
+		{
+			TestTreeNode node = m_instrument.RootNode.FindByDataPath(rxPath);
+			if (node != null && node.Parent == m_instrument.RootNode && node.Children.Count != 0)
+				node = (TestTreeNode)node.Children[0];
+			if (node != null && node.TypeName == "TestTreeNodeTypePattern")
+				node = node.Parent;
+			long rate = node == null ? 0 : PortStatistic.NodeRate(node);
+			return rate == 0 ? BitRate : rate;
+		}
+
 		private ArrayList TxObjects
 		{
 			get
@@ -406,6 +489,17 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		/// </summary>
 		public void TxChanged(InstrumentObject tx)
 		{
+			// An Rx injection holds what its statistic expects, a configuration (Tx or Rx) the
+			// pattern sent or expected: the statistic compares again.
+			string expectedBy = SidePath(tx.ObjectPath, "/Rx/", "Injection", "/Rx/", "Statistic");
+			if (expectedBy == null)
+				expectedBy = SidePath(tx.ObjectPath.Replace("/Tx/", "/Rx/"), "/Rx/", "Configuration", "/Rx/", "Statistic");
+			if (expectedBy != null)
+				m_instrument.NotifyPath(expectedBy);
+			// A connector's output follows its injection (an electrical one sends no LOS).
+			string output = tx.ObjectPath.Substring(0, tx.ObjectPath.LastIndexOf('/') + 1) + "Statistic";
+			if (m_instrument.HasObject(output) && m_instrument.FindObject(output) is PortStatistic)
+				m_instrument.NotifyPath(output);
 			string rxPath = RxPathOf(tx.ObjectPath);
 			if (rxPath == null)
 				return;
@@ -537,7 +631,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 				{
 					object rate = tx.GetValue("AutomatedErrorRate");
 					Counter counter = GetCounter(rxPath, "Error", type.ToString());
-					counter.Pending += (rate == null ? 1e-9 : Convert.ToDouble(rate)) * BitRate;
+					counter.Pending += (rate == null ? 1e-9 : Convert.ToDouble(rate)) * BitRateOf(rxPath);
 					long count = (long)Math.Floor(counter.Pending);
 					counter.Pending -= count;
 					AddErrors(counter, count);
@@ -736,7 +830,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 					return ChangeType(erroredSeconds, type);
 				case "Rate":
 					double running = m_instrument.TestStatistic.RunningSeconds;
-					return ChangeType(running == 0 ? 0.0 : count / (running * Loopback.BitRate), type);
+					return ChangeType(running == 0 ? 0.0 : count / (running * loopback.BitRateOf(m_rxPath)), type);
 			}
 			return null;
 		}
@@ -836,20 +930,31 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		}
 
 		/// <summary>
+		/// What the statistic receives of a member: the Tx side's value (null when it keeps none).
+		/// </summary>
+		public object Received(string member)
+		{
+			return Compute(member, typeof(object));
+		}
+
+		/// <summary>
 		/// The Tx injection's value of the member (the received trace is the one sent in the
 		/// Tx trace format); null when the Tx side keeps none.
 		/// </summary>
 		protected override object Compute(string member, Type type)
 		{
-			if (member == "InputStatus" || member == "PowerLevel" || member == "Frequency" || member == "NominalFrequency")
+			if (member == "InputStatus" || member == "PowerLevel" || member == "Frequency" || member == "NominalFrequency" || member == "Amplitude")
 			{
 				// A connector receives what its Tx side sends: an optical one while its laser is
-				// on, at the nominal bit rate of its line.
+				// on, an electrical one while it sends no LOS (at its line's level), at the
+				// nominal bit rate of its line.
 				bool present = PortStatistic.SignalSent(m_instrument, m_path.Replace("/Rx/", "/Tx/"));
 				if (member == "InputStatus")
 					return ChangeType(present, type);
 				if (member == "PowerLevel" && present && m_path.IndexOf("/Optical[") != -1)
 					return ChangeType(PortStatistic.OpticalPower, type);
+				if ((member == "PowerLevel" || member == "Amplitude") && m_path.IndexOf("/Optical[") == -1)
+					return ChangeType(PortStatistic.ElectricalLevel(m_instrument, m_path, member == "Amplitude"), type);
 				if (member == "NominalFrequency" || (member == "Frequency" && present))
 					return ChangeType(PortStatistic.LineRate(m_instrument, m_path), type);
 			}
@@ -945,15 +1050,48 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		}
 
 		/// <summary>
-		/// True when the connector of a Tx statistic path sends: always for an electrical one,
-		/// while the laser is on (its configuration's LaserStatus) for an optical one.
+		/// True when the connector of a Tx statistic path sends: an electrical one unless its
+		/// injection generates LOS, an optical one while the laser is on (its configuration's
+		/// LaserStatus).
 		/// </summary>
 		public static bool SignalSent(Instrument instrument, string txStatisticPath)
 		{
 			if (txStatisticPath.IndexOf("/Optical[") == -1)
-				return true;
+				return !LosGenerated(instrument, txStatisticPath.Substring(0, txStatisticPath.LastIndexOf('/') + 1) + "Injection");
 			string configurationPath = txStatisticPath.Substring(0, txStatisticPath.LastIndexOf('/') + 1) + "Configuration";
 			return instrument.HasObject(configurationPath) && true.Equals(instrument.FindObject(configurationPath).GetValue("LaserStatus"));
+		}
+
+		/// <summary>True when the connector injection at the path generates LOS.</summary>
+		private static bool LosGenerated(Instrument instrument, string injectionPath)
+		{
+			if (!instrument.HasObject(injectionPath))
+				return false;
+			InstrumentObject injection = instrument.FindObject(injectionPath);
+			return true.Equals(injection.GetValue("AlarmGenerationStatus")) && Loopback.Normalize(injection.GetValue("AlarmType")) == "los";
+		}
+
+		/// <summary>
+		/// Amplitude (Vpp) or power (dBm) an electrical connector's Rx statistic receives: the
+		/// nominal pulses of its line (DS1 and E1 6 Vpp, DS3 1.2, E3 2, STS-1 and STM-0 1.6, the
+		/// CMI lines 1), 20 dB down in monitor termination; the power is that of half the
+		/// amplitude as rms volts into the connector's impedance (Bantam 100 ohms for DS1, 120
+		/// for E1, BNC 75). 0 while nothing is received.
+		/// </summary>
+		public static double ElectricalLevel(Instrument instrument, string rxStatisticPath, bool amplitude)
+		{
+			TestTreeNode connector = instrument.RootNode.FindByDataPath(rxStatisticPath);
+			if (connector == null || connector.Parent != instrument.RootNode || connector.Children.Count == 0 || !SignalSent(instrument, rxStatisticPath.Replace("/Rx/", "/Tx/")))
+				return 0;
+			string line = ((TestTreeNode)connector.Children[0]).TypeName.Substring("TestTreeNodeType".Length).ToLower();
+			int index = Array.IndexOf(new string[] { "ds1", "e1", "ds3", "e3", "sts1e", "stm0e" }, line);
+			double volts = index == -1 ? 1.0 : new double[] { 6.0, 6.0, 1.2, 2.0, 1.6, 1.6 }[index];
+			string configuration = rxStatisticPath.Substring(0, rxStatisticPath.LastIndexOf('/') + 1) + "Configuration";
+			object termination = instrument.HasObject(configuration) ? instrument.FindObject(configuration).GetValue("TerminationMode") : null;
+			if (termination != null && Convert.ToInt32(termination) == (int)ETerminationMode.TERM_MODE_MONITOR)
+				volts /= 10;
+			double ohms = connector.TypeName.EndsWith("Bantam") ? (line == "ds1" ? 100 : 120) : 75;
+			return amplitude ? volts : 10 * Math.Log10(volts * volts / 4 / ohms * 1000);
 		}
 
 		/// <summary>
@@ -965,9 +1103,22 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			TestTreeNode connector = instrument.RootNode.FindByDataPath(statisticPath);
 			if (connector == null || connector.Children.Count == 0)
 				return 0;
-			string line = ((TestTreeNode)connector.Children[0]).TypeName.Substring("TestTreeNodeType".Length).ToLower();
-			string[] names = new string[] { "oc3", "stm1", "sts3ce", "stm1e", "oc12", "stm4", "oc48", "stm16", "sts1e", "stm0e", "ds1", "e1", "ds3", "e3", "e4" };
-			long[] rates = new long[] { 155520000, 155520000, 155520000, 155520000, 622080000, 622080000, 2488320000, 2488320000, 51840000, 51840000, 1544000, 2048000, 44736000, 34368000, 139264000 };
+			return NodeRate((TestTreeNode)connector.Children[0]);
+		}
+
+		/// <summary>
+		/// Bit rate (bps) of a test-tree node: line rates, high- and low-order paths (VCAT members
+		/// as their path), PDH signals; 0 for other nodes.
+		/// </summary>
+		public static long NodeRate(TestTreeNode node)
+		{
+			string line = node.TypeName.StartsWith("TestTreeNodeType") ? node.TypeName.Substring("TestTreeNodeType".Length).ToLower() : string.Empty;
+			string[] names = new string[] { "oc3", "stm1", "sts3ce", "stm1e", "oc12", "stm4", "oc48", "stm16", "sts1e", "stm0e", "ds1", "e1", "ds3", "e3", "e4",
+				"sts1", "au3", "sts1vcg", "au3v", "sts3c", "au4", "sts3cvcg", "au4v", "sts6c", "au42c", "sts9c", "au43c", "sts12c", "au44c", "sts24c", "au48c", "sts48c", "au416c",
+				"vt15", "tu11", "vt2", "tu12", "vt6", "tu2", "tu3", "e2" };
+			long[] rates = new long[] { 155520000, 155520000, 155520000, 155520000, 622080000, 622080000, 2488320000, 2488320000, 51840000, 51840000, 1544000, 2048000, 44736000, 34368000, 139264000,
+				51840000, 51840000, 51840000, 51840000, 155520000, 155520000, 155520000, 155520000, 311040000, 311040000, 466560000, 466560000, 622080000, 622080000, 1244160000, 1244160000, 2488320000, 2488320000,
+				1728000, 1728000, 2304000, 2304000, 6912000, 6912000, 49536000, 8448000 };
 			int index = Array.IndexOf(names, line);
 			return index == -1 ? 0 : rates[index];
 		}
