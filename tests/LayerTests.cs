@@ -46,7 +46,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 		}
 
 		/// <summary>Brings the tab of a page to the front, as a click on the tab does; returns the page.</summary>
-		private static T Show<T>(Application8100 application) where T : Control
+		internal static T Show<T>(Application8100 application) where T : Control
 		{
 			T page = DemoApplication.Page<T>(application);
 			DemoApplication.Show(application, page);
@@ -55,7 +55,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 		}
 
 		/// <summary>Types a value in a keyboard box as its dialog passes it: through the box's validation.</summary>
-		private static ValidationArgs Enter(Control page, string box, string value)
+		internal static ValidationArgs Enter(Control page, string box, string value)
 		{
 			SuiInputTextBox8100 textBox = DemoApplication.Named<SuiInputTextBox8100>(page, box);
 			ValidationArgs args = new ValidationArgs(value);

@@ -90,7 +90,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 	/// the Rx statistics of the same layer. Notifications are raised on the thread that created
 	/// the instrument (the UI thread), once per change burst.
 	/// </summary>
-	public class Instrument : MarshalByRefObject, IDisposable
+	public partial class Instrument : MarshalByRefObject, IDisposable
 	{
 		#region Members
 
@@ -243,6 +243,9 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			string name = path.Substring(path.LastIndexOf('/') + 1);
 			int attribute = name.IndexOf('[');
 			string baseName = attribute == -1 ? name : name.Substring(0, attribute);
+			InstrumentObject measured = CreateMeasuredObject(path, baseName);
+			if (measured != null)
+				return measured;
 
 			if (path == TestPath + "Statistic")
 				return new TestStatistic(this, path);

@@ -482,6 +482,18 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 				max = Loopback.PointerRange - 1;
 			else if (member.IndexOf("SequenceIndicator") != -1)
 				max = 255;
+			else if (member == "InternalPacketSize")
+			{
+				// The client's Ethernet frames, in bytes.
+				min = 64;
+				max = 1518;
+			}
+			else if (member == "ManagementFrameInterval")
+			{
+				// The period of the client management frames, in milliseconds.
+				min = 100;
+				max = 1000;
+			}
 			else if (member.EndsWith("Period") || member.EndsWith("Time"))
 				max = 86400000;
 			else if (member.Length <= 3 || member.StartsWith("OhByte"))

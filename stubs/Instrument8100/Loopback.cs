@@ -12,7 +12,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 	/// sends are counted there while the test runs, with alarmed and errored seconds; alarm
 	/// starts and ends go to the test logger.
 	/// </summary>
-	public class Loopback
+	public partial class Loopback
 	{
 		#region Members
 
@@ -249,6 +249,9 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		/// </summary>
 		public bool IsAlarmActive(string rxPath, string alarmName)
 		{
+			object measured = MeasuredAlarm(rxPath, alarmName);
+			if (measured != null)
+				return (bool)measured;
 			if (Normalize(alarmName) == "sqm" && SqMismatch(rxPath))
 			{
 				GetCounter(rxPath, "Alarm", alarmName).History = true;
@@ -543,6 +546,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 					AddErrors(counter, count);
 				}
 			}
+			CarryGfpTraffic();
 			countPerformance(active);
 			foreach (Counter counter in m_counters.Values)
 			{

@@ -1,0 +1,117 @@
+using System;
+using System.Windows.Forms;
+
+using Ralsanex.Protocol.SonetSdh.Instrument8100;
+using Ralsanex.Protocol.SonetSdh.Instrument8100.Interop;
+using Xunit;
+
+namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
+{
+	/// <summary>
+	/// What the demo instrument measures from the loopback: GFP traffic and overhead, VCAT
+	/// sequence indicators, service disruption, the logger's alarm names and clock
+	/// synchronization, seen on the program's pages.
+	/// </summary>
+	public class MeasurementTests
+	{
+		#region Helpers
+		/// <summary>The child of a node added last.</summary>
+		private static ITestTreeNodeConfiguration AddChild(ITestTreeNodeConfiguration node, ETestTreeNodeType type, int first, int second, int third)
+		{
+			node.AddChild(type, first, second, third, -1, -1);
+			return (ITestTreeNodeConfiguration)node.ActiveChildren[node.ActiveChildren.Count - 1];
+		}
+
+		/// <summary>
+		/// Mounts Optical / OC-48 / HOP-VCG of three STS-1-v members / GFP / Ethernet as the Test
+		/// Setup page's Finish does, lets the folder build its pages and starts the test.
+		/// </summary>
+		private static void StartGfpTest(Application8100 application)
+		{
+			ITestConfiguration configuration = (ITestConfiguration)InstrumentInterface.Request(application.InstrumentInstance,
+				ObjectPaths.Test1WithSlash + "Configuration").InterfaceInstance;
+			configuration.ConfigureTestTree();
+			ITestTreeNodeConfiguration line = AddChild(AddChild(configuration.RootTestTreeNode, ETestTreeNodeType.TestTreeNodeTypeOptical, 1, -1, -1),
+				ETestTreeNodeType.TestTreeNodeTypeOc48, 1, -1, -1);
+			ITestTreeNodeConfiguration group = AddChild(line, ETestTreeNodeType.TestTreeNodeTypeHOPvcg, 1, -1, -1);
+			for (int member = 1; member <= 3; member++)
+				AddChild(line, ETestTreeNodeType.TestTreeNodeTypeSTS1Vcg, 1, 1, member);
+			AddChild(AddChild(group, ETestTreeNodeType.TestTreeNodeTypeGfpFramming, 1, -1, -1), ETestTreeNodeType.TestTreeNodeTypeExternalEthernet, 1, -1, -1);
+			configuration.Mount();
+			for (int wait = 0; wait < 10; wait++)
+				DemoApplication.Pump();
+			DemoApplication.StartTest(application);
+		}
+
+		/// <summary>Lets the instrument's seconds pass until the condition holds (at most 8 s).</summary>
+		private static bool PumpUntil(Func<bool> condition)
+		{
+			for (int wait = 0; wait < 80 && !condition(); wait++)
+				DemoApplication.Pump();
+			return condition();
+		}
+
+		private static string Text(Control page, string box)
+		{
+			return DemoApplication.Named<TextBox>(page, box).Text;
+		}
+		#endregion
+
+		#region GFP
+		/// <summary>
+		/// The frames the GFP layer sends are counted on the Tx and Rx statistics while the test
+		/// runs; a CID the Rx channel does not expect makes every data frame a CID mismatch,
+		/// discarded: the client's link is lost.
+		/// </summary>
+		[Fact]
+		public void GfpStatisticsCountTheFramesTheLoopbackCarries()
+		{
+			DemoApplication.Run(delegate(Application8100 application)
+			{
+				StartGfpTest(application);
+				PageGfpFrameStatsRx rx = LayerTests.Show<PageGfpFrameStatsRx>(application);
+				Assert.True(PumpUntil(delegate { return Text(rx, "m_tbFramesCdfCount") != "0"; }));
+				Assert.NotEqual("0.00", Text(rx, "m_tbBandwidthUsage"));
+				Assert.NotEqual("0.00", Text(rx, "m_tbMappingEfficiency"));
+				Assert.Equal("0", Text(rx, "m_tbMismatchCid"));
+				PageGfpClientRx client = DemoApplication.Page<PageGfpClientRx>(application);
+				Assert.False(DemoApplication.Named<SuiLed8100>(client, "m_ledCurrentLinkLoss").Value);
+
+				Assert.True(LayerTests.Enter(LayerTests.Show<PageGfpChannelRx>(application), "m_tbCid", "5").IsValid);
+				LayerTests.Show<PageGfpFrameStatsRx>(application);
+				Assert.True(PumpUntil(delegate { return Text(rx, "m_tbMismatchCid") != "0"; }));
+				Assert.NotEqual("0", Text(rx, "m_tbDiscardedFrames"));
+				LayerTests.Show<PageGfpClientRx>(application);
+				Assert.True(DemoApplication.Named<SuiLed8100>(client, "m_ledCurrentLinkLoss").Value);
+			});
+		}
+
+		/// <summary>
+		/// A UPI written on the GFP OH Tx page is received on the GFP OH Rx page, with the type
+		/// header's HEC; Default sends the configured header again.
+		/// </summary>
+		[Fact]
+		public void GfpOhRxShowsTheHeaderTheTxPageSendsUntilDefault()
+		{
+			DemoApplication.Run(delegate(Application8100 application)
+			{
+				StartGfpTest(application);
+				PageGfpOhRx rx = DemoApplication.Page<PageGfpOhRx>(application);
+				string configured = Text(rx, "m_tbUpiCdf");
+				string configuredHec = Text(rx, "m_tbThecCdf");
+				PageGfpOhTx tx = LayerTests.Show<PageGfpOhTx>(application);
+				Assert.True(LayerTests.Enter(tx, "m_tbUpi", "101").IsValid);
+				LayerTests.Show<PageGfpOhRx>(application);
+				Assert.Equal("00000101", Text(rx, "m_tbUpiCdf"));
+				Assert.NotEqual(configuredHec, Text(rx, "m_tbThecCdf"));
+
+				LayerTests.Show<PageGfpOhTx>(application);
+				DemoApplication.Named<Button>(tx, "m_btnDefault").PerformClick();
+				LayerTests.Show<PageGfpOhRx>(application);
+				Assert.Equal(configured, Text(rx, "m_tbUpiCdf"));
+				Assert.Equal(configuredHec, Text(rx, "m_tbThecCdf"));
+			});
+		}
+		#endregion
+	}
+}
