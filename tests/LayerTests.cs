@@ -38,7 +38,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 		}
 
 		/// <summary>Mounts Optical / OC-3 / STS-1 and starts the test with the folder's Start button.</summary>
-		private static void StartOc3Test(Application8100 application)
+		internal static void StartOc3Test(Application8100 application)
 		{
 			MountTree(application, ETestTreeNodeType.TestTreeNodeTypeOptical, ETestTreeNodeType.TestTreeNodeTypeOc3,
 				ETestTreeNodeType.TestTreeNodeTypeSTS1);

@@ -46,7 +46,13 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 		/// <summary>Lets the instrument's seconds pass until the condition holds (at most 8 s).</summary>
 		private static bool PumpUntil(Func<bool> condition)
 		{
-			for (int wait = 0; wait < 80 && !condition(); wait++)
+			return PumpUntil(condition, 80);
+		}
+
+		/// <summary>Lets the instrument's seconds pass until the condition holds (at most pumps tenths of a second).</summary>
+		private static bool PumpUntil(Func<bool> condition, int pumps)
+		{
+			for (int wait = 0; wait < pumps && !condition(); wait++)
 				DemoApplication.Pump();
 			return condition();
 		}
@@ -110,6 +116,84 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				LayerTests.Show<PageGfpOhRx>(application);
 				Assert.Equal(configured, Text(rx, "m_tbUpiCdf"));
 				Assert.Equal(configuredHec, Text(rx, "m_tbThecCdf"));
+			});
+		}
+		#endregion
+
+		#region VCAT
+		/// <summary>
+		/// Apply SQ refuses a set with an SQ taken twice (the page's message) and sends nothing;
+		/// Apply ExSQ makes the members expect the ExSQs entered; the LOA threshold has a range.
+		/// </summary>
+		[Fact]
+		public void ApplySqRefusesAnInvalidSetAndApplyExSqSetsTheExpectedSqs()
+		{
+			DemoApplication.Run(delegate(Application8100 application)
+			{
+				PageVcatGroupTx tx = VcatTests.FinishTwoMemberGroup(application);
+				PageVcatGroupRx rx = DemoApplication.Page<PageVcatGroupRx>(application);
+				DemoApplication.Show(application, tx);
+				Assert.True(LayerTests.Enter(DemoApplication.Find<VcgMemberInfoTx>(tx)[1], "m_tbSq", "0").IsValid);
+				SystemTests.ModalDialogCloser dialogs = new SystemTests.ModalDialogCloser(application);
+				DemoApplication.Named<Button>(tx, "m_btnApplySq").PerformClick();
+				Assert.Single(dialogs.Stop());
+				Assert.Equal("1", Text(DemoApplication.Find<VcgMemberInfoRx>(rx)[1], "m_tbAcsq"));
+
+				DemoApplication.Show(application, rx);
+				LayerTests.Enter(DemoApplication.Find<VcgMemberInfoRx>(rx)[0], "m_tbSq", "1");
+				LayerTests.Enter(DemoApplication.Find<VcgMemberInfoRx>(rx)[1], "m_tbSq", "0");
+				Assert.False(DemoApplication.Named<SuiLed8100>(rx, "m_ledSqmC").Value);
+				DemoApplication.Named<Button>(rx, "m_btnApplySq").PerformClick();
+				DemoApplication.Pump();
+				Assert.True(DemoApplication.Named<SuiLed8100>(rx, "m_ledSqmC").Value);
+
+				PageVcatDiffDelayRx delay = DemoApplication.Page<PageVcatDiffDelayRx>(application);
+				DemoApplication.Show(application, delay);
+				bool milliseconds = DemoApplication.Named<ComboBox>(delay, "m_cbMeasurementUnit").SelectedIndex == 0;
+				Assert.False(LayerTests.Enter(delay, "m_tbLoaThreshold", "999").IsValid);
+				Assert.True(LayerTests.Enter(delay, "m_tbLoaThreshold", milliseconds ? "100" : "100000").IsValid);
+			});
+		}
+		#endregion
+
+		#region Service disruption
+		/// <summary>
+		/// AIS-P counts as a disruption of the HOP layer only while the measurement is on; a gap
+		/// shorter than the no-defect time joins two AIS-P into one disruption; the Alarm
+		/// Summary's SDT LED shows it.
+		/// </summary>
+		[Fact]
+		public void ServiceDisruptionCountsTheChosenDefectWhileTheMeasurementIsOn()
+		{
+			DemoApplication.Run(delegate(Application8100 application)
+			{
+				LayerTests.StartOc3Test(application);
+				PageServiceDisruptionTime sdt = DemoApplication.Find<PageServiceDisruptionTime>(application.GetTopFolder(0))[0];
+				DemoApplication.Show(application, sdt);
+				SystemTests.choose(DemoApplication.Named<ComboBox>(sdt, "m_cbLayer"), ESdtLayer.Hop);
+				object unit = ((Ralsanex.Protocol.Services.Presentation.EnumComboBox)DemoApplication.Named<ComboBox>(sdt, "m_cbNoDefectTimeUnit")).SelectedEnumValue;
+				double noDefectTime = 3000000 / Ralsanex.Protocol.Services.Presentation.SuiConversion.ConvertFromMicroSecToTimeUnit[Convert.ToInt32(unit)];
+				Assert.True(LayerTests.Enter(sdt, "m_tbNoDefectTime", noDefectTime.ToString(System.Globalization.CultureInfo.CurrentCulture)).IsValid);
+
+				PageHighOrderPathTx hop = LayerTests.Show<PageHighOrderPathTx>(application);
+				Button ais = DemoApplication.Named<Button>(hop, "m_btnAlarmGenerationOnOff");
+				ais.PerformClick();
+				PumpUntil(delegate { return false; }, 20);
+				DemoApplication.Show(application, sdt);
+				Assert.Equal("0", Text(sdt, "m_tbDisruptionCount"));
+
+				DemoApplication.Named<SuiLedButton8100>(sdt, "m_btnOnOff").PerformClick();
+				Assert.True(PumpUntil(delegate { return Text(sdt, "m_tbDisruptionCount") == "1"; }));
+				LayerTests.Show<PageHighOrderPathTx>(application);
+				ais.PerformClick();
+				PumpUntil(delegate { return false; }, 12);
+				ais.PerformClick();
+				PumpUntil(delegate { return false; }, 12);
+				ais.PerformClick();
+				DemoApplication.Show(application, sdt);
+				Assert.Equal("1", Text(sdt, "m_tbDisruptionCount"));
+				PageAlarmSummary summary = LayerTests.Show<PageAlarmSummary>(application);
+				Assert.True(DemoApplication.Named<SuiLed8100>(summary, "m_ledHSdt").Value);
 			});
 		}
 		#endregion

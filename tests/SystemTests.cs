@@ -153,8 +153,12 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 			run(delegate(Application8100 application)
 			{
 				mountAndStartTest(application);
-				raiseLosForSeconds(application, 2);
+				// The measurement counts the LOS (section layer) while it is on.
 				PageServiceDisruptionTime sdt = showPage<PageServiceDisruptionTime>(application, TEST_FOLDER);
+				choose(DemoApplication.Named<ComboBox>(sdt, "m_cbDefectSelection"), ESdtTrigger.Los);
+				click(DemoApplication.Named<Control>(sdt, "m_btnOnOff"));
+				raiseLosForSeconds(application, 2);
+				showPage<PageServiceDisruptionTime>(application, TEST_FOLDER);
 				InstrumentInterface statistic = InstrumentInterface.Request(application.InstrumentInstance, "/Instrument8100/ServiceDisruption[@id='1']/SdtStatistic", false);
 				SdtStatisticRx sdtStatistic = (SdtStatisticRx)statistic.InterfaceInstance;
 				Assert.True(pumpUntil(delegate { return sdtStatistic.TotalCount > 0; }, 3000));
@@ -368,7 +372,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 		/// <summary>
 		/// Picks the item holding value as the user does: select it, then commit the choice.
 		/// </summary>
-		private static void choose(ComboBox combo, object value)
+		internal static void choose(ComboBox combo, object value)
 		{
 			// Enum lists hold their values; other lists (e.g. the EPMS standards) ObjectItemData.
 			EnumComboBox enumCombo = (combo.Items.Count != 0 && combo.Items[0] is ObjectItemData) ? null : combo as EnumComboBox;
@@ -460,7 +464,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 		/// <summary>
 		/// Closes each modal dialog the program opens while it is armed and keeps its message.
 		/// </summary>
-		private class ModalDialogCloser
+		internal class ModalDialogCloser
 		{
 			private Timer m_timer = new Timer();
 			private List<string> m_messages = new List<string>();

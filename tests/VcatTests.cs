@@ -36,7 +36,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 		/// Builds a group of two STS-1-v members (places 2 and 3) and presses Finish; returns the
 		/// group's Tx page.
 		/// </summary>
-		private static PageVcatGroupTx FinishTwoMemberGroup(Application8100 application)
+		internal static PageVcatGroupTx FinishTwoMemberGroup(Application8100 application)
 		{
 			PageTestSetup page = DemoApplication.SetupPage(application);
 			BuildGroup(page);
@@ -128,8 +128,9 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 		}
 
 		/// <summary>
-		/// A member received with another SQ than it expects raises the group's SQ mismatch; Copy
-		/// AcSQ makes each member expect the SQ it receives.
+		/// A member received with another SQ than it expects (the members' SQs swapped and
+		/// applied) raises the group's SQ mismatch; Copy AcSQ makes each member expect the SQ it
+		/// receives.
 		/// </summary>
 		[Fact]
 		public void CopyAcSqMakesEachMemberExpectTheSqItReceives()
@@ -141,6 +142,9 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				DemoApplication.Show(application, tx);
 				SuiInputTextBox8100 sq = DemoApplication.Named<SuiInputTextBox8100>(DemoApplication.Find<VcgMemberInfoTx>(tx)[1], "m_tbSq");
 				sq.ValidationMethod(sq, new Ralsanex.Kernos.UI.VirtualKeyboard.ValidationArgs("0"));
+				SuiInputTextBox8100 firstSq = DemoApplication.Named<SuiInputTextBox8100>(DemoApplication.Find<VcgMemberInfoTx>(tx)[0], "m_tbSq");
+				firstSq.ValidationMethod(firstSq, new Ralsanex.Kernos.UI.VirtualKeyboard.ValidationArgs("1"));
+				DemoApplication.Named<Button>(tx, "m_btnApplySq").PerformClick();
 				DemoApplication.Show(application, rx);
 				Assert.True(DemoApplication.Named<SuiLed8100>(rx, "m_ledSqmC").Value);
 

@@ -497,17 +497,22 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 					return VcatMembers(instrumentObject.ObjectPath);
 				case "RenumberSequenceIndicator":
 				case "RenumberExpectedSequenceIndicator":
-					// The group's Injection: its members take their order as SQ again.
+				case "ApplyNewSequenceIndicator":
+				case "ApplyNewExpectedSequenceIndicator":
+					// The group's Injection: its members take their order as SQ again, or the SQs
+					// entered in their rows are applied.
 					ArrayList members = VcatMemberPaths(instrumentObject.ObjectPath);
-					if (members.Count != 0)
+					if (members.Count != 0 && name.StartsWith("Renumber"))
 						((VcgMemberInjection)FindObject(members[0] + "VcatInjection")).Renumber();
+					else if (members.Count != 0)
+						((VcgMemberInjection)FindObject(members[0] + "VcatInjection")).Apply();
 					break;
 				case "SynchronizeExpectedWithAcceptedSequenceIndicators":
 					// The group's Rx Injection: each member expects the SQ it receives.
 					foreach (string memberPath in VcatMemberPaths(instrumentObject.ObjectPath))
 					{
 						VcgMemberInjection sent = (VcgMemberInjection)FindObject(memberPath.Replace("/Rx/", "/Tx/") + "VcatInjection");
-						FindObject(memberPath + "VcatInjection").SetValue("ExpectedSequenceIndicator", sent.Sq);
+						((VcgMemberInjection)FindObject(memberPath + "VcatInjection")).Apply(sent.Sq);
 					}
 					NotifyAll();
 					break;

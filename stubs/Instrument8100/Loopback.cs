@@ -546,7 +546,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 					AddErrors(counter, count);
 				}
 			}
-			CarryGfpTraffic();
+			MeasureSecond();
 			countPerformance(active);
 			foreach (Counter counter in m_counters.Values)
 			{

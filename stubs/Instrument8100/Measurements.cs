@@ -25,6 +25,10 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 				if (baseName == "OhStatistic")
 					return new GfpOhStatistic(this, path);
 			}
+			if (baseName == "SdtInjection")
+				return new SdtInjection(this, path);
+			if (path == TestPath + "AlarmSummary/SdtAlarm")
+				return new SdtSummaryAlarm(this, path);
 			return null;
 		}
 
@@ -45,6 +49,40 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 	public partial class Loopback
 	{
 		/// <summary>
+		/// One second of the running test for what the instrument measures: the GFP traffic and
+		/// the service disruption measurements.
+		/// </summary>
+		private void MeasureSecond()
+		{
+			CarryGfpTraffic();
+			foreach (InstrumentObject instrumentObject in m_instrument.Objects)
+			{
+				if (instrumentObject is SdtStatisticRx)
+					((SdtStatisticRx)instrumentObject).Second(this);
+			}
+		}
+
+		/// <summary>
+		/// True when an alarm of the given service disruption layer and trigger is generated now
+		/// on the watched data path or a layer above it (a port's LOS counts for the section).
+		/// </summary>
+		public bool SdtDefect(string watched, ESdtLayer layer, ESdtTrigger trigger)
+		{
+			foreach (InstrumentObject tx in TxObjects)
+			{
+				string rxPath = RxPathOf(tx.ObjectPath);
+				object alarm = rxPath == null ? null : GeneratedAlarm(tx);
+				if (alarm == null || !watched.StartsWith(rxPath.Substring(0, rxPath.LastIndexOf('/') + 1)))
+					continue;
+				string alarmLayer = LayerOf(rxPath, alarm.ToString());
+				if ((alarmLayer == layer.ToString() || (alarmLayer == "Physical" && layer == ESdtLayer.SectionRs)) &&
+					Normalize(alarm).EndsWith(trigger.ToString().ToLower()))
+					return true;
+			}
+			return false;
+		}
+
+		/// <summary>
 		/// The current state of an alarm the instrument measures itself rather than receives
 		/// from a Tx object (the GFP client's link loss); null for the other alarms.
 		/// </summary>
@@ -58,6 +96,58 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			if (active)
 				GetCounter(rxPath, "Alarm", alarmName).History = true;
 			return active;
+		}
+	}
+
+	/// <summary>
+	/// The switch of a service disruption measurement (path .../SdtInjection): switched on, the
+	/// measurement starts again.
+	/// </summary>
+	public class SdtInjection : InstrumentObject
+	{
+		/// <summary>
+		/// Injection at the given path.
+		/// </summary>
+		public SdtInjection(Instrument instrument, string path) : base(instrument, path)
+		{
+		}
+
+		/// <summary>MeasurementStatus on restarts the measurement's statistic.</summary>
+		protected override void Changed(string member)
+		{
+			base.Changed(member);
+			string statistic = m_path.Substring(0, m_path.LastIndexOf('/') + 1) + "SdtStatistic";
+			if (member == "MeasurementStatus" && true.Equals(GetValue(member)))
+				((SdtStatisticRx)m_instrument.FindObject(statistic)).Restart();
+			m_instrument.NotifyPath(statistic);
+		}
+	}
+
+	/// <summary>
+	/// The alarm summary's service disruption alarm: on while a disruption of either measurement
+	/// lasts, history once one was seen.
+	/// </summary>
+	public class SdtSummaryAlarm : InstrumentObject
+	{
+		/// <summary>
+		/// Alarm at the given path.
+		/// </summary>
+		public SdtSummaryAlarm(Instrument instrument, string path) : base(instrument, path)
+		{
+		}
+
+		/// <summary>CurrentState and HistoryState read through the interfaces.</summary>
+		protected override object Compute(string member, Type type)
+		{
+			if (member != "CurrentState" && member != "HistoryState")
+				return null;
+			bool on = false;
+			for (int id = 1; id <= 2; id++)
+			{
+				SdtStatisticRx statistic = (SdtStatisticRx)m_instrument.FindObject("/Instrument8100/ServiceDisruption[@id='" + id + "']/SdtStatistic");
+				on |= statistic.Disrupted(member == "HistoryState");
+			}
+			return LoopbackCounter.AlarmState(type, on);
 		}
 	}
 }

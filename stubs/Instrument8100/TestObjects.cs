@@ -702,6 +702,8 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		/// </summary>
 		public SdtConfigurationRx(Instrument instrument, string path) : base(instrument, path)
 		{
+			// The measurement watches for the longest test period unless told otherwise.
+			SetValue("TestPeriod", 1800000000);
 		}
 
 		/// <summary>Layer watched.</summary>
@@ -778,12 +780,19 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 	}
 
 	/// <summary>
-	/// Statistic of a service disruption measurement: each alarm the loopback raised on the
-	/// watched data path or a layer above it (the logger's alarm records) is one disruption,
-	/// lasting as long as the alarm; the SDT alarm is on while one lasts.
+	/// Statistic of a service disruption measurement: while the measurement is on and the test
+	/// runs, within its test period, a defect of the chosen layer and trigger generated on the
+	/// watched data path or a layer above it starts a disruption, which lasts until its last
+	/// defect followed by the no-defect time without one (shorter gaps are joined); the SDT alarm
+	/// is on while one lasts.
 	/// </summary>
 	public class SdtStatisticRx : InstrumentObject
 	{
+		private ArrayList	m_durations	= new ArrayList();	// the disruptions ended (microseconds)
+		private long		m_elapsed;						// microseconds measured since the measurement was switched on
+		private long		m_start		= -1;				// start of the current disruption, -1 when none lasts
+		private long		m_lastDefect;					// end of its last second with a defect
+
 		/// <summary>
 		/// Statistic at the given path.
 		/// </summary>
@@ -797,22 +806,65 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		/// </summary>
 		private ArrayList Disruptions(out bool current)
 		{
-			current = false;
-			ArrayList durations = new ArrayList();
-			string configurationPath = m_path.Substring(0, m_path.LastIndexOf('/') + 1) + "SdtConfiguration";
-			string watched = ((SdtConfigurationRx)m_instrument.FindObject(configurationPath)).ActiveDataPath;
 			lock (Instrument.SyncRoot)
 			{
-				foreach (LogRecord record in m_instrument.TestLogger.Records)
-				{
-					string source = (string)record.GetValue("Source");
-					if (!watched.StartsWith(source.Substring(0, source.LastIndexOf('/') + 1)))
-						continue;
-					durations.Add(record.Seconds * 1000000L);
-					current = !record.Ended;
-				}
+				ArrayList durations = new ArrayList(m_durations);
+				current = m_start >= 0;
+				if (current)
+					durations.Add(m_lastDefect - m_start);
+				return durations;
 			}
-			return durations;
+		}
+
+		/// <summary>The measurement starts again (switched on): no disruption yet.</summary>
+		public void Restart()
+		{
+			m_durations.Clear();
+			m_elapsed	= 0;
+			m_start		= -1;
+		}
+
+		/// <summary>
+		/// One second of the running test, while the measurement is on: a defect starts or
+		/// continues a disruption; the no-defect time without one ends it; at the end of the test
+		/// period the measurement stops.
+		/// </summary>
+		public void Second(Loopback loopback)
+		{
+			string folder = m_path.Substring(0, m_path.LastIndexOf('/') + 1);
+			SdtConfigurationRx configuration = (SdtConfigurationRx)m_instrument.FindObject(folder + "SdtConfiguration");
+			InstrumentObject injection = m_instrument.FindObject(folder + "SdtInjection");
+			if (!true.Equals(injection.GetValue("MeasurementStatus")))
+				return;
+			m_elapsed += 1000000;
+			if (loopback.SdtDefect(configuration.ActiveDataPath, configuration.Layer, configuration.Trigger))
+			{
+				if (m_start < 0)
+					m_start = m_elapsed - 1000000;
+				m_lastDefect = m_elapsed;
+			}
+			else if (m_start >= 0 && m_elapsed - m_lastDefect >= configuration.NoDefectTime)
+				EndDisruption();
+			if (m_elapsed >= configuration.TestPeriod)
+			{
+				EndDisruption();
+				injection.SetValue("MeasurementStatus", false);
+				m_instrument.Notify(injection);
+			}
+		}
+
+		private void EndDisruption()
+		{
+			if (m_start >= 0)
+				m_durations.Add(m_lastDefect - m_start);
+			m_start = -1;
+		}
+
+		/// <summary>True while a disruption lasts (current) or once one was seen (history).</summary>
+		public bool Disrupted(bool history)
+		{
+			bool current;
+			return Disruptions(out current).Count != 0 && (history || current);
 		}
 
 		/// <summary>
@@ -967,6 +1019,18 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		{
 		}
 
+		/// <summary>The differential delay LOA threshold: 1 to 256 ms, in microseconds.</summary>
+		protected override bool GetRange(string member, out double min, out double max)
+		{
+			if (member == "LoaThreshold")
+			{
+				min = 1000;
+				max = 256000;
+				return true;
+			}
+			return base.GetRange(member, out min, out max);
+		}
+
 		/// <summary>
 		/// GroupSize and GroupType from the members beside the group; the reference member.
 		/// </summary>
@@ -994,9 +1058,10 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 	}
 
 	/// <summary>
-	/// Sequence indicators of a VCAT member (its VcatInjection, Tx or Rx): unless written, a
-	/// member's SQ (ExSQ on Rx) is its order in the group (0, 1, ...); it is valid when below the
-	/// group size and no other member of the group has it.
+	/// Sequence indicators of a VCAT member (its VcatInjection, Tx or Rx): the SQ (ExSQ on Rx)
+	/// entered in its row is sent (expected) once the group applies it; until then, and unless
+	/// entered, it is the one applied, at first its order in the group (0, 1, ...). An entered
+	/// SQ is valid when below the group size and no other member of the group has it.
 	/// </summary>
 	public class VcgMemberInjection : InstrumentObject
 	{
@@ -1030,8 +1095,20 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			get { return m_path.IndexOf("/Rx/") != -1 ? "ExpectedSequenceIndicator" : "SequenceIndicator"; }
 		}
 
-		/// <summary>The member's SQ (Tx) or ExSQ (Rx).</summary>
+		/// <summary>
+		/// The member's SQ sent (Tx) or ExSQ expected (Rx): the one last applied, else its order.
+		/// </summary>
 		public int Sq
+		{
+			get
+			{
+				object applied = m_values["Applied" + SqMember];
+				return applied == null ? Group().IndexOf(this) : (int)applied;
+			}
+		}
+
+		/// <summary>The SQ or ExSQ entered in the member's row (the one applied until another is entered).</summary>
+		private int Entered
 		{
 			get { return (int)GetMember(SqMember, typeof(int)); }
 		}
@@ -1041,13 +1118,13 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		{
 			ArrayList group = Group();
 			if (member == SqMember && m_values[member] == null)
-				return group.IndexOf(this);
+				return Sq;
 			if (member != SqMember + "Validity")
 				return null;
-			int sq = Sq;
+			int sq = Entered;
 			foreach (VcgMemberInjection other in group)
 			{
-				if (other != this && other.Sq == sq)
+				if (other != this && other.Entered == sq)
 					return false;
 			}
 			return sq < group.Count;
@@ -1064,7 +1141,35 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		public void Renumber()
 		{
 			foreach (VcgMemberInjection other in Group())
+			{
 				other.m_values.Remove(SqMember);
+				other.m_values.Remove("Applied" + SqMember);
+			}
+			NotifyGroup();
+		}
+
+		/// <summary>
+		/// Every member of the group sends (Tx) or expects (Rx) the SQ entered in its row; a set
+		/// with an invalid SQ (taken twice, or not below the group size) is refused.
+		/// </summary>
+		public void Apply()
+		{
+			ArrayList group = Group();
+			foreach (VcgMemberInjection other in group)
+			{
+				if (!(bool)other.Compute(SqMember + "Validity", typeof(bool)))
+					throw new System.Runtime.InteropServices.COMException("The sequence indicators are not valid.", unchecked((int)0xC0040405));
+			}
+			foreach (VcgMemberInjection other in group)
+				other.m_values["Applied" + SqMember] = other.Entered;
+			NotifyGroup();
+		}
+
+		/// <summary>The member sends or expects the given SQ, entered and applied.</summary>
+		public void Apply(int sq)
+		{
+			m_values[SqMember] = sq;
+			m_values["Applied" + SqMember] = sq;
 			NotifyGroup();
 		}
 
