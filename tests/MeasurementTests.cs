@@ -197,5 +197,27 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 			});
 		}
 		#endregion
+
+		#region Logger
+		/// <summary>
+		/// The Test Logger's Event column names an alarm as the pages do, with the layer's mark:
+		/// AIS of the path (AIS-P) and of the line (AIS-L) of a SONET test.
+		/// </summary>
+		[Fact]
+		public void TheLoggerNamesEachAlarmAsThePagesShowIt()
+		{
+			DemoApplication.Run(delegate(Application8100 application)
+			{
+				LayerTests.StartOc3Test(application);
+				DemoApplication.Named<Button>(LayerTests.Show<PageHighOrderPathTx>(application), "m_btnAlarmGenerationOnOff").PerformClick();
+				DemoApplication.Named<Button>(LayerTests.Show<PageLineMultiplexTx>(application), "m_btnAlarmGenerationOnOff").PerformClick();
+				ListView logger = DemoApplication.Find<ListView>(LayerTests.Show<PageAlarmSummary>(application))[0];
+				Assert.True(PumpUntil(delegate { return logger.Items.Count == 2; }));
+				string[] events = new string[] { logger.Items[0].SubItems[3].Text, logger.Items[1].SubItems[3].Text };
+				Array.Sort(events);
+				Assert.Equal(new string[] { "AIS-L", "AIS-P" }, events);
+			});
+		}
+		#endregion
 	}
 }

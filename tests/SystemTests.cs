@@ -143,7 +143,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				ListViewItem record = logger.Items[0];
 				Assert.Equal("1", record.SubItems[0].Text);
 				Assert.Contains("Optical", record.SubItems[2].Text);
-				Assert.Contains("Los", record.SubItems[3].Text);
+				Assert.Equal("LOS", record.SubItems[3].Text);
 			});
 		}
 

@@ -1,6 +1,8 @@
 // Demo stand-in of the instrument: the objects that measure what the loopback carries (GFP
 // traffic and overhead, service disruption, external timing), and the settings they read.
 using System;
+using System.Collections;
+using System.Text.RegularExpressions;
 using Ralsanex.Protocol.SonetSdh.Instrument8100.Interop;
 
 namespace Ralsanex.Protocol.SonetSdh.Instrument8100
@@ -60,6 +62,49 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 				if (instrumentObject is SdtStatisticRx)
 					((SdtStatisticRx)instrumentObject).Second(this);
 			}
+		}
+
+		/// <summary>Words of alarm type names that name the layer, the direction or the kind.</summary>
+		private static readonly string[] s_layerWords = new string[] { "alarm", "type", "ms", "mult", "section", "path", "lop", "ds1", "ds3",
+			"e1", "e2", "e3", "e4", "tx", "rx", "gfp", "ch", "cmf", "upi", "e", "optical", "elect", "conn", "evgat", "vcg" };
+
+		/// <summary>
+		/// The name an alarm of an Rx statistic has on the pages: the words of its type name that
+		/// are not the layer's, in capitals, with the layer's mark where SONET and SDH give one
+		/// (rsaLof -> LOF; PathAis -> AIS-P or AU-AIS; MsAlarmTypeAis -> AIS-L or MS-AIS).
+		/// </summary>
+		public static string DisplayName(string rxPath, string alarm)
+		{
+			// The lower-case prefix goes (rsaLof, eE1_ALARM_TYPE_AIS, _AlarmLom).
+			string name = alarm.TrimStart('_');
+			int start = 0;
+			while (start < name.Length && char.IsLower(name[start]))
+				start++;
+			if (start < name.Length)
+				name = name.Substring(start).TrimStart('_');
+			ArrayList words = new ArrayList();
+			string pattern = name.IndexOf('_') != -1 ? "[^_]+" : "[A-Z]+(?=[A-Z][a-z])|[A-Z]?[a-z0-9]+|[A-Z]+";
+			foreach (Match match in Regex.Matches(name, pattern))
+				words.Add(match.Value.ToUpper());
+			while (words.Count > 1 && Array.IndexOf(s_layerWords, ((string)words[0]).ToLower()) != -1)
+				words.RemoveAt(0);
+			if (words.Count > 1 && (string)words[words.Count - 1] == "ALARM")
+				words.RemoveAt(words.Count - 1);
+			string core = string.Join("-", (string[])words.ToArray(typeof(string)));
+			bool sdh = DataPathBuilder.IsSdh(rxPath);
+			bool pointer = core == "AIS" || core == "LOP";
+			switch (LayerOf(rxPath, alarm))
+			{
+				case "SectionRs":
+					return core != "TIMS" ? core : sdh ? "RS-TIM" : "TIM-S";
+				case "LineMs":
+					return sdh ? "MS-" + core : core + "-L";
+				case "Hop":
+					return sdh ? (pointer ? "AU-" : "HP-") + core : core.StartsWith("ERDI") ? core : core + "-P";
+				case "Lop":
+					return sdh ? (pointer ? "TU-" : "LP-") + core : core.StartsWith("ERDI") ? core : core + "-V";
+			}
+			return core;
 		}
 
 		/// <summary>

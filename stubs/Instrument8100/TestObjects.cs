@@ -607,7 +607,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		}
 
 		/// <summary>
-		/// Logs the start of an alarm seen at the given Rx path.
+		/// Logs the start of an alarm seen at the given Rx path, under its name on the pages.
 		/// </summary>
 		public LogRecord AddRecord(string source, string alarm)
 		{
@@ -616,7 +616,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			record.SetValue("Type", Instrument.StateValue(typeof(ELogRecordType), "Alarm"));
 			record.SetValue("Time", (long)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalSeconds);
 			record.SetValue("Source", source);
-			record.SetValue("Field", alarm);
+			record.SetValue("Field", Loopback.DisplayName(source, alarm));
 			record.SetValue("Status", LoopbackCounter.AlarmState(typeof(EAlarmState), true));
 			record.SetValue("Count", 1);
 			record.SetValue("Rate", 0.0);
