@@ -219,5 +219,35 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 			});
 		}
 		#endregion
+
+		#region Clock synchronization
+		/// <summary>
+		/// The external timing Rx receives what its Tx sends: the frequency of the signal type
+		/// sent, offset from the one expected (frequency alarm), and no signal (LOS) from a sine
+		/// wave when a digital signal is expected.
+		/// </summary>
+		[Fact]
+		public void ClockSynchronizationRxFollowsTheTxSignal()
+		{
+			DemoApplication.Run(delegate(Application8100 application)
+			{
+				PageClockSynchronization page = SystemTests.showPage<PageClockSynchronization>(application, 1);
+				Assert.Equal("1544000", Text(page, "m_tbFrequencyRx"));
+				Assert.Equal("0", Text(page, "m_tbFrequencyOffsetRx"));
+				Assert.False(DemoApplication.Named<SuiLed8100>(page, "m_ledCurrentFrequencyRx").Value);
+
+				ComboBox sent = DemoApplication.Named<ComboBox>(page, "m_cbInterfaceTypeTx");
+				SystemTests.choose(sent, EExternalTimingInterfaceType.E1);
+				Assert.Equal("2048000", Text(page, "m_tbFrequencyRx"));
+				Assert.NotEqual("0", Text(page, "m_tbFrequencyOffsetRx"));
+				Assert.True(DemoApplication.Named<SuiLed8100>(page, "m_ledCurrentFrequencyRx").Value);
+				Assert.False(DemoApplication.Named<SuiLed8100>(page, "m_ledCurrentLosRx").Value);
+
+				SystemTests.choose(sent, EExternalTimingInterfaceType.Sinusodial10Mhz);
+				Assert.True(DemoApplication.Named<SuiLed8100>(page, "m_ledCurrentLosRx").Value);
+				Assert.Equal("0", Text(page, "m_tbFrequencyRx"));
+			});
+		}
+		#endregion
 	}
 }

@@ -336,7 +336,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 		}
 
 		/// <summary>Shows the folder through its tab button, then the tab holding the page.</summary>
-		private static T showPage<T>(Application8100 application, uint folder) where T : Control
+		internal static T showPage<T>(Application8100 application, uint folder) where T : Control
 		{
 			application.GetButtonTopFolder((int)folder).PerformClick();
 			TopFolder topFolder = application.GetTopFolder(folder);

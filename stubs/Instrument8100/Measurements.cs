@@ -12,7 +12,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		/// <summary>
 		/// The measuring object kept at a path (null for the other paths): the GFP statistics,
 		/// counters and overhead, the service disruption injection and summary alarm, and the
-		/// external timing port.
+		/// external timing port's configurations and Rx statistic.
 		/// </summary>
 		private InstrumentObject CreateMeasuredObject(string path, string baseName)
 		{
@@ -31,6 +31,10 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 				return new SdtInjection(this, path);
 			if (path == TestPath + "AlarmSummary/SdtAlarm")
 				return new SdtSummaryAlarm(this, path);
+			if (path == ExternalTimingStatistic.TxPath + "Configuration" || path == ExternalTimingStatistic.RxPath + "Configuration")
+				return new ExternalTimingConfiguration(this, path);
+			if (path == ExternalTimingStatistic.RxPath + "Statistic")
+				return new ExternalTimingStatistic(this, path);
 			return null;
 		}
 
@@ -129,13 +133,16 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 
 		/// <summary>
 		/// The current state of an alarm the instrument measures itself rather than receives
-		/// from a Tx object (the GFP client's link loss); null for the other alarms.
+		/// from a Tx object (the GFP client's link loss, the external timing port's alarms); null
+		/// for the other alarms.
 		/// </summary>
 		private object MeasuredAlarm(string rxPath, string alarmName)
 		{
 			bool active;
 			if (rxPath.EndsWith("/GfpFAdapter/ExternalEthernet/Statistic"))
 				active = !new GfpLayer(this, rxPath).Delivers;
+			else if (rxPath == ExternalTimingStatistic.TxPath + "Statistic" || rxPath == ExternalTimingStatistic.RxPath + "Statistic")
+				active = ExternalTimingStatistic.AlarmOn(m_instrument, rxPath, alarmName);
 			else
 				return null;
 			if (active)
