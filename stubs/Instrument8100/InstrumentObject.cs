@@ -31,6 +31,8 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		protected Hashtable				m_values		= new Hashtable();
 		/// <summary>The interfaces the program called this object through.</summary>
 		private ArrayList				m_interfaces	= new ArrayList();
+		/// <summary>The types of the plain members read so far, keyed by member (a report reads them again).</summary>
+		private Hashtable				m_readTypes		= new Hashtable();
 		private InstrumentObjectProxy	m_proxy;
 
 		/// <summary>Error code of a refused write (E_INVALIDARG).</summary>
@@ -156,6 +158,8 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		/// </summary>
 		protected object GetMember(string member, Type type)
 		{
+			if (type.IsValueType || type == typeof(string))
+				m_readTypes[member] = type;
 			object value = Compute(member, type);
 			if (value == null)
 				value = m_values[member];
@@ -347,11 +351,19 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		}
 
 		/// <summary>
-		/// The values a report shows: the kept values (objects that compute theirs add them).
+		/// The values a report shows: the kept values, and the members read so far as the object
+		/// computes them now (what their page shows).
 		/// </summary>
 		public virtual Hashtable ReportValues()
 		{
-			return (Hashtable)m_values.Clone();
+			Hashtable values = (Hashtable)m_values.Clone();
+			foreach (string member in new ArrayList(m_readTypes.Keys))
+			{
+				object value = Compute(member, (Type)m_readTypes[member]);
+				if (value != null)
+					values[member] = value;
+			}
+			return values;
 		}
 
 		/// <summary>

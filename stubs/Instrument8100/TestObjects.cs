@@ -1109,14 +1109,14 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			switch (member)
 			{
 				case "ModuleDescriptionList":
-					InstrumentObject module = new InstrumentObject(m_instrument, m_path + "/ModuleDescription[1]");
+					InstrumentObject module = m_instrument.FindObject(m_path + "/ModuleDescription[1]");
 					module.SetValue("ModuleShortName", "8100 Demo");
 					module.SetValue("Revision", version);
 					module.SetValue("SerialNumber", "---");
 					items.Add(module.Instance);
 					break;
 				case "SoftwarePackageList":
-					InstrumentObject package = new InstrumentObject(m_instrument, m_path + "/SoftwarePackage[Instrument]");
+					InstrumentObject package = m_instrument.FindObject(m_path + "/SoftwarePackage[Instrument]");
 					package.SetValue("Name", "Instrument");
 					package.SetValue("Version", version);
 					items.Add(package.Instance);

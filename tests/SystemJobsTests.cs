@@ -1,0 +1,98 @@
+using System;
+using System.Collections;
+using System.Windows.Forms;
+using System.Xml;
+
+using Ralsanex.Protocol.Design.Sui;
+using Ralsanex.Protocol.SonetSdh.Instrument8100;
+using Ralsanex.Protocol.SonetSdh.Instrument8100.Interop;
+using Ralsanex.Protocol.SonetSdh.ReportGenerator8100;
+using Xunit;
+
+namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
+{
+	/// <summary>
+	/// Jobs of the program around the test as a whole: the report's values, script replay,
+	/// software option keys, the test name, high temperature, the power-up restore and the test
+	/// state after a tree is built again.
+	/// </summary>
+	public class SystemJobsTests
+	{
+		#region Helpers
+		/// <summary>Builds Optical / OC-3 / STS-1 / Pattern on the Test Setup page and presses Finish.</summary>
+		private static PageTestSetup BuildTree(Application8100 application)
+		{
+			PageTestSetup page = DemoApplication.SetupPage(application);
+			DemoApplication.Show(application, page);
+			DemoApplication.Add(page, ETestTreeNodeType.TestTreeNodeTypeOptical, 1);
+			DemoApplication.Add(page, ETestTreeNodeType.TestTreeNodeTypeOc3, 1);
+			DemoApplication.Add(page, ETestTreeNodeType.TestTreeNodeTypeSTS1, 1);
+			DemoApplication.Add(page, ETestTreeNodeType.TestTreeNodeTypePattern, 1);
+			DemoApplication.Finish(page);
+			return page;
+		}
+
+		/// <summary>The user's click on a check box or button (it toggles a check box first).</summary>
+		private static void Click(Control control)
+		{
+			typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+			DemoApplication.Pump();
+		}
+
+		/// <summary>Lets the instrument's seconds pass.</summary>
+		private static void Wait(int milliseconds)
+		{
+			DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+			while (DateTime.Now < end)
+				DemoApplication.Pump();
+		}
+
+		/// <summary>The rows of the report section whose title ends with title, as "name=value" lines.</summary>
+		private static string Section(Application8100 application, string title)
+		{
+			FolderManagerTest manager = (FolderManagerTest)application.GetTopFolder(0).InstFolderManager;
+			XmlDocument document = new XmlDocument();
+			document.LoadXml(SuiBase.Instance.RequestSuiPersistencyMgr().GenerateReportDataModel(manager.DataPath + "Configuration", manager.TestNumber));
+			foreach (Report8100Section section in SuiBase.Instance.GenerateAvailableSection(document, manager.TestNumber))
+			{
+				if (!section.Title.EndsWith(title))
+					continue;
+				string rows = string.Empty;
+				foreach (string[] row in section.Rows)
+					rows += row[0] + "=" + row[row.Length - 1] + "\n";
+				return rows;
+			}
+			throw new InvalidOperationException("no section " + title);
+		}
+		#endregion
+
+		#region Jobs
+		[Fact]
+		public void TheReportHoldsTheValuesThePagesShow()
+		{
+			DemoApplication.Run(delegate(Application8100 application)
+			{
+				BuildTree(application);
+				PageOpticalPortTx tx = DemoApplication.Page<PageOpticalPortTx>(application);
+				DemoApplication.Show(application, tx);
+				Click(DemoApplication.Named<CheckBox>(tx, "m_chkLaserOn"));
+				DemoApplication.StartTest(application);
+				Wait(2500);
+				DemoApplication.Named<Button>(application.GetTopFolder(0), "m_bttnStart").PerformClick();
+				DemoApplication.Pump();
+				PagePerformanceMonitoring epms = DemoApplication.Page<PagePerformanceMonitoring>(application);
+				DemoApplication.Show(application, epms);
+				string efs = DemoApplication.Named<TextBox>(epms, "m_tbEfsNearEnd").Text;
+				Assert.NotEqual("0", efs);
+
+				Assert.Contains("EpmsStatistic/Efs=" + efs + "\n", Section(application, "Oc3 [1] Performance Monitoring"));
+				string port = Section(application, "Optical Port Rx");
+				Assert.Contains("Statistic/PowerLevel=-8.5\n", port);
+				Assert.Contains("Statistic/Frequency=155520000\n", port);
+				Assert.Contains("ModuleDescription/ModuleShortName=8100 Demo\n", Section(application, "Module Informations"));
+			});
+		}
+
+		#endregion
+	}
+}
