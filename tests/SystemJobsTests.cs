@@ -3,6 +3,7 @@ using System.Collections;
 using System.Windows.Forms;
 using System.Xml;
 
+using Ralsanex.Kernos.UI.Controls.Win;
 using Ralsanex.Protocol.Design.Sui;
 using Ralsanex.Protocol.SonetSdh.Instrument8100;
 using Ralsanex.Protocol.SonetSdh.Instrument8100.Interop;
@@ -93,6 +94,34 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 			});
 		}
 
+		[Fact]
+		public void AScriptRecordedBeforeTheTreeWasBuiltGetsEachObjectItUses()
+		{
+			DemoApplication.Run(delegate(Application8100 application)
+			{
+				application.GetButtonTopFolder(2).PerformClick();
+				PageToolsScript8100 scriptPage = DemoApplication.Find<PageToolsScript8100>(application.GetTopFolder(2))[0];
+				XLedButton record = DemoApplication.Find<XLedButton>(scriptPage)[0];
+				record.PerformClick();
+				application.GetButtonTopFolder(0).PerformClick();
+				BuildTree(application);
+				PageOpticalPortTx tx = DemoApplication.Page<PageOpticalPortTx>(application);
+				DemoApplication.Show(application, tx);
+				Click(DemoApplication.Named<CheckBox>(tx, "m_chkLaserOn"));
+				application.GetButtonTopFolder(2).PerformClick();
+				record.PerformClick();
+				DemoApplication.Pump();
+
+				string script = DemoApplication.Find<RichTextBox>(scriptPage)[0].Text;
+				int laser = script.IndexOf(".LaserStatus = True");
+				Assert.NotEqual(-1, laser);
+				string name = script.Substring(0, laser);
+				name = name.Substring(name.LastIndexOfAny(new char[] { ' ', '\t', '\n' }) + 1);
+				Assert.InRange(script.IndexOf(name + " = CType(myInstrument.GetInterfaceInstance(\"/Instrument8100/Test[@id='1']/Tx/Optical[@id='1']/Configuration\")"), 0, laser);
+				Assert.Contains("ETestTreeNodeType.TestTreeNodeTypeOptical", script);
+				Assert.DoesNotContain("ettnHoSomsDetector", script);
+			});
+		}
 		#endregion
 	}
 }

@@ -206,6 +206,14 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		}
 
 		/// <summary>
+		/// The object at the given path, as a script gets it (see GetObject).
+		/// </summary>
+		public object GetInterfaceInstance(string path)
+		{
+			return GetObject(path);
+		}
+
+		/// <summary>
 		/// The object at the given path, created on first use.
 		/// </summary>
 		public InstrumentObject FindObject(string path)

@@ -78,6 +78,12 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			get { return Proxy.GetTransparentProxy(); }
 		}
 
+		/// <summary>The instrument that owns this object.</summary>
+		internal Instrument Owner
+		{
+			get { return m_instrument; }
+		}
+
 		#endregion
 
 		#region Call dispatch
@@ -629,6 +635,16 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			{
 				return new ReturnMessage(e, call);
 			}
+		}
+
+		/// <summary>
+		/// A script gets the object from the instrument by its path.
+		/// </summary>
+		protected internal override object GetSource(out string method, out object[] parameters)
+		{
+			method		= "GetInterfaceInstance";
+			parameters	= new object[] { m_object.ObjectPath };
+			return m_object.Owner;
 		}
 
 		#region IRemotingTypeInfo Members

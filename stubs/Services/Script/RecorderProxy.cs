@@ -49,6 +49,24 @@ namespace Ralsanex.Protocol.Services.Script.Recorder
 			return result;
 		}
 
+		/// <summary>The object the calls are forwarded to.</summary>
+		internal object Target
+		{
+			get{return m_target;}
+		}
+
+		/// <summary>
+		/// How a script gets the object when the recording first uses it and no line named it
+		/// yet: the object it is got from (one the script names), the method called on that
+		/// object and its parameters; null when a script has no other way to get it.
+		/// </summary>
+		protected internal virtual object GetSource(out string method, out object[] parameters)
+		{
+			method = null;
+			parameters = null;
+			return null;
+		}
+
 		/// <summary>
 		/// Executes the call on the object; a derived proxy may answer some calls itself.
 		/// </summary>

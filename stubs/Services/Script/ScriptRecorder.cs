@@ -176,6 +176,7 @@ namespace Ralsanex.Protocol.Services.Script.Recorder
 				if(!keepOutput && isLeftOut(methodName))
 					return;
 
+				assignFromSource(proxy);
 				string[] parameters = formatValues(call.Args);
 				if(s_outputVariable != null && s_outputVariableParameter <= parameters.Length)
 				{
@@ -233,6 +234,26 @@ namespace Ralsanex.Protocol.Services.Script.Recorder
 			return name;
 		}
 
+		// An object the recording uses before any line named it gets the line assigning it
+		// from the named object it comes from (see RecorderProxy.GetSource).
+		private static void assignFromSource(RecorderProxy proxy)
+		{
+			if(s_names.Contains(proxy))
+				return;
+			string method;
+			object[] parameters;
+			object source = proxy.GetSource(out method, out parameters);
+			foreach(RecorderProxy named in new ArrayList(s_names.Keys))
+			{
+				if(source != null && named.Target == source)
+				{
+					s_lines.Add(nameOf(proxy) + " = CType(" + nameOf(named) + "." + method +
+						"(" + formatParameters(parameters) + "), " + typeName(proxy.GetProxiedType()) + ")");
+					return;
+				}
+			}
+		}
+
 		private static string typeName(Type type)
 		{
 			return type.FullName.Replace('+', '.');
@@ -262,7 +283,10 @@ namespace Ralsanex.Protocol.Services.Script.Recorder
 			{
 				RecorderProxy proxy = RemotingServices.GetRealProxy(value) as RecorderProxy;
 				if(proxy != null)
+				{
+					assignFromSource(proxy);
 					return nameOf(proxy);
+				}
 			}
 			if(value is string)
 				return "\"" + ((string)value).Replace("\"", "\"\"") + "\"";
@@ -270,7 +294,8 @@ namespace Ralsanex.Protocol.Services.Script.Recorder
 				return (bool)value ? "True" : "False";
 			if(value is Enum)
 			{
-				string member = value.ToString();
+				// The first name the enum gives the value, not one of its aliases.
+				string member = canonicalName(value);
 				if(Char.IsDigit(member[0]) || member[0] == '-' || member.IndexOf(',') >= 0)
 					return "CType(" + Convert.ToInt64(value).ToString(CultureInfo.InvariantCulture) + ", " + typeName(value.GetType()) + ")";
 				return typeName(value.GetType()) + "." + member;
@@ -280,6 +305,17 @@ namespace Ralsanex.Protocol.Services.Script.Recorder
 			if(value is IFormattable)
 				return ((IFormattable)value).ToString(null, CultureInfo.InvariantCulture);
 			return "\"" + value.ToString().Replace("\"", "\"\"") + "\"";
+		}
+
+		// The first name declared for an enum value (the value's text when none is).
+		private static string canonicalName(object value)
+		{
+			foreach(FieldInfo field in value.GetType().GetFields(BindingFlags.Public | BindingFlags.Static))
+			{
+				if(value.Equals(field.GetValue(null)))
+					return field.Name;
+			}
+			return value.ToString();
 		}
 		#endregion
 	}
