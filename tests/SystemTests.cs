@@ -52,9 +52,8 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 		}
 
 		/// <summary>
-		/// The demo instrument keeps the Key member ORIGINAL, so the page hides Apply: the click
-		/// that Apply's handler answers is raised on the button directly, and the modal message
-		/// box it opens is closed by a timer.
+		/// The key entered makes the demo instrument's Key member CHANGED, so the page shows Apply;
+		/// the modal message box Apply opens is closed by a timer.
 		/// </summary>
 		[Fact]
 		public void ASoftwareOptionKeyIsRefusedAndNoOptionAppears()
@@ -62,9 +61,14 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 			run(delegate(Application8100 application)
 			{
 				PageSWOptions page = showPage<PageSWOptions>(application, SYSTEM_FOLDER);
+				Button apply = DemoApplication.Named<Button>(page, "m_btnApply");
+				Assert.False(apply.Visible);
 				DemoApplication.Find<TextBox>(page)[0].Text = "SK-SONET-0123-4567-89AB";
+				DemoApplication.Pump();
+				Assert.True(apply.Visible && apply.Enabled);
 				ModalDialogCloser dialogs = new ModalDialogCloser(application);
-				click(DemoApplication.Named<Button>(page, "m_btnApply"));
+				apply.PerformClick();
+				DemoApplication.Pump();
 				Assert.Equal(new string[] { application.ProtocolTranslator.GetString("Protocol.Presentation.Message.SoftwareOptionKeyApplicationFailed") },
 					dialogs.Stop());
 				Assert.Empty(DemoApplication.Find<ListView>(page)[0].Items);

@@ -260,6 +260,8 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 				return new TestLogger(this, path);
 			if (path == "/Instrument8100/ModuleInventory")
 				return new ModuleInventory(this, path);
+			if (path == "/Instrument8100/SoftwareOptionConfiguration")
+				return new SoftwareOptionConfiguration(this, path);
 			if (path == TestPath + "AlarmSummary")
 				return new AlarmSummary(this, path);
 			if (baseName == "SdtConfiguration")

@@ -9,6 +9,8 @@ using Ralsanex.Kernos.Globalization;
 using Ralsanex.Kernos.UI.Controls.Win;
 using Ralsanex.Protocol.Services.Presentation;
 using Ralsanex.Protocol.Services.Script.Recorder;
+using Ralsanex.Protocol.SonetSdh.Instrument8100;
+using Ralsanex.Protocol.SonetSdh.Instrument8100.Interop;
 
 namespace Ralsanex.Protocol.Design.Sui
 {
@@ -433,6 +435,7 @@ namespace Ralsanex.Protocol.Design.Sui
 			m_txtSoftwareOptionKey = new TextBox();
 			m_txtSoftwareOptionKey.Location = new Point(130, 22);
 			m_txtSoftwareOptionKey.Size = new Size(420, 20);
+			m_txtSoftwareOptionKey.TextChanged += new EventHandler(m_txtSoftwareOptionKey_TextChanged);
 			m_btnLoad = new XButton();
 			m_btnLoad.Location = new Point(560, 18);
 			m_btnLoad.Size = new Size(95, 28);
@@ -479,6 +482,20 @@ namespace Ralsanex.Protocol.Design.Sui
 		private void m_scroller_Scroll(object sender, ScrollEventArgs e)
 		{
 			showRows(m_installedSoftwareOptionsList, m_installedSoftwareOptions, e.NewValue, VISIBLE_ROWS);
+		}
+
+		/// <summary>
+		/// A key typed or loaded is written to the instrument's software option configuration
+		/// the page requested, which then reports its Key member changed (the page shows Apply).
+		/// </summary>
+		private void m_txtSoftwareOptionKey_TextChanged(object sender, EventArgs e)
+		{
+			IDictionaryEnumerator interfaces = NotificationManager.Instance.HashtableEnumerator;
+			while (interfaces.MoveNext())
+			{
+				if (((string)interfaces.Key).EndsWith("/SoftwareOptionConfiguration"))
+					((ISoftwareOptionConfiguration)((InstrumentInterface)interfaces.Value).InterfaceInstance).Key = m_txtSoftwareOptionKey.Text;
+			}
 		}
 
 		/// <summary>

@@ -161,6 +161,8 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100.Interop
 	public interface ISoftwareOptionConfiguration : IBaseObject
 	{
 		void ApplySoftwareOptionKey(string key);
+		/// <summary>The key being entered (CHANGED once it differs from the empty original).</summary>
+		string Key { get; set; }
 	}
 
 	/// <summary>The installed software options.</summary>
