@@ -122,6 +122,26 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				Assert.DoesNotContain("ettnHoSomsDetector", script);
 			});
 		}
+
+		[Fact]
+		public void AnEmptyTestNameIsRefusedAndTheTestTabKeepsItsName()
+		{
+			DemoApplication.Run(delegate(Application8100 application)
+			{
+				BuildTree(application);
+				PageTestSummary page = DemoApplication.Page<PageTestSummary>(application);
+				DemoApplication.Show(application, page);
+				InputDialogTextBox name = DemoApplication.Named<InputDialogTextBox>(page, "m_tbTestName");
+				Assert.Equal(1, name.MinCharCount);
+				string tab = application.GetButtonTopFolder(0).Text;
+				Ralsanex.Kernos.UI.VirtualKeyboard.ValidationArgs entry = new Ralsanex.Kernos.UI.VirtualKeyboard.ValidationArgs(string.Empty);
+				name.ValidationMethod(name, entry);
+				DemoApplication.Pump();
+				Assert.False(entry.IsValid);
+				Assert.Equal(tab, application.GetButtonTopFolder(0).Text);
+				Assert.NotEqual(string.Empty, tab.Trim());
+			});
+		}
 		#endregion
 	}
 }

@@ -530,6 +530,20 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 				return RootTestTreeNode;
 			return null;
 		}
+
+		/// <summary>
+		/// A test name has 1 to 32 characters.
+		/// </summary>
+		protected override bool GetRange(string member, out double min, out double max)
+		{
+			if (member == "TestName")
+			{
+				min = 1;
+				max = 32;
+				return true;
+			}
+			return base.GetRange(member, out min, out max);
+		}
 	}
 
 	#endregion
