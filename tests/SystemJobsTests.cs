@@ -142,6 +142,36 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				Assert.NotEqual(string.Empty, tab.Trim());
 			});
 		}
+
+		[Fact]
+		public void AHighTemperatureStopsTheTestSavesItClearsTheTreeAndWarns()
+		{
+			Environment.SetEnvironmentVariable(FaultMonitoringStatistic.HighTemperatureVariable, "6");
+			try
+			{
+				DemoApplication.Run(delegate(Application8100 application)
+				{
+					BuildTree(application);
+					DemoApplication.StartTest(application);
+					ITestStatistic statistic = (ITestStatistic)application.InstrumentInstance.GetInterfaceInstance(ObjectPaths.Test1WithSlash + "Statistic");
+					Assert.Equal(ETestState.TestStateMonitoringStopped, statistic.TestState);
+					SystemTests.ModalDialogCloser dialogs = new SystemTests.ModalDialogCloser(application);
+					// The job runs (and its warning is closed) within one of these pumps.
+					for (DateTime end = DateTime.Now.AddSeconds(10); statistic.TestState != ETestState.TestStateNotMounted && DateTime.Now < end; )
+						DemoApplication.Pump();
+					string[] messages = dialogs.Stop();
+					string file = Array.Find(System.IO.Directory.GetFiles(application.ConfigurationDataPath, "hightemperature_*.cfg"),
+						delegate(string name) { return messages.Length == 1 && messages[0].Contains(System.IO.Path.GetFileName(name)); });
+					Assert.NotNull(file);
+					System.IO.File.Delete(file);
+					Assert.Empty(DemoApplication.Find<PageTestSummary>(application.GetTopFolder(0)));
+				});
+			}
+			finally
+			{
+				Environment.SetEnvironmentVariable(FaultMonitoringStatistic.HighTemperatureVariable, null);
+			}
+		}
 		#endregion
 	}
 }

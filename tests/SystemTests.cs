@@ -464,7 +464,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 		/// <summary>
 		/// Closes each modal dialog the program opens while it is armed and keeps its message.
 		/// </summary>
-		private class ModalDialogCloser
+		internal class ModalDialogCloser
 		{
 			private Timer m_timer = new Timer();
 			private List<string> m_messages = new List<string>();

@@ -262,6 +262,8 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 				return new ModuleInventory(this, path);
 			if (path == "/Instrument8100/SoftwareOptionConfiguration")
 				return new SoftwareOptionConfiguration(this, path);
+			if (path == FaultMonitoringStatistic.StatisticPath)
+				return new FaultMonitoringStatistic(this, path);
 			if (path == TestPath + "AlarmSummary")
 				return new AlarmSummary(this, path);
 			if (baseName == "SdtConfiguration")
@@ -416,6 +418,9 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			}
 			foreach (string path in paths)
 			{
+				// The module's fault monitoring changes with its temperature, not with the test.
+				if (path == FaultMonitoringStatistic.StatisticPath)
+					continue;
 				if (!statisticsOnly || path.IndexOf("Statistic") != -1 || path.EndsWith("AlarmSummary"))
 					NotifyPath(path);
 			}
@@ -574,6 +579,8 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 
 		private void m_timer_Tick(object sender, EventArgs e)
 		{
+			if (HasObject(FaultMonitoringStatistic.StatisticPath))
+				((FaultMonitoringStatistic)FindObject(FaultMonitoringStatistic.StatisticPath)).Second();
 			TestStatistic.Second();
 			if (TestStatistic.IsRunning)
 			{
