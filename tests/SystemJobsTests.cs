@@ -172,6 +172,47 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				Environment.SetEnvironmentVariable(FaultMonitoringStatistic.HighTemperatureVariable, null);
 			}
 		}
+
+		[Fact]
+		public void StartedByTheShellTheTreeASettingAndTheRunningTestComeBackAtTheNextStart()
+		{
+			// The shell argument as the command line parser reads it from the process's own arguments.
+			System.Reflection.FieldInfo shell = typeof(CommandLineParserBase).GetField("m_isShellPresent", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+			string data = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "sui8100-powerup-" + Guid.NewGuid().ToString("N"));
+			string previous = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+			Environment.SetEnvironmentVariable("XDG_DATA_HOME", data);
+			shell.SetValue(CommandLineParser8100.Instance, true);
+			try
+			{
+				DemoApplication.Run(delegate(Application8100 application)
+				{
+					BuildTree(application);
+					PageOpticalPortTx tx = DemoApplication.Page<PageOpticalPortTx>(application);
+					DemoApplication.Show(application, tx);
+					Click(DemoApplication.Named<CheckBox>(tx, "m_chkLaserOn"));
+					DemoApplication.StartTest(application);
+				});
+				DemoApplication.Run(delegate(Application8100 application)
+				{
+					TopFolderTest8100 folder = (TopFolderTest8100)application.GetTopFolder(0);
+					Assert.True(folder.IsTestRunning());
+					Assert.True(DemoApplication.Page<PageTestSummary>(application).Visible);
+					Assert.True(DemoApplication.Named<CheckBox>(DemoApplication.Page<PageOpticalPortTx>(application), "m_chkLaserOn").Checked);
+				});
+				shell.SetValue(CommandLineParser8100.Instance, false);
+				DemoApplication.Run(delegate(Application8100 application)
+				{
+					Assert.Empty(DemoApplication.Find<PageTestSummary>(application.GetTopFolder(0)));
+				});
+			}
+			finally
+			{
+				shell.SetValue(CommandLineParser8100.Instance, false);
+				Environment.SetEnvironmentVariable("XDG_DATA_HOME", previous);
+				if (System.IO.Directory.Exists(data))
+					System.IO.Directory.Delete(data, true);
+			}
+		}
 		#endregion
 	}
 }

@@ -144,6 +144,18 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		}
 
 		/// <summary>
+		/// A run the instrument kept going while the program was away (the power-up restore of
+		/// a mounted test): running since the given start (UTC), monitored.
+		/// </summary>
+		public void Resume(DateTime startTime)
+		{
+			m_startTime	= startTime;
+			m_running	= true;
+			m_instrument.FindObject(Instrument.TestPath + "Injection").SetValue("RunningStatus", true);
+			SetState("TestStateMonitoringStopped");
+		}
+
+		/// <summary>
 		/// One second of the instrument: a started run is monitored.
 		/// </summary>
 		public void Second()

@@ -470,12 +470,15 @@ namespace Ralsanex.Protocol.Design.Sui
 		}
 
 		/// <summary>
-		/// The preferences, with the page settings, are saved when the window closes.
+		/// The preferences, with the page settings, are saved when the window closes, and the
+		/// power-up file when the application runs inside a shell.
 		/// </summary>
 		protected override void OnClosed(EventArgs e)
 		{
 			if (m_suiPreferences != null)
 				m_suiPreferences.Save();
+			if (SuiPowerUpPersistMgr != null)
+				SuiPowerUpPersistMgr.SaveState();
 			base.OnClosed(e);
 		}
 

@@ -643,11 +643,12 @@ namespace Ralsanex.Protocol.Design.Sui
 		}
 
 		/// <summary>
-		/// True while the test runs: the folder is locked exactly then.
+		/// True while the test runs: the folder is locked while a run starts, and Start is
+		/// checked while it is monitored.
 		/// </summary>
 		public bool IsTestRunning()
 		{
-			return TopFolderIsLocked;
+			return TopFolderIsLocked || m_bttnStart.Checked;
 		}
 
 		/// <summary>
