@@ -40,6 +40,15 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 			DemoApplication.Pump();
 		}
 
+		/// <summary>The configuration file the program saves now (the file is removed again).</summary>
+		private static string Saved(string file)
+		{
+			Assert.True(SuiBase.Instance.RequestSuiPersistencyMgr().Save(file, ObjectPaths.Test1WithSlash));
+			string saved = System.IO.File.ReadAllText(file);
+			System.IO.File.Delete(file);
+			return saved;
+		}
+
 		/// <summary>Lets the instrument's seconds pass.</summary>
 		private static void Wait(int milliseconds)
 		{
@@ -212,6 +221,24 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				if (System.IO.Directory.Exists(data))
 					System.IO.Directory.Delete(data, true);
 			}
+		}
+
+		[Fact]
+		public void ASavedConfigurationHoldsNoObjectOfADeletedNode()
+		{
+			DemoApplication.Run(delegate(Application8100 application)
+			{
+				BuildTree(application);
+				string file = System.IO.Path.Combine(application.ConfigurationDataPath, "SystemJobsTests.cfg");
+				Assert.Contains("/Pattern[", Saved(file));
+				ITestConfiguration configuration = (ITestConfiguration)application.InstrumentInstance.GetInterfaceInstance(ObjectPaths.Test1WithSlash + "Configuration");
+				configuration.ConfigureTestTree();
+				ITestTreeNodeConfiguration sts1 = configuration.GetTestTreeNode(ObjectPaths.Test1WithSlash + "Tx/Optical[@id='1']/Oc3[@id='1']/STS1[@id='1']/");
+				sts1.RemoveChild(ETestTreeNodeType.TestTreeNodeTypePattern, 1, -1, -1, -1, -1);
+				configuration.Mount();
+				DemoApplication.Pump();
+				Assert.DoesNotContain("/Pattern[", Saved(file));
+			});
 		}
 		#endregion
 	}

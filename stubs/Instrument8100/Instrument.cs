@@ -242,6 +242,25 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		}
 
 		/// <summary>
+		/// Drops the objects below the given data paths (their node left the test tree): a node
+		/// added there again starts from the defaults, and a saved test holds none of them.
+		/// </summary>
+		public void DropObjects(string[] dataPaths)
+		{
+			lock (SyncRoot)
+			{
+				foreach (string path in new ArrayList(m_objects.Keys))
+				{
+					foreach (string dataPath in dataPaths)
+					{
+						if (path.StartsWith(dataPath))
+							m_objects.Remove(path);
+					}
+				}
+			}
+		}
+
+		/// <summary>
 		/// The object kind a path holds: the test objects, the service disruption objects and
 		/// the pattern receiver are classes the program casts to; alarms, errors and the test
 		/// tree nodes have their own behaviour; every other path is a plain kept object.

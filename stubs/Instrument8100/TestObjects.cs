@@ -466,14 +466,18 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		}
 
 		/// <summary>
-		/// Removes a node and its descendants, raising NodeRemoved for each, deepest first.
+		/// Removes a node and its descendants, raising NodeRemoved for each, deepest first, and
+		/// drops their objects.
 		/// </summary>
 		public static void RemoveNode(Instrument instrument, TestTreeNode node)
 		{
 			ArrayList nodes = new ArrayList();
 			node.CollectDeepestFirst(nodes);
 			foreach (TestTreeNode removed in nodes)
+			{
 				raiseNodeEvent(instrument, removed, false);
+				instrument.DropObjects(removed.DataPaths);
+			}
 			node.Parent.Children.Remove(node);
 		}
 
