@@ -240,6 +240,30 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				Assert.DoesNotContain("/Pattern[", Saved(file));
 			});
 		}
+
+		[Fact]
+		public void StartAndSaveTellAMountedTestFromARunningOneAndStartRunsTheTestAgainAfterSetupStoppedIt()
+		{
+			DemoApplication.Run(delegate(Application8100 application)
+			{
+				PageTestSetup page = BuildTree(application);
+				XButton start = DemoApplication.Named<XButton>(application.GetTopFolder(0), "m_bttnStart");
+				Button save = DemoApplication.Named<Button>(application.GetTopFolder(0), "m_bttnSave");
+				TestStatistic statistic = (TestStatistic)application.InstrumentInstance.GetInterfaceInstance(ObjectPaths.Test1WithSlash + "Statistic");
+				Wait(1500);
+				Assert.True(start.Enabled && !start.Checked && save.Enabled);
+				DemoApplication.StartTest(application);
+				Assert.True(start.Enabled && start.Checked && !save.Enabled);
+
+				// Setup stops the run; Finish mounts the test again and Start runs it.
+				DemoApplication.Show(application, page);
+				DemoApplication.Finish(page);
+				DemoApplication.Finish(page);
+				DemoApplication.StartTest(application);
+				Assert.True(statistic.IsRunning);
+				Assert.True(start.Enabled);
+			});
+		}
 		#endregion
 	}
 }

@@ -105,7 +105,9 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				Label testTime = DemoApplication.Named<Label>(folder, "m_testDescription");
 				Assert.Equal("[   --:--:-- ]", testTime.Text);
 				MountTree(application);
-				Assert.Equal("11100", Buttons(folder));
+				// A mounted test waits for its start: Start starts it, its setup can be saved.
+				PumpUntil(application, ETestState.TestStateAnalysisStopped);
+				Assert.Equal("10011", Buttons(folder));
 
 				// Every control waits for the state the instrument reports next.
 				DemoApplication.Named<Button>(folder, "m_bttnStart").PerformClick();
@@ -302,7 +304,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				}
 				Assert.Equal(TopFolder.LoadTestState.Wait, folder.CurrentLoadTestState);
 				DemoApplication.Pump();
-				Assert.Equal(ETestState.TestStateMonitoringStopped, TestState(application));
+				Assert.NotEqual(ETestState.TestStateReady, TestState(application));
 				Assert.Equal(tabs, DemoApplication.Named<TabControl>(folder, "m_pageFolderTab").TabCount);
 			});
 		}

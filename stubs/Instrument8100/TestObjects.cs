@@ -13,8 +13,9 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 
 	/// <summary>
 	/// Statistic of test 1: its state, start time (UTC) and running time in seconds. States:
-	/// not mounted (start, Clear), ready (ConfigureTestTree), monitoring stopped (Mount; and
-	/// while a run goes on, after a second of monitoring started), analysis stopped (Stop).
+	/// not mounted (start, Clear), ready (ConfigureTestTree), monitoring stopped (the traffic of
+	/// a test just mounted; and while a run goes on, after a second of monitoring started),
+	/// analysis stopped (a mounted test that does not run: a second after Mount, and after Stop).
 	/// </summary>
 	public class TestStatistic : InstrumentObject, ITestStatistic
 	{
@@ -138,6 +139,8 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			{
 				m_stopTime	= DateTime.UtcNow;
 				m_running	= false;
+				// A run the instrument stops itself (a tree opened for editing) is no longer asked for.
+				m_instrument.FindObject(Instrument.TestPath + "Injection").SetValue("RunningStatus", false);
 				m_instrument.Loopback.Stop();
 				SetState("TestStateAnalysisStopped");
 			}
@@ -156,12 +159,15 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		}
 
 		/// <summary>
-		/// One second of the instrument: a started run is monitored.
+		/// One second of the instrument: a started run is monitored, a mounted test that does
+		/// not run waits for its start.
 		/// </summary>
 		public void Second()
 		{
 			if (m_running && m_state == "TestStateMonitoringStarted")
 				SetState("TestStateMonitoringStopped");
+			else if (!m_running && m_state == "TestStateMonitoringStopped")
+				SetState("TestStateAnalysisStopped");
 		}
 
 		/// <summary>
