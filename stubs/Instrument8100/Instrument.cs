@@ -206,6 +206,14 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		}
 
 		/// <summary>
+		/// The object at the given path, as a script gets it (see GetObject).
+		/// </summary>
+		public object GetInterfaceInstance(string path)
+		{
+			return GetObject(path);
+		}
+
+		/// <summary>
 		/// The object at the given path, created on first use.
 		/// </summary>
 		public InstrumentObject FindObject(string path)
@@ -234,6 +242,25 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		}
 
 		/// <summary>
+		/// Drops the objects below the given data paths (their node left the test tree): a node
+		/// added there again starts from the defaults, and a saved test holds none of them.
+		/// </summary>
+		public void DropObjects(string[] dataPaths)
+		{
+			lock (SyncRoot)
+			{
+				foreach (string path in new ArrayList(m_objects.Keys))
+				{
+					foreach (string dataPath in dataPaths)
+					{
+						if (path.StartsWith(dataPath))
+							m_objects.Remove(path);
+					}
+				}
+			}
+		}
+
+		/// <summary>
 		/// The object kind a path holds: the test objects, the service disruption objects and
 		/// the pattern receiver are classes the program casts to; alarms, errors and the test
 		/// tree nodes have their own behaviour; every other path is a plain kept object.
@@ -255,6 +282,10 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 				return new TestLogger(this, path);
 			if (path == "/Instrument8100/ModuleInventory")
 				return new ModuleInventory(this, path);
+			if (path == "/Instrument8100/SoftwareOptionConfiguration")
+				return new SoftwareOptionConfiguration(this, path);
+			if (path == FaultMonitoringStatistic.StatisticPath)
+				return new FaultMonitoringStatistic(this, path);
 			if (path == TestPath + "AlarmSummary")
 				return new AlarmSummary(this, path);
 			if (baseName == "SdtConfiguration")
@@ -409,6 +440,9 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			}
 			foreach (string path in paths)
 			{
+				// The module's fault monitoring changes with its temperature, not with the test.
+				if (path == FaultMonitoringStatistic.StatisticPath)
+					continue;
 				if (!statisticsOnly || path.IndexOf("Statistic") != -1 || path.EndsWith("AlarmSummary"))
 					NotifyPath(path);
 			}
@@ -590,6 +624,8 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 
 		private void m_timer_Tick(object sender, EventArgs e)
 		{
+			if (HasObject(FaultMonitoringStatistic.StatisticPath))
+				((FaultMonitoringStatistic)FindObject(FaultMonitoringStatistic.StatisticPath)).Second();
 			TestStatistic.Second();
 			if (TestStatistic.IsRunning)
 			{

@@ -31,6 +31,8 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		protected Hashtable				m_values		= new Hashtable();
 		/// <summary>The interfaces the program called this object through.</summary>
 		private ArrayList				m_interfaces	= new ArrayList();
+		/// <summary>The types of the plain members read so far, keyed by member (a report reads them again).</summary>
+		private Hashtable				m_readTypes		= new Hashtable();
 		private InstrumentObjectProxy	m_proxy;
 
 		/// <summary>Error code of a refused write (E_INVALIDARG).</summary>
@@ -74,6 +76,12 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		public object Instance
 		{
 			get { return Proxy.GetTransparentProxy(); }
+		}
+
+		/// <summary>The instrument that owns this object.</summary>
+		internal Instrument Owner
+		{
+			get { return m_instrument; }
 		}
 
 		#endregion
@@ -156,6 +164,8 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		/// </summary>
 		protected object GetMember(string member, Type type)
 		{
+			if (type.IsValueType || type == typeof(string))
+				m_readTypes[member] = type;
 			object value = Compute(member, type);
 			if (value == null)
 				value = m_values[member];
@@ -347,11 +357,19 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		}
 
 		/// <summary>
-		/// The values a report shows: the kept values (objects that compute theirs add them).
+		/// The values a report shows: the kept values, and the members read so far as the object
+		/// computes them now (what their page shows).
 		/// </summary>
 		public virtual Hashtable ReportValues()
 		{
-			return (Hashtable)m_values.Clone();
+			Hashtable values = (Hashtable)m_values.Clone();
+			foreach (string member in new ArrayList(m_readTypes.Keys))
+			{
+				object value = Compute(member, (Type)m_readTypes[member]);
+				if (value != null)
+					values[member] = value;
+			}
+			return values;
 		}
 
 		/// <summary>
@@ -661,6 +679,16 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			{
 				return new ReturnMessage(e, call);
 			}
+		}
+
+		/// <summary>
+		/// A script gets the object from the instrument by its path.
+		/// </summary>
+		protected internal override object GetSource(out string method, out object[] parameters)
+		{
+			method		= "GetInterfaceInstance";
+			parameters	= new object[] { m_object.ObjectPath };
+			return m_object.Owner;
 		}
 
 		#region IRemotingTypeInfo Members

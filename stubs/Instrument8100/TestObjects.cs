@@ -13,8 +13,9 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 
 	/// <summary>
 	/// Statistic of test 1: its state, start time (UTC) and running time in seconds. States:
-	/// not mounted (start, Clear), ready (ConfigureTestTree), monitoring stopped (Mount; and
-	/// while a run goes on, after a second of monitoring started), analysis stopped (Stop).
+	/// not mounted (start, Clear), ready (ConfigureTestTree), monitoring stopped (the traffic of
+	/// a test just mounted; and while a run goes on, after a second of monitoring started),
+	/// analysis stopped (a mounted test that does not run: a second after Mount, and after Stop).
 	/// </summary>
 	public class TestStatistic : InstrumentObject, ITestStatistic
 	{
@@ -138,18 +139,35 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			{
 				m_stopTime	= DateTime.UtcNow;
 				m_running	= false;
+				// A run the instrument stops itself (a tree opened for editing) is no longer asked for.
+				m_instrument.FindObject(Instrument.TestPath + "Injection").SetValue("RunningStatus", false);
 				m_instrument.Loopback.Stop();
 				SetState("TestStateAnalysisStopped");
 			}
 		}
 
 		/// <summary>
-		/// One second of the instrument: a started run is monitored.
+		/// A run the instrument kept going while the program was away (the power-up restore of
+		/// a mounted test): running since the given start (UTC), monitored.
+		/// </summary>
+		public void Resume(DateTime startTime)
+		{
+			m_startTime	= startTime;
+			m_running	= true;
+			m_instrument.FindObject(Instrument.TestPath + "Injection").SetValue("RunningStatus", true);
+			SetState("TestStateMonitoringStopped");
+		}
+
+		/// <summary>
+		/// One second of the instrument: a started run is monitored, a mounted test that does
+		/// not run waits for its start.
 		/// </summary>
 		public void Second()
 		{
 			if (m_running && m_state == "TestStateMonitoringStarted")
 				SetState("TestStateMonitoringStopped");
+			else if (!m_running && m_state == "TestStateMonitoringStopped")
+				SetState("TestStateAnalysisStopped");
 		}
 
 		/// <summary>
@@ -454,14 +472,18 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		}
 
 		/// <summary>
-		/// Removes a node and its descendants, raising NodeRemoved for each, deepest first.
+		/// Removes a node and its descendants, raising NodeRemoved for each, deepest first, and
+		/// drops their objects.
 		/// </summary>
 		public static void RemoveNode(Instrument instrument, TestTreeNode node)
 		{
 			ArrayList nodes = new ArrayList();
 			node.CollectDeepestFirst(nodes);
 			foreach (TestTreeNode removed in nodes)
+			{
 				raiseNodeEvent(instrument, removed, false);
+				instrument.DropObjects(removed.DataPaths);
+			}
 			node.Parent.Children.Remove(node);
 		}
 
@@ -529,6 +551,20 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			if (member == "RootTestTreeNode")
 				return RootTestTreeNode;
 			return null;
+		}
+
+		/// <summary>
+		/// A test name has 1 to 32 characters.
+		/// </summary>
+		protected override bool GetRange(string member, out double min, out double max)
+		{
+			if (member == "TestName")
+			{
+				min = 1;
+				max = 32;
+				return true;
+			}
+			return base.GetRange(member, out min, out max);
 		}
 	}
 
@@ -1214,14 +1250,14 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			switch (member)
 			{
 				case "ModuleDescriptionList":
-					InstrumentObject module = new InstrumentObject(m_instrument, m_path + "/ModuleDescription[1]");
+					InstrumentObject module = m_instrument.FindObject(m_path + "/ModuleDescription[1]");
 					module.SetValue("ModuleShortName", "8100 Demo");
 					module.SetValue("Revision", version);
 					module.SetValue("SerialNumber", "---");
 					items.Add(module.Instance);
 					break;
 				case "SoftwarePackageList":
-					InstrumentObject package = new InstrumentObject(m_instrument, m_path + "/SoftwarePackage[Instrument]");
+					InstrumentObject package = m_instrument.FindObject(m_path + "/SoftwarePackage[Instrument]");
 					package.SetValue("Name", "Instrument");
 					package.SetValue("Version", version);
 					items.Add(package.Instance);
