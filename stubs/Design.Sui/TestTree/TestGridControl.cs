@@ -59,10 +59,13 @@ namespace Ralsanex.Protocol.Design.Sui
 			}
 		}
 
-		/// <summary>True when this grid shows one range (LowerBound, UpperBound] of a split grid.</summary>
+		/// <summary>
+		/// True when this grid shows one range (LowerBound, UpperBound] of a split grid: the grid
+		/// that splits itself, and each sub-grid it gives a range starting above 0.
+		/// </summary>
 		public bool MultipleGrid
 		{
-			get { return m_multipleGrid; }
+			get { return m_multipleGrid || m_lowerBound > 0; }
 			set { m_multipleGrid = value; }
 		}
 
