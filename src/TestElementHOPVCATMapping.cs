@@ -40,7 +40,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 					this.CurTestTreeNodeConfiguration = curTestTreeNodeConfiguration;
 					m_HelpString = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.TestElement.Sts1v.HelpString");
 					m_HelpStringWhenElementHasNoChild = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.TestElement.Sts1v.HelpStringWhenElementHasNoChild");
-					this.UITestElementName = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.NodeName.TestTreeNodeTypeHOPvcg");
+					this.UITestElementName = localname;
 				}
 				catch (COMException ce)
 				{

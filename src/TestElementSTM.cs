@@ -68,8 +68,8 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
             m_availableChildIndex[subTestTreeNodeType] = new TestSonetSDHElementIndex(1, 1, NUMEROTATION_DIRECTION.NUMBERING_FROM_LEFT_TO_RIGHT, 1);
 
 
-            ((TestSonetSDHElementIndex)m_availableChildIndex[ETestTreeNodeType.ETestTreeNodeType_STM4]).SetInformation(3, 1, -1, -1, -1, ETestTreeNodeType.ETestTreeNodeType_STM4, this.TestTreeNodeType);
-            ((TestSonetSDHElementIndex)m_availableChildIndex[ETestTreeNodeType.ETestTreeNodeType_AigAlarm]).SetInformation(3, 1, -1, -1, -1, ETestTreeNodeType.ETestTreeNodeType_AigAlarm, this.TestTreeNodeType);
+            ((TestSonetSDHElementIndex)m_availableChildIndex[ETestTreeNodeType.ETestTreeNodeType_STM4]).SetInformation(3, 3, -1, -1, -1, ETestTreeNodeType.ETestTreeNodeType_STM4, this.TestTreeNodeType);
+            ((TestSonetSDHElementIndex)m_availableChildIndex[ETestTreeNodeType.ETestTreeNodeType_AigAlarm]).SetInformation(3, 3, -1, -1, -1, ETestTreeNodeType.ETestTreeNodeType_AigAlarm, this.TestTreeNodeType);
             ((TestSonetSDHElementIndex)m_availableChildIndex[ETestTreeNodeType.ETestTreeNodeType_AU4AIS]).SetInformation(1, 1, -1, -1, -1, ETestTreeNodeType.ETestTreeNodeType_AU4AIS, this.TestTreeNodeType);
             ((TestSonetSDHElementIndex)m_availableChildIndex[ETestTreeNodeType.ETestTreeNodeType_AU4LOP]).SetInformation(1, 1, -1, -1, -1, ETestTreeNodeType.ETestTreeNodeType_AU4LOP, this.TestTreeNodeType);
             ((TestSonetSDHElementIndex)m_availableChildIndex[ETestTreeNodeType.ETestTreeNodeType_AU4]).SetInformation(1, 1, -1, -1, -1, ETestTreeNodeType.ETestTreeNodeType_AU4, this.TestTreeNodeType);
@@ -229,8 +229,8 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
             m_availableChildIndex[subTestTreeNodeType] = new TestSonetSDHElementIndex(1, 1, NUMEROTATION_DIRECTION.NUMBERING_FROM_LEFT_TO_RIGHT, 1);
 
 
-            ((TestSonetSDHElementIndex)m_availableChildIndex[ETestTreeNodeType.ETestTreeNodeType_STM4]).SetInformation(3, 1, -1, -1, -1, ETestTreeNodeType.ETestTreeNodeType_STM4, this.TestTreeNodeType);
-            ((TestSonetSDHElementIndex)m_availableChildIndex[ETestTreeNodeType.ETestTreeNodeType_AigAlarm]).SetInformation(3, 1, -1, -1, -1, ETestTreeNodeType.ETestTreeNodeType_AigAlarm, this.TestTreeNodeType);
+            ((TestSonetSDHElementIndex)m_availableChildIndex[ETestTreeNodeType.ETestTreeNodeType_STM4]).SetInformation(3, 3, -1, -1, -1, ETestTreeNodeType.ETestTreeNodeType_STM4, this.TestTreeNodeType);
+            ((TestSonetSDHElementIndex)m_availableChildIndex[ETestTreeNodeType.ETestTreeNodeType_AigAlarm]).SetInformation(3, 3, -1, -1, -1, ETestTreeNodeType.ETestTreeNodeType_AigAlarm, this.TestTreeNodeType);
             ((TestSonetSDHElementIndex)m_availableChildIndex[ETestTreeNodeType.ETestTreeNodeType_AU4AIS]).SetInformation(1, 1, -1, -1, -1, ETestTreeNodeType.ETestTreeNodeType_AU4AIS, this.TestTreeNodeType);
             ((TestSonetSDHElementIndex)m_availableChildIndex[ETestTreeNodeType.ETestTreeNodeType_AU4LOP]).SetInformation(1, 1, -1, -1, -1, ETestTreeNodeType.ETestTreeNodeType_AU4LOP, this.TestTreeNodeType);
             ((TestSonetSDHElementIndex)m_availableChildIndex[ETestTreeNodeType.ETestTreeNodeType_AU4]).SetInformation(1, 1, -1, -1, -1, ETestTreeNodeType.ETestTreeNodeType_AU4, this.TestTreeNodeType);

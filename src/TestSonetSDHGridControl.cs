@@ -329,9 +329,12 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 						{				
 							theCurrentIndexFd = (TestSonetSDHElementIndex)theParentNode.AvailableChildIndex[theNodeType];
 
+							// As in setAvailableNode, only a grid numbered in groups runs top to bottom;
+							// a child numbered left to right without groups keeps the grid's direction.
 							if (theCurrentIndexFd.NumerotationDirection == NUMEROTATION_DIRECTION.NUMBERING_FROM_LEFT_TO_RIGHT)
 							{
-								this.Direction = CellsDirection.CellsDirectionTopToBottom;
+								if (theCurrentIndexFd.GetGroupForTheGrid() > 0)
+									this.Direction = CellsDirection.CellsDirectionTopToBottom;
 							}
 							else
 							{

@@ -16,6 +16,21 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 	public class TestSetupPlacesTests
 	{
 		#region Helpers
+		private delegate void LineCheck(PageTestSetup page, TestSonetSDHDocument document);
+
+		/// <summary>Starts the program, adds an optical port with a line of that type, then checks.</summary>
+		private static void OnOpticalLine(ETestTreeNodeType line, LineCheck check)
+		{
+			DemoApplication.Run(delegate(Application8100 application)
+			{
+				PageTestSetup page = DemoApplication.SetupPage(application);
+				TestSonetSDHDocument document = DemoApplication.Document(page);
+				DemoApplication.Add(page, ETestTreeNodeType.TestTreeNodeTypeOptical, 1);
+				DemoApplication.Add(page, line, 1);
+				check(page, document);
+			});
+		}
+
 		/// <summary>The sub-grid of a split layer grid whose range starts above lowerBound.</summary>
 		private static TestSonetSDHGridControl SubGrid(PageTestSetup page, int lowerBound)
 		{
@@ -57,12 +72,8 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 		[Fact]
 		public void AClickInALowerSubGridMakesTheNodeAtThePlaceClicked()
 		{
-			DemoApplication.Run(delegate(Application8100 application)
+			OnOpticalLine(ETestTreeNodeType.TestTreeNodeTypeStm4, delegate(PageTestSetup page, TestSonetSDHDocument document)
 			{
-				PageTestSetup page = DemoApplication.SetupPage(application);
-				TestSonetSDHDocument document = DemoApplication.Document(page);
-				DemoApplication.Add(page, ETestTreeNodeType.TestTreeNodeTypeOptical, 1);
-				DemoApplication.Add(page, ETestTreeNodeType.TestTreeNodeTypeStm4, 1);
 				DemoApplication.Add(page, ETestTreeNodeType.TestTreeNodeTypeAU4, 1);
 				DemoApplication.Press(page, "Next");
 				DemoApplication.Press(page, document.GetNodeName(ETestTreeNodeType.TestTreeNodeTypeTu12));
@@ -77,5 +88,55 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				Assert.Empty(SubGrid(page, 42).CellsList.SelectedCells);
 			});
 		}
+
+		[Fact]
+		public void EachFreePlaceShowsItsNumberAndAHeaderGoesWithItsGrid()
+		{
+			OnOpticalLine(ETestTreeNodeType.TestTreeNodeTypeOc3, delegate(PageTestSetup page, TestSonetSDHDocument document)
+			{
+				DemoApplication.Press(page, "Next");
+				DemoApplication.Press(page, document.GetNodeName(ETestTreeNodeType.TestTreeNodeTypeSTS1));
+				TestSonetSDHGridControlComposite grid = Assert.Single(DemoApplication.Find<TestSonetSDHGridControlComposite>(page));
+				string texts = "";
+				foreach (GridCell cell in grid.CellsList)
+					texts += cell.Text + " ";
+				Assert.Equal("1 2 3 ", texts);
+
+				// The VT1.5 grid has its VTG header row; the pattern grid below it has none.
+				DemoApplication.AddMember(page, ETestTreeNodeType.TestTreeNodeTypeSTS1, 1);
+				DemoApplication.Add(page, ETestTreeNodeType.TestTreeNodeTypeVT15, 1);
+				DemoApplication.Add(page, ETestTreeNodeType.TestTreeNodeTypePattern, 1);
+				Assert.DoesNotContain(DemoApplication.Find<TestHeaderGridControl>(page), delegate(TestHeaderGridControl header) { return header.Visible; });
+			});
+		}
+
+		[Fact]
+		public void AnAu4UnderStm4IsPaintedOnTheRowOfItsPlaces()
+		{
+			OnOpticalLine(ETestTreeNodeType.TestTreeNodeTypeStm4, delegate(PageTestSetup page, TestSonetSDHDocument document)
+			{
+				DemoApplication.Add(page, ETestTreeNodeType.TestTreeNodeTypeAU4, 4);
+				// Places 4 to 6: the second of the four rows of three.
+				TestSonetSDHGridControlComposite grid = Assert.Single(DemoApplication.Find<TestSonetSDHGridControlComposite>(page));
+				for (int column = 0; column < 3; column++)
+				{
+					GridCell cell = grid.GetCellFromScreen(new PointF(grid.ClientSize.Width * (2 * column + 1) / 6, grid.ClientSize.Height * 3 / 8));
+					Assert.Same(document.CurrentEditTestElement, cell.Tag);
+				}
+			});
+		}
+
+		[Fact]
+		public void AVcatMemberIsNamedByItsOwnType()
+		{
+			OnOpticalLine(ETestTreeNodeType.TestTreeNodeTypeOc48, delegate(PageTestSetup page, TestSonetSDHDocument document)
+			{
+				DemoApplication.Press(page, "Next");
+				DemoApplication.Click<TestSonetSDHVCATGridControl>(page, 1);
+				DemoApplication.AddMember(page, ETestTreeNodeType.TestTreeNodeTypeSTS1Vcg, 2);
+				Assert.StartsWith("STS-1-v ", Title(page));
+			});
+		}
+
 	}
 }

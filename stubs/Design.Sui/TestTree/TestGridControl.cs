@@ -229,6 +229,7 @@ namespace Ralsanex.Protocol.Design.Sui
 	public class TestHeaderGridControl : GridControl
 	{
 		private ArrayList m_cellStringsList = new ArrayList();
+		private bool m_headerVisible = false;
 
 		public TestHeaderGridControl(CellsDirection direction)
 		{
@@ -254,10 +255,15 @@ namespace Ralsanex.Protocol.Design.Sui
 			}
 		}
 
+		/// <summary>Whether the current layer has headers here; the toggler shows them in table mode.</summary>
 		public bool HeaderVisible
 		{
-			get { return Visible; }
-			set { Visible = value; }
+			get { return m_headerVisible; }
+			set
+			{
+				m_headerVisible = value;
+				Visible = value;
+			}
 		}
 	}
 	#endregion

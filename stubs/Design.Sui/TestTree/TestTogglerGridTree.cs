@@ -151,8 +151,8 @@ namespace Ralsanex.Protocol.Design.Sui
 			bool table = (m_mode == Modes.Table);
 			m_TreeView.Visible = !table;
 			m_GridControl.Visible = table;
-			m_rowHeaderGridControl.Visible = table && m_rowHeaderGridControl.CellStringsList.Count > 0;
-			m_columnHeaderGridControl.Visible = table && m_columnHeaderGridControl.CellStringsList.Count > 0;
+			m_rowHeaderGridControl.Visible = table && m_rowHeaderGridControl.HeaderVisible;
+			m_columnHeaderGridControl.Visible = table && m_columnHeaderGridControl.HeaderVisible;
 			if (table)
 			{
 				m_vcatGridControl.Location = new Point(0, Height - m_vcatGridControl.Height);
