@@ -283,6 +283,8 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
                                         break;
                                     case TestAttribute.ATTRIBUT_TYPE.ReadOnlyAttribute:
                                         curPropGridControl.PropertyControlType = TestPropertyGridControl.PROPERTY_CONTROL_TYPE.Label;
+                                        // No editor shows a read-only value: the label carries it.
+                                        curPropGridControl.Label.Text += ": " + testAttribute.InnerText;
                                         break;
                                 }
                                 currentAttributeIndex++;

@@ -53,6 +53,17 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 			return null;
 		}
 
+		/// <summary>The visible property control of the panel whose label starts with name.</summary>
+		private static TestPropertyGridControl Property(PageTestSetup page, string name)
+		{
+			foreach (TestPropertyGridControl control in DemoApplication.Find<TestPropertyGridControl>(page))
+			{
+				if (control.Visible && control.Label.Text.StartsWith(name))
+					return control;
+			}
+			throw new InvalidOperationException("no property " + name);
+		}
+
 		/// <summary>The point of a grid at which the mouse finds the cell of a location.</summary>
 		private static Point PointOf(GridControl grid, int location)
 		{
@@ -138,5 +149,18 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 			});
 		}
 
+
+		[Fact]
+		public void AnOpticalPortShowsItsWavelengthAndItsConnectorNumber()
+		{
+			OnOpticalLine(ETestTreeNodeType.TestTreeNodeTypeOc3, delegate(PageTestSetup page, TestSonetSDHDocument document)
+			{
+				document.CurrentEditTestElement = (TestElement)document.TestCaseElement.FirstChild;
+				DemoApplication.Pump();
+				Assert.Equal("Wavelength: 1310nm", Property(page, "Wavelength").Label.Text);
+				TreeView tree = Assert.Single(DemoApplication.Find<TestSonetSDHTreeView>(page));
+				Assert.Equal("Optical [1]", tree.Nodes[0].Nodes[0].Text);
+			});
+		}
 	}
 }
