@@ -192,10 +192,11 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
                                         SuiComboBox8100 XMLComboBox = (SuiComboBox8100)curPropGridControl.ComboBox;
                                         String szTemporarySelectedString;
 
-                                        // A value already selected in the combo box takes priority
-                                        // over the attribute text, so a refill keeps the user's
-                                        // current choice as long as its text is still in the list.
-                                        if (XMLComboBox.SelectedEnumValue != null)
+                                        // The attribute's text (the instrument's value, also after a
+                                        // loaded configuration) picks the item; the combo box's own
+                                        // selection, left from another attribute or value, only when
+                                        // the attribute has no text.
+                                        if (testAttribute.InnerText.Length == 0 && XMLComboBox.SelectedEnumValue != null)
                                         {
                                             szTemporarySelectedString = Ralsanex.Protocol.Services.Presentation.StringManipulations.GetStringFromEnumValue
                                                 (testSonetSdhListAttribute.Enum.GetType(),
@@ -334,9 +335,8 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
                                         String szTemporarySelectedString = null;
                                         if (XMLComboBox.SelectedEnumValue != null)
                                         {
-                                            // Unlike displayProperty, the text comes from the
-                                            // attribute's current enum value rather than the combo
-                                            // box selection.
+                                            // The text comes from the attribute's current enum
+                                            // value rather than the combo box selection.
                                             szTemporarySelectedString = Ralsanex.Protocol.Services.Presentation.StringManipulations.GetStringFromEnumValue
                                                 (((TestSonetSDHListAttribute)testAttribute).Enum.GetType(),
                                                 ((TestSonetSDHListAttribute)testAttribute).CurrentEnumValue,

@@ -1,9 +1,11 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 
 using Ralsanex.Protocol.Design.Sui;
 using Ralsanex.Protocol.Services.Presentation.UI;
+using Ralsanex.Protocol.SonetSdh.Instrument8100;
 using Ralsanex.Protocol.SonetSdh.Instrument8100.Interop;
 using Xunit;
 
@@ -160,6 +162,35 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				Assert.Equal("Wavelength: 1310nm", Property(page, "Wavelength").Label.Text);
 				TreeView tree = Assert.Single(DemoApplication.Find<TestSonetSDHTreeView>(page));
 				Assert.Equal("Optical [1]", tree.Nodes[0].Nodes[0].Text);
+			});
+		}
+		[Fact]
+		public void ALoadedConfigurationShowsItsClockModeOnTheTestConfig()
+		{
+			OnOpticalLine(ETestTreeNodeType.TestTreeNodeTypeOc3, delegate(PageTestSetup page, TestSonetSDHDocument document)
+			{
+				Application8100 application = (Application8100)SuiBase.Instance;
+				TopFolderTest8100 folder = (TopFolderTest8100)application.GetTopFolder(0);
+				ITestConfiguration configuration = (ITestConfiguration)InstrumentInterface.Request(application.InstrumentInstance,
+					ObjectPaths.Test1WithSlash + "Configuration").InterfaceInstance;
+				configuration.ClockMode = EClockMode.eLineClock;
+				string file = Path.Combine(application.ConfigurationDataPath, "TestSetupPlacesTests.cfg");
+				try
+				{
+					Assert.True(application.RequestSuiPersistencyMgr().Save(file, ((FolderManagerTest)folder.InstFolderManager).DataPath));
+					configuration.ClockMode = EClockMode.eInternalClock;
+					DemoApplication.Pump();
+					folder.LoadConfiguration(file);
+					DemoApplication.Pump();
+				}
+				finally
+				{
+					File.Delete(file);
+				}
+				document.CurrentEditTestElement = document.TestCaseElement;
+				DemoApplication.Pump();
+				Assert.Equal(EClockMode.eLineClock, configuration.ClockMode);
+				Assert.Equal("Line Clock", Property(page, "Clock Mode").ComboBox.Text);
 			});
 		}
 	}
