@@ -232,8 +232,8 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				{
 					File.Delete(file);
 				}
-				foreach (string title in new string[] { "Test Summary", "Alarm Summary", "Optical Port Rx", "RS Tx",
-					"MSOH Rx", "HOP Tx", "HOPOH Rx", "Pattern Rx", "Performance Monitoring" })
+				foreach (string title in new string[] { "Test Summary", "Alarm Summary", "Optical Port Rx", "Section Tx",
+					"Line OH Rx", "STS Path Tx", "STS Path OH Rx", "Pattern Rx", "Performance Monitoring" })
 				{
 					Assert.Contains(title, report);
 				}

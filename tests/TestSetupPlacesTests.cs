@@ -193,5 +193,23 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				Assert.Equal("Line Clock", Property(page, "Clock Mode").ComboBox.Text);
 			});
 		}
+
+		[Fact]
+		public void ASonetTreeShowsSonetPageTitlesAndKeyTextsKeepTheirDigits()
+		{
+			OnOpticalLine(ETestTreeNodeType.TestTreeNodeTypeOc3, delegate(PageTestSetup page, TestSonetSDHDocument document)
+			{
+				Application8100 application = (Application8100)SuiBase.Instance;
+				DemoApplication.Add(page, ETestTreeNodeType.TestTreeNodeTypeSTS1, 1);
+				DemoApplication.Finish(page);
+				string tabs = "";
+				foreach (TabPage tab in DemoApplication.Named<TabControl>(application.GetTopFolder(0), "m_pageFolderTab").TabPages)
+					tabs += tab.Text + "|";
+				Assert.Contains("|Section Tx / Section Rx|Section OH Tx / Section OH Rx|Line Tx / Line Rx|", tabs);
+				Assert.Contains("|STS Path Tx / STS Path Rx|", tabs);
+				Assert.Equal("1000 Mbps", Ralsanex.Protocol.Services.Presentation.StringManipulations.GetStringFromEnumValue(typeof(EExternalEthernetSignalRate),
+					(long)EExternalEthernetSignalRate.e1000Mbps, application.SonetSdhTranslator, "SonetSdh.Gfp.Channel.Rate"));
+			});
+		}
 	}
 }
