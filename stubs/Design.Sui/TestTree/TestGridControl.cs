@@ -59,10 +59,13 @@ namespace Ralsanex.Protocol.Design.Sui
 			}
 		}
 
-		/// <summary>True when this grid shows one range (LowerBound, UpperBound] of a split grid.</summary>
+		/// <summary>
+		/// True when this grid shows one range (LowerBound, UpperBound] of a split grid: the grid
+		/// that splits itself, and each sub-grid it gives a range starting above 0.
+		/// </summary>
 		public bool MultipleGrid
 		{
-			get { return m_multipleGrid; }
+			get { return m_multipleGrid || m_lowerBound > 0; }
 			set { m_multipleGrid = value; }
 		}
 
@@ -226,6 +229,7 @@ namespace Ralsanex.Protocol.Design.Sui
 	public class TestHeaderGridControl : GridControl
 	{
 		private ArrayList m_cellStringsList = new ArrayList();
+		private bool m_headerVisible = false;
 
 		public TestHeaderGridControl(CellsDirection direction)
 		{
@@ -251,10 +255,15 @@ namespace Ralsanex.Protocol.Design.Sui
 			}
 		}
 
+		/// <summary>Whether the current layer has headers here; the toggler shows them in table mode.</summary>
 		public bool HeaderVisible
 		{
-			get { return Visible; }
-			set { Visible = value; }
+			get { return m_headerVisible; }
+			set
+			{
+				m_headerVisible = value;
+				Visible = value;
+			}
 		}
 	}
 	#endregion
