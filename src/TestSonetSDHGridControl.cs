@@ -130,9 +130,10 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 			int theMaxPossibleTimeSlot = 1;
 
 			TestSonetSDHElement theCurrentElement = (TestSonetSDHElement)m_TestDocument.CurrentLayerTestElement;
+			TestSonetSDHElementIndex theCurrentIndexFd = null;
 			if(theCurrentElement.AvailableChildIndex.Contains(theAddingNodeType))
 			{
-				TestSonetSDHElementIndex theCurrentIndexFd = (TestSonetSDHElementIndex)theCurrentElement.AvailableChildIndex[theAddingNodeType];
+				theCurrentIndexFd = (TestSonetSDHElementIndex)theCurrentElement.AvailableChildIndex[theAddingNodeType];
 
 				theAvalaibleRange = theCurrentIndexFd.MaxPossibleTimeSlot;
 
@@ -198,8 +199,9 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 						//---> Test Path cell index distribution (Otionnal)
 						if (theNumberingType == NUMEROTATION_DIRECTION.NUMBERING_FROM_LEFT_TO_RIGHT)
 						{
-                            // Top-Bottom (From 1 to available)
-							this.Direction = CellsDirection.CellsDirectionTopToBottom;
+                            // The places run along the rows, as the children's cells are painted
+							// (the AU-4 of places 4 to 6 of an STM-4 on the second row of three).
+							this.Direction = CellsDirection.CellsDirectionLeftToRight;
 							// Integer division, so a partial last block stays unlabelled. With 10
 							// slots and a group of 3, only cells 0..8 get text and cell 9 stays
 							// blank.
@@ -210,13 +212,12 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 							{
 								for (int j = 1; j < theCellContained + 1; j++)
 								{
-									// Cells are grouped in blocks of theContiguousGridSize and
-									// numbered 1..group inside each block. With 12 slots and a
-									// group of 3, cells 0..11 read 1,2,3,1,2,3,1,2,3,1,2,3.
+									// Each offered place shows the number of its node: with 12
+									// places in rows of 3 (AU-3 under STM-4), 1,1 1,2 1,3 2,1...
 									GridCell theCurrentGridCell = (GridCell)theTmpList[i * theContiguousGridSize + j - 1];
-                                    if (theCurrentGridCell != null)
+                                    if (theCurrentGridCell != null && theAppenfingElementIndexList.Contains(theCurrentGridCell.Location + 1 + getPlaceOffset()))
                                     {
-                                        theCurrentGridCell.Text = j.ToString();
+                                        theCurrentGridCell.Text = getPlaceNumbering(theCurrentIndexFd, theCurrentGridCell.Location + 1 + getPlaceOffset());
                                     }
 
                                 }
@@ -232,11 +233,11 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 								int theCurrentIndex = (int)theAppenfingElementIndexList[i];
 								// Available indexes are 1-based and the cell keys are 0-based. The
 								// SortedList indexer returns null for a missing key, so an index
-								// of 0 or one past the range leaves no label.
-								GridCell theCurrentGridCell = (GridCell) theTmpList[theCurrentIndex - 1];
+								// of 0 or one outside this (sub-)grid's range leaves no label.
+								GridCell theCurrentGridCell = (GridCell) theTmpList[theCurrentIndex - 1 - getPlaceOffset()];
                                 if (theCurrentGridCell != null)
                                 {
-                                    theCurrentGridCell.Text = theCurrentIndex.ToString();
+                                    theCurrentGridCell.Text = getPlaceNumbering(theCurrentIndexFd, theCurrentIndex);
                                 }
                             }
 						}
@@ -245,14 +246,14 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 					{
 						foreach(int theCurrentIndex in theAppenfingElementIndexList)
 						{
-                            // Only the upper end is checked. A positive index up to Count maps to
-                            // an existing key.
-                            if (theCurrentIndex - 1 < theTmpList.Count)
+                            // Only the upper end is checked; the indexer returns null for a key
+                            // below this (sub-)grid's range.
+                            if (theCurrentIndex - 1 - getPlaceOffset() < theTmpList.Count)
                             {
-                                GridCell theCurrentGridCell = (GridCell)theTmpList[theCurrentIndex - 1];
+                                GridCell theCurrentGridCell = (GridCell)theTmpList[theCurrentIndex - 1 - getPlaceOffset()];
                                 if (theCurrentGridCell != null)
                                 {
-                                    theCurrentGridCell.Text = theCurrentIndex.ToString();
+                                    theCurrentGridCell.Text = getPlaceNumbering(theCurrentIndexFd, theCurrentIndex);
                                 }
                             }
 						}
@@ -274,6 +275,34 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 			}
 		}
 
+
+		/// <summary>
+		/// Places before this grid's first one: a sub-grid of a split grid shows the places after
+		/// its LowerBound, as a click there makes them.
+		/// </summary>
+		private int getPlaceOffset()
+		{
+			return LowerBound > 0 ? LowerBound : 0;
+		}
+
+		/// <summary>
+		/// Number the node made at a place (1-based) shows in the tree: "2,1" for AU-3 [2,1].
+		/// </summary>
+		private static string getPlaceNumbering(TestSonetSDHElementIndex index, int place)
+		{
+			int first = 1, second = -1, third = -1, fourth = -1, fifth = -1;
+			if (index != null)
+			{
+				index.TransformLinearIndexToMultipleIndex(place, ref first, ref second, ref third, ref fourth, ref fifth);
+			}
+			string numbering = first.ToString();
+			foreach (int level in new int[] { second, third, fourth, fifth })
+			{
+				if (level > 0)
+					numbering += "," + level.ToString();
+			}
+			return numbering;
+		}
 
 		/// <summary>
 		/// Sets the route cells corresponding to the test soneth document layer tree view element
@@ -329,12 +358,10 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 						{				
 							theCurrentIndexFd = (TestSonetSDHElementIndex)theParentNode.AvailableChildIndex[theNodeType];
 
-							// As in setAvailableNode, only a grid numbered in groups runs top to bottom;
-							// a child numbered left to right without groups keeps the grid's direction.
+							// As in setAvailableNode, the places run along the rows.
 							if (theCurrentIndexFd.NumerotationDirection == NUMEROTATION_DIRECTION.NUMBERING_FROM_LEFT_TO_RIGHT)
 							{
-								if (theCurrentIndexFd.GetGroupForTheGrid() > 0)
-									this.Direction = CellsDirection.CellsDirectionTopToBottom;
+								this.Direction = CellsDirection.CellsDirectionLeftToRight;
 							}
 							else
 							{

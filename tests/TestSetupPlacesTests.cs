@@ -94,6 +94,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				// Place 9 of TUG-3 [2]: TUG-2 [2], TU-12 [2]; it shows in that sub-grid only.
 				TestSonetSDHGridControl tug3 = SubGrid(page, 21);
 				Point point = PointOf(tug3, 8);
+				Assert.Equal("2,2,2", tug3.GetCellFromScreen(point).Text);
 				tug3.m_GridControl_Click(tug3, new MouseEventArgs(MouseButtons.Left, 1, point.X, point.Y, 0));
 				DemoApplication.Pump();
 				Assert.Equal("TU-12 [2,2,2] Config", Title(page));
@@ -105,15 +106,19 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 		[Fact]
 		public void EachFreePlaceShowsItsNumberAndAHeaderGoesWithItsGrid()
 		{
-			OnOpticalLine(ETestTreeNodeType.TestTreeNodeTypeOc3, delegate(PageTestSetup page, TestSonetSDHDocument document)
+			OnOpticalLine(ETestTreeNodeType.TestTreeNodeTypeOc12, delegate(PageTestSetup page, TestSonetSDHDocument document)
 			{
 				DemoApplication.Press(page, "Next");
 				DemoApplication.Press(page, document.GetNodeName(ETestTreeNodeType.TestTreeNodeTypeSTS1));
+				// Read as shown, row by row: STS-1 [1,1] to [4,3], three to a row.
 				TestSonetSDHGridControlComposite grid = Assert.Single(DemoApplication.Find<TestSonetSDHGridControlComposite>(page));
 				string texts = "";
-				foreach (GridCell cell in grid.CellsList)
-					texts += cell.Text + " ";
-				Assert.Equal("1 2 3 ", texts);
+				for (int row = 0; row < 4; row++)
+				{
+					for (int column = 0; column < 3; column++)
+						texts += grid.GetCellFromScreen(new PointF(grid.ClientSize.Width * (2 * column + 1) / 6, grid.ClientSize.Height * (2 * row + 1) / 8)).Text + " ";
+				}
+				Assert.Equal("1,1 1,2 1,3 2,1 2,2 2,3 3,1 3,2 3,3 4,1 4,2 4,3 ", texts);
 
 				// The VT1.5 grid has its VTG header row; the pattern grid below it has none.
 				DemoApplication.AddMember(page, ETestTreeNodeType.TestTreeNodeTypeSTS1, 1);
@@ -128,9 +133,12 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 		{
 			OnOpticalLine(ETestTreeNodeType.TestTreeNodeTypeStm4, delegate(PageTestSetup page, TestSonetSDHDocument document)
 			{
-				DemoApplication.Add(page, ETestTreeNodeType.TestTreeNodeTypeAU4, 4);
-				// Places 4 to 6: the second of the four rows of three.
+				// Places 4 to 6, AU-4 [2]: the second of the four rows of three.
 				TestSonetSDHGridControlComposite grid = Assert.Single(DemoApplication.Find<TestSonetSDHGridControlComposite>(page));
+				DemoApplication.Press(page, "Next");
+				DemoApplication.Press(page, document.GetNodeName(ETestTreeNodeType.TestTreeNodeTypeAU4));
+				Assert.Equal("2", grid.CellsList[3].Text);
+				DemoApplication.Click<TestSonetSDHGridControlComposite>(page, 3);
 				for (int column = 0; column < 3; column++)
 				{
 					GridCell cell = grid.GetCellFromScreen(new PointF(grid.ClientSize.Width * (2 * column + 1) / 6, grid.ClientSize.Height * 3 / 8));
