@@ -18,6 +18,7 @@ namespace Ralsanex.Kernos.UI.Controls.Win
 		private Margins m_imageMargins = new Margins(0, 0, 0, 0);
 		private Margins m_textMargins = new Margins(0, 0, 0, 0);
 		private bool m_checked = false;
+		private bool m_checkedSet = false;
 		#endregion
 
 		#region Properties
@@ -53,6 +54,7 @@ namespace Ralsanex.Kernos.UI.Controls.Win
 			set
 			{
 				m_checked = value;
+				m_checkedSet = true;
 				Invalidate();
 			}
 		}
@@ -71,10 +73,12 @@ namespace Ralsanex.Kernos.UI.Controls.Win
 
 		/// <summary>
 		/// A checked button is drawn pressed: sunken, its text moved down and right by a pixel.
+		/// Only a button whose Checked the program sets (the Start button) shows it; a click's flip
+		/// alone leaves a plain push button (Report, Send, Finish) drawn as one.
 		/// </summary>
 		protected override void OnPaint(PaintEventArgs e)
 		{
-			if (!m_checked)
+			if (!m_checked || !m_checkedSet)
 			{
 				base.OnPaint(e);
 				return;
