@@ -194,6 +194,12 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				Assert.Equal("1", Text(sdt, "m_tbDisruptionCount"));
 				PageAlarmSummary summary = LayerTests.Show<PageAlarmSummary>(application);
 				Assert.True(DemoApplication.Named<SuiLed8100>(summary, "m_ledHSdt").Value);
+
+				// Reset clears the disruptions counted with the other counts.
+				DemoApplication.Named<Button>(application.GetTopFolder(0), "m_bttnReset").PerformClick();
+				Assert.True(PumpUntil(delegate { return !DemoApplication.Named<SuiLed8100>(summary, "m_ledHSdt").Value; }));
+				DemoApplication.Show(application, sdt);
+				Assert.Equal("0", Text(sdt, "m_tbDisruptionCount"));
 			});
 		}
 		#endregion

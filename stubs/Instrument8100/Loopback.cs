@@ -749,7 +749,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		}
 
 		/// <summary>
-		/// Clears the histories (histories true) or every count (false).
+		/// Clears the histories (histories true) or every count, the service disruption measurements' too (false).
 		/// </summary>
 		public void Reset(bool histories)
 		{
@@ -762,6 +762,11 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			{
 				m_counters.Clear();
 				m_performance.Clear();
+				foreach (InstrumentObject instrumentObject in m_instrument.Objects)
+				{
+					if (instrumentObject is SdtStatisticRx)
+						((SdtStatisticRx)instrumentObject).Restart();
+				}
 			}
 		}
 
