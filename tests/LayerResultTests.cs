@@ -140,6 +140,12 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				Tick(tx, "m_chkInvert");
 				Choose(rx, "m_cbTestPattern", EPattern.ePattern_ITU_PRBS_2exp15_1_SP);
 				Assert.True(Led(rx, "m_ledCurrentLss"));
+				// A running test counts its seconds.
+				DemoApplication.StartTest(application);
+				TextBox seconds = DemoApplication.Named<TextBox>(rx, "m_tbLssSeconds");
+				for (int wait = 0; wait < 40 && seconds.Text == "0"; wait++)
+					DemoApplication.Pump();
+				Assert.NotEqual("0", seconds.Text);
 				Choose(rx, "m_cbTestPattern", EPattern.ePattern_ITU_PRBS_2exp9_1_SP);
 				Assert.True(Led(rx, "m_ledCurrentLss"));
 				Tick(rx, "m_chkInvert");

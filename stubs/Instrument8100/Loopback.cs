@@ -603,8 +603,9 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		}
 
 		/// <summary>
-		/// One second of the running test: alarmed seconds of the generated alarms, automated
-		/// errors at their rate, errored seconds, and the logger's alarm starts and ends.
+		/// One second of the running test: alarmed seconds of the generated alarms and of the
+		/// mismatches the Rx side sees, automated errors at their rate, errored seconds, and the
+		/// logger's alarm starts and ends.
 		/// </summary>
 		public void Second()
 		{
@@ -639,6 +640,13 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 					counter.Pending -= count;
 					AddErrors(counter, count);
 				}
+			}
+			// A trace, label or pattern other than expected is an alarmed second too.
+			foreach (string key in new ArrayList(m_counters.Keys))
+			{
+				string[] parts = key.Split('|');
+				if (parts[1] == "Alarm" && !active.Contains(key) && ExpectedMismatch(parts[0], parts[2]))
+					((Counter)m_counters[key]).Seconds++;
 			}
 			MeasureSecond();
 			countPerformance(active);
