@@ -120,7 +120,8 @@ namespace Ralsanex.Kernos.UI.Controls.Win
 		}
 
 		/// <summary>
-		/// Draws the button, then the led over it.
+		/// Draws the button, then the led over it; a disabled button's led keeps its state, dimmed
+		/// a little see-through.
 		/// </summary>
 		protected override void OnPaint(PaintEventArgs e)
 		{
@@ -158,7 +159,7 @@ namespace Ralsanex.Kernos.UI.Controls.Win
 			}
 			Color fill = m_ledValue ? m_ledOnColor : m_ledOffColor;
 			XLedPainter.Draw(e.Graphics, new Rectangle(new Point(x, y), m_ledSize), m_ledShape,
-				Enabled ? fill : ControlPaint.LightLight(fill), BorderStyle.FixedSingle, SystemColors.ControlDark);
+				Enabled ? fill : Color.FromArgb(160, fill), BorderStyle.FixedSingle, SystemColors.ControlDark);
 		}
 		#endregion
 	}
