@@ -89,6 +89,10 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				Assert.NotEqual("0", Text(rx, "m_tbDiscardedFrames"));
 				LayerTests.Show<PageGfpClientRx>(application);
 				Assert.True(DemoApplication.Named<SuiLed8100>(client, "m_ledCurrentLinkLoss").Value);
+				// The alarm summary's GFP Link Loss layer, and the global alarm, follow.
+				PageAlarmSummary summary = LayerTests.Show<PageAlarmSummary>(application);
+				Assert.True(DemoApplication.Named<SuiLed8100>(summary, "m_ledCLinkLoss").Value);
+				Assert.True(DemoApplication.Named<SuiLed8100>(summary, "m_ledCGlobal").Value);
 			});
 		}
 
@@ -106,6 +110,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				string configured = Text(rx, "m_tbUpiCdf");
 				string configuredHec = Text(rx, "m_tbThecCdf");
 				PageGfpOhTx tx = LayerTests.Show<PageGfpOhTx>(application);
+				Assert.EndsWith("/ Gfp [1]", tx.SeparatorTitle.Text.TrimEnd());
 				Assert.True(LayerTests.Enter(tx, "m_tbUpi", "101").IsValid);
 				LayerTests.Show<PageGfpOhRx>(application);
 				Assert.Equal("00000101", Text(rx, "m_tbUpiCdf"));

@@ -358,7 +358,8 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		}
 
 		/// <summary>
-		/// True when any Tx object generates an alarm (the global alarm of the summary).
+		/// True when any Tx object generates an alarm or a GFP client has lost its link (the
+		/// global alarm of the summary).
 		/// </summary>
 		public bool AnyAlarmActive
 		{
@@ -369,7 +370,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 					if (RxPathOf(tx.ObjectPath) != null && GeneratedAlarm(tx) != null)
 						return true;
 				}
-				return false;
+				return AnyGfpLinkLoss;
 			}
 		}
 
@@ -402,6 +403,8 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 				if (alarm != null && LayerOf(rxPath, alarm.ToString()) == layer)
 					return true;
 			}
+			if (layer == "GfpLinkLoss" && AnyGfpLinkLoss)
+				return true;
 			if (history)
 			{
 				foreach (DictionaryEntry entry in m_counters)
@@ -437,7 +440,9 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 				return Normalize(alarm).IndexOf("lss") != -1 ? "PatternLss" : "PatternBer";
 			if (node.IndexOf("vcg") != -1)
 				return "Vcat";
-			if (node.StartsWith("gfp") || node.StartsWith("externalethernet"))
+			if (node.StartsWith("externalethernet"))
+				return "GfpLinkLoss";
+			if (node.StartsWith("gfp"))
 				return "Gfp";
 			if (node.StartsWith("oc") || node.StartsWith("stm") || (node.StartsWith("sts") && node.EndsWith("e")))
 				return "SectionRs";

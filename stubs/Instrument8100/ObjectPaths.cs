@@ -165,8 +165,10 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		private static string StepIndex(string step)
 		{
 			int open = step.IndexOf("='");
+			// A step without an index (Gfp) is the only node of its kind there, numbered 1 as
+			// the test tree numbers a node without indices.
 			if (open == -1)
-				return string.Empty;
+				return "1";
 			return step.Substring(open + 2, step.IndexOf('\'', open + 2) - open - 2);
 		}
 
