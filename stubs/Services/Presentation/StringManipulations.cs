@@ -86,7 +86,7 @@ namespace Ralsanex.Protocol.Services.Presentation
 		/// Name of an enum value: where several members share the value, the first one declared
 		/// (Enum.ToString picks any of them); the number when no member has it.
 		/// </summary>
-		private static string MemberName(Type enumType, long value)
+		internal static string MemberName(Type enumType, long value)
 		{
 			foreach (System.Reflection.FieldInfo field in enumType.GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static))
 			{

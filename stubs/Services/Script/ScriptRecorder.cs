@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Runtime.Remoting;
 using System.Runtime.Remoting.Messaging;
 using System.Text;
+using Ralsanex.Protocol.Services.Presentation;
 
 namespace Ralsanex.Protocol.Services.Script.Recorder
 {
@@ -295,7 +296,7 @@ namespace Ralsanex.Protocol.Services.Script.Recorder
 			if(value is Enum)
 			{
 				// The first name the enum gives the value, not one of its aliases.
-				string member = canonicalName(value);
+				string member = StringManipulations.MemberName(value.GetType(), Convert.ToInt64(value));
 				if(Char.IsDigit(member[0]) || member[0] == '-' || member.IndexOf(',') >= 0)
 					return "CType(" + Convert.ToInt64(value).ToString(CultureInfo.InvariantCulture) + ", " + typeName(value.GetType()) + ")";
 				return typeName(value.GetType()) + "." + member;
@@ -305,17 +306,6 @@ namespace Ralsanex.Protocol.Services.Script.Recorder
 			if(value is IFormattable)
 				return ((IFormattable)value).ToString(null, CultureInfo.InvariantCulture);
 			return "\"" + value.ToString().Replace("\"", "\"\"") + "\"";
-		}
-
-		// The first name declared for an enum value (the value's text when none is).
-		private static string canonicalName(object value)
-		{
-			foreach(FieldInfo field in value.GetType().GetFields(BindingFlags.Public | BindingFlags.Static))
-			{
-				if(value.Equals(field.GetValue(null)))
-					return field.Name;
-			}
-			return value.ToString();
 		}
 		#endregion
 	}
