@@ -258,12 +258,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			object measured = MeasuredAlarm(rxPath, alarmName);
 			if (measured != null)
 				return (bool)measured;
-			if (Normalize(alarmName) == "sqm" && SqMismatch(rxPath))
-			{
-				GetCounter(rxPath, "Alarm", alarmName).History = true;
-				return true;
-			}
-			if (ExpectedMismatch(rxPath, alarmName))
+			if ((Normalize(alarmName) == "sqm" && SqMismatch(rxPath)) || ExpectedMismatch(rxPath, alarmName))
 			{
 				GetCounter(rxPath, "Alarm", alarmName).History = true;
 				return true;
