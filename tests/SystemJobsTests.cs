@@ -160,8 +160,9 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 			{
 				DemoApplication.Run(delegate(Application8100 application)
 				{
-					BuildTree(application);
+					PageTestSetup page = BuildTree(application);
 					DemoApplication.StartTest(application);
+					DemoApplication.Show(application, DemoApplication.Page<PageOpticalPortTx>(application));
 					ITestStatistic statistic = (ITestStatistic)application.InstrumentInstance.GetInterfaceInstance(ObjectPaths.Test1WithSlash + "Statistic");
 					Assert.Equal(ETestState.TestStateMonitoringStopped, statistic.TestState);
 					SystemTests.ModalDialogCloser dialogs = new SystemTests.ModalDialogCloser(application);
@@ -174,6 +175,9 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 					Assert.NotNull(file);
 					System.IO.File.Delete(file);
 					Assert.Empty(DemoApplication.Find<PageTestSummary>(application.GetTopFolder(0)));
+					// The Test Setup page, kept from the Optical Port's tabs, shows in its tab.
+					Assert.True(page.Visible && page.Enabled);
+					Assert.Equal(page.Parent.PointToScreen(System.Drawing.Point.Empty), page.PointToScreen(System.Drawing.Point.Empty));
 				});
 			}
 			finally

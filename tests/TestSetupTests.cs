@@ -169,8 +169,15 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				TestSonetSDHDocument document = DemoApplication.Document(page);
 				DemoApplication.Add(page, ETestTreeNodeType.TestTreeNodeTypeOptical, 1);
 				DemoApplication.Add(page, ETestTreeNodeType.TestTreeNodeTypeOc3, 1);
+				DemoApplication.Add(page, ETestTreeNodeType.TestTreeNodeTypeSTS1, 1);
+				DemoApplication.Add(page, ETestTreeNodeType.TestTreeNodeTypePattern, 1);
 				DemoApplication.Finish(page);
 				DemoApplication.Finish(page);
+				// The tab strip is scrolled to its end with its right arrow first.
+				TabControl tabs = (TabControl)page.Parent.Parent;
+				for (int click = 0; click < tabs.TabCount; click++)
+					typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tabs,
+						new object[] { new MouseEventArgs(MouseButtons.Left, 1, tabs.Width - 6, 10, 0) });
 
 				AnswerYes(delegate { DemoApplication.Press(page, "Clear Test"); });
 				for (int wait = 0; wait < 5; wait++)

@@ -183,6 +183,11 @@ namespace Ralsanex.Protocol.Design.Sui
 			{
 				tab.Controls.Clear();
 			}
+			// Mono's tab strip keeps the place its arrows scrolled it to while its tabs are removed,
+			// and fails once fewer tabs are left: laid out on rows for a moment, it starts again
+			// at the first tab.
+			m_pageFolderTab.Multiline = true;
+			m_pageFolderTab.Multiline = false;
 			m_pageFolderTab.TabPages.Clear();
 
 			int newSelected = 0;
@@ -228,6 +233,12 @@ namespace Ralsanex.Protocol.Design.Sui
 						continue;
 					page.Location = new Point(0, y);
 					y += page.Height;
+					// A page kept from the old tabs has its window: Mono puts it in the new tab's
+					// window only when that exists, else leaves it outside and the tab shows nothing.
+					if (page.IsHandleCreated)
+					{
+						IntPtr tabHandle = tab.Handle;
+					}
 					tab.Controls.Add(page);
 					page.loadPage();
 				}

@@ -145,7 +145,8 @@ namespace Ralsanex.Protocol.Design.Sui
 
 		/// <summary>
 		/// The keys the keyboard offers for the box: those of the base its mask holds (b: binary,
-		/// h: hexadecimal, # or 9: decimal, on the box's own numeric keyboard if it names one), the
+		/// h: hexadecimal, # or 9: decimal, whole without a decimal point in the mask, else on the
+		/// box's own numeric keyboard if it names one), the
 		/// full keyboard for a box without digits in its mask (a text).
 		/// </summary>
 		private KeyboardType keyboardTypeOfMask()
@@ -160,6 +161,10 @@ namespace Ralsanex.Protocol.Design.Sui
 			}
 			if (MaskString.IndexOf('#') >= 0 || MaskString.IndexOf('9') >= 0)
 			{
+				if (MaskString.IndexOf('.') < 0)
+				{
+					return KeyboardType.Integer;
+				}
 				return ((m_keyboardType & KeyboardType.ALLOW_NUMBERS) != 0) ? m_keyboardType : KeyboardType.Exponential;
 			}
 			return KeyboardType.Full;

@@ -162,8 +162,8 @@ namespace Ralsanex.Kernos.UI.VirtualKeyboard
 
 		#region Keyboard type
 		/// <summary>
-		/// Null when the value reads as an entry of the keyboard type (a binary, hexadecimal or
-		/// decimal number; any text on the full keyboard), else the message refusing it.
+		/// Null when the value reads as an entry of the keyboard type (a binary, hexadecimal,
+		/// decimal or whole number; any text on the full keyboard), else the message refusing it.
 		/// </summary>
 		private string checkKeyboardType(string value)
 		{
@@ -181,6 +181,11 @@ namespace Ralsanex.Kernos.UI.VirtualKeyboard
 			if ((type & KeyboardType.ALLOW_NUMBERS) != 0 && !double.TryParse(value.Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out number))
 			{
 				return "Enter a number.";
+			}
+			long whole;
+			if (type == KeyboardType.Integer && !long.TryParse(value.Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out whole))
+			{
+				return "Enter a whole number.";
 			}
 			return null;
 		}
