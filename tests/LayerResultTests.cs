@@ -233,6 +233,30 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 		}
 
 		[Fact]
+		public void TheOpticalPortRxReceivesNothingAndShowsLosWhileItsLaserIsOffOrItsTxSendsLos()
+		{
+			DemoApplication.Run(delegate(Application8100 application)
+			{
+				LayerTests.MountTree(application, ETestTreeNodeType.TestTreeNodeTypeOptical, ETestTreeNodeType.TestTreeNodeTypeOc3);
+				PageOpticalPortTx tx = LayerTests.Show<PageOpticalPortTx>(application);
+				PageOpticalPortRx rx = DemoApplication.Page<PageOpticalPortRx>(application);
+				SuiPresenceLed8100 presence = DemoApplication.Named<SuiPresenceLed8100>(rx, "m_ledInputPresence");
+				Assert.False(presence.Value);
+				Assert.True(Led(rx, "m_ledCurrentLos"));
+				Tick(tx, "m_chkLaserOn");
+				Assert.True(presence.Value);
+				Assert.False(Led(rx, "m_ledCurrentLos"));
+
+				// The first alarm type offered is LOS: nothing is sent any more.
+				DemoApplication.Named<Button>(tx, "m_btnAlarmGenerationOnOff").PerformClick();
+				DemoApplication.Pump();
+				Assert.False(presence.Value);
+				Assert.Equal("0.0", DemoApplication.Named<TextBox>(rx, "m_tbPowerLevel").Text);
+				Assert.True(Led(rx, "m_ledCurrentLos"));
+			});
+		}
+
+		[Fact]
 		public void TheElectricalPortOfADs3NodeOffersLineCodingLboAndTerminationInTestSetup()
 		{
 			DemoApplication.Run(delegate(Application8100 application)

@@ -165,7 +165,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 		/// <summary>
 		/// AIS-P counts as a disruption of the HOP layer only while the measurement is on; a gap
 		/// shorter than the no-defect time joins two AIS-P into one disruption; the Alarm
-		/// Summary's SDT LED shows it.
+		/// Summary's SDT LED shows it until History Reset.
 		/// </summary>
 		[Fact]
 		public void ServiceDisruptionCountsTheChosenDefectWhileTheMeasurementIsOn()
@@ -199,6 +199,14 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				Assert.Equal("1", Text(sdt, "m_tbDisruptionCount"));
 				PageAlarmSummary summary = LayerTests.Show<PageAlarmSummary>(application);
 				Assert.True(DemoApplication.Named<SuiLed8100>(summary, "m_ledHSdt").Value);
+
+				// History Reset clears the SDT history once the disruption ended, not the disruption counted.
+				Assert.True(PumpUntil(delegate { return !DemoApplication.Named<SuiLed8100>(summary, "m_ledCSdt").Value; }));
+				DemoApplication.Named<Button>(application.GetTopFolder(0), "m_bttnHistoryReset").PerformClick();
+				Assert.True(PumpUntil(delegate { return !DemoApplication.Named<SuiLed8100>(summary, "m_ledHSdt").Value; }));
+				DemoApplication.Show(application, sdt);
+				Assert.False(DemoApplication.Named<SuiLed8100>(sdt, "m_ledHistoryServiceDisruption").Value);
+				Assert.Equal("1", Text(sdt, "m_tbDisruptionCount"));
 
 				// Reset clears the disruptions counted with the other counts.
 				DemoApplication.Named<Button>(application.GetTopFolder(0), "m_bttnReset").PerformClick();

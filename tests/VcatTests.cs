@@ -129,8 +129,8 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 
 		/// <summary>
 		/// A member received with another SQ than it expects (the members' SQs swapped and
-		/// applied) raises the group's SQ mismatch; Copy AcSQ makes each member expect the SQ it
-		/// receives.
+		/// applied) raises the group's SQ mismatch, counting its seconds while the test runs; Copy
+		/// AcSQ makes each member expect the SQ it receives.
 		/// </summary>
 		[Fact]
 		public void CopyAcSqMakesEachMemberExpectTheSqItReceives()
@@ -139,6 +139,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 			{
 				PageVcatGroupTx tx = FinishTwoMemberGroup(application);
 				PageVcatGroupRx rx = DemoApplication.Page<PageVcatGroupRx>(application);
+				DemoApplication.StartTest(application);
 				DemoApplication.Show(application, tx);
 				SuiInputTextBox8100 sq = DemoApplication.Named<SuiInputTextBox8100>(DemoApplication.Find<VcgMemberInfoTx>(tx)[1], "m_tbSq");
 				sq.ValidationMethod(sq, new Ralsanex.Kernos.UI.VirtualKeyboard.ValidationArgs("0"));
@@ -147,6 +148,10 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				DemoApplication.Named<Button>(tx, "m_btnApplySq").PerformClick();
 				DemoApplication.Show(application, rx);
 				Assert.True(DemoApplication.Named<SuiLed8100>(rx, "m_ledSqmC").Value);
+				TextBox seconds = DemoApplication.Named<TextBox>(DemoApplication.Find<VcgMemberInfoRx>(rx)[0], "m_tbSqmSeconds");
+				for (int wait = 0; wait < 30 && seconds.Text == "0"; wait++)
+					DemoApplication.Pump();
+				Assert.NotEqual("0", seconds.Text);
 
 				DemoApplication.Named<Button>(rx, "m_btnCopyAcsq").PerformClick();
 				DemoApplication.Pump();

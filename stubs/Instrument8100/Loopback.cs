@@ -248,17 +248,16 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		}
 
 		/// <summary>
-		/// True when the Tx side of the given Rx statistic generates the named alarm, or, for
-		/// the SQ mismatch of a VCAT member (of any member, for the group), when the SQ the
-		/// member's Tx side sends differs from its expected SQ (then seen in the history too);
-		/// likewise for a trace, label or pattern other than expected (see ExpectedMismatch).
+		/// True when the Tx side of the given Rx statistic generates the named alarm, or when
+		/// the Rx side sees it in what it receives (see ReceivedAlarm; then seen in the history
+		/// too).
 		/// </summary>
 		public bool IsAlarmActive(string rxPath, string alarmName)
 		{
 			object measured = MeasuredAlarm(rxPath, alarmName);
 			if (measured != null)
 				return (bool)measured;
-			if ((Normalize(alarmName) == "sqm" && SqMismatch(rxPath)) || ExpectedMismatch(rxPath, alarmName))
+			if (ReceivedAlarm(rxPath, alarmName))
 			{
 				GetCounter(rxPath, "Alarm", alarmName).History = true;
 				return true;
@@ -273,6 +272,21 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 				}
 			}
 			return false;
+		}
+
+		/// <summary>
+		/// True when the Rx statistic sees the named alarm in what it receives: a connector's LOS
+		/// while its Tx side sends no signal (LOS generated, an optical one's laser off); the SQ
+		/// mismatch of a VCAT member (of any member, for the group) when the SQ the member's Tx
+		/// side sends differs from its expected SQ; a trace, label or pattern other than expected
+		/// (see ExpectedMismatch).
+		/// </summary>
+		private bool ReceivedAlarm(string rxPath, string alarmName)
+		{
+			string name = Normalize(alarmName);
+			if (name.EndsWith("los") && LayerOf(rxPath, alarmName) == "Physical")
+				return !PortStatistic.SignalSent(m_instrument, rxPath.Replace("/Rx/", "/Tx/"));
+			return (name == "sqm" && SqMismatch(rxPath)) || ExpectedMismatch(rxPath, alarmName);
 		}
 
 		/// <summary>
@@ -604,7 +618,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 
 		/// <summary>
 		/// One second of the running test: alarmed seconds of the generated alarms and of the
-		/// mismatches the Rx side sees, automated errors at their rate, errored seconds, and the
+		/// alarms the Rx side sees, automated errors at their rate, errored seconds, and the
 		/// logger's alarm starts and ends.
 		/// </summary>
 		public void Second()
@@ -641,11 +655,12 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 					AddErrors(counter, count);
 				}
 			}
-			// A trace, label or pattern other than expected is an alarmed second too.
+			// An alarm the Rx side sees in what it receives (no signal, an SQ, trace, label or
+			// pattern other than expected) is an alarmed second too.
 			foreach (string key in new ArrayList(m_counters.Keys))
 			{
 				string[] parts = key.Split('|');
-				if (parts[1] == "Alarm" && !active.Contains(key) && ExpectedMismatch(parts[0], parts[2]))
+				if (parts[1] == "Alarm" && !active.Contains(key) && ReceivedAlarm(parts[0], parts[2]))
 					((Counter)m_counters[key]).Seconds++;
 			}
 			MeasureSecond();
@@ -757,7 +772,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		}
 
 		/// <summary>
-		/// Clears the histories (histories true) or every count, the service disruption measurements' too (false).
+		/// Clears the histories (histories true) or every count (false), the service disruption measurements' too.
 		/// </summary>
 		public void Reset(bool histories)
 		{
@@ -770,11 +785,13 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			{
 				m_counters.Clear();
 				m_performance.Clear();
-				foreach (InstrumentObject instrumentObject in m_instrument.Objects)
-				{
-					if (instrumentObject is SdtStatisticRx)
-						((SdtStatisticRx)instrumentObject).Restart();
-				}
+			}
+			foreach (InstrumentObject instrumentObject in m_instrument.Objects)
+			{
+				if (instrumentObject is SdtStatisticRx && histories)
+					((SdtStatisticRx)instrumentObject).ResetHistory();
+				else if (instrumentObject is SdtStatisticRx)
+					((SdtStatisticRx)instrumentObject).Restart();
 			}
 		}
 
@@ -962,8 +979,8 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		{
 			if (member == "InputStatus" || member == "PowerLevel" || member == "Frequency" || member == "NominalFrequency" || member == "Amplitude")
 			{
-				// A connector receives what its Tx side sends: an optical one while its laser is
-				// on, an electrical one while it sends no LOS (at its line's level), at the
+				// A connector receives what its Tx side sends: while it sends no LOS, an optical
+				// one while its laser is on too (an electrical one at its line's level), at the
 				// nominal bit rate of its line.
 				bool present = PortStatistic.SignalSent(m_instrument, m_path.Replace("/Rx/", "/Tx/"));
 				if (member == "InputStatus")
@@ -1067,16 +1084,16 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		}
 
 		/// <summary>
-		/// True when the connector of a Tx statistic path sends: an electrical one unless its
-		/// injection generates LOS, an optical one while the laser is on (its configuration's
-		/// LaserStatus).
+		/// True when the connector of a Tx statistic path sends: unless its injection generates
+		/// LOS, and for an optical one while the laser is on (its configuration's LaserStatus).
 		/// </summary>
 		public static bool SignalSent(Instrument instrument, string txStatisticPath)
 		{
+			string injectionPath = txStatisticPath.Substring(0, txStatisticPath.LastIndexOf('/') + 1) + "Injection";
 			if (txStatisticPath.IndexOf("/Optical[") == -1)
-				return !LosGenerated(instrument, txStatisticPath.Substring(0, txStatisticPath.LastIndexOf('/') + 1) + "Injection");
+				return !LosGenerated(instrument, injectionPath);
 			string configurationPath = txStatisticPath.Substring(0, txStatisticPath.LastIndexOf('/') + 1) + "Configuration";
-			return instrument.HasObject(configurationPath) && true.Equals(instrument.FindObject(configurationPath).GetValue("LaserStatus"));
+			return instrument.HasObject(configurationPath) && true.Equals(instrument.FindObject(configurationPath).GetValue("LaserStatus")) && !LosGenerated(instrument, injectionPath);
 		}
 
 		/// <summary>True when the connector injection at the path generates LOS.</summary>
@@ -1085,7 +1102,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			if (!instrument.HasObject(injectionPath))
 				return false;
 			InstrumentObject injection = instrument.FindObject(injectionPath);
-			return true.Equals(injection.GetValue("AlarmGenerationStatus")) && Loopback.Normalize(injection.GetValue("AlarmType")) == "los";
+			return true.Equals(injection.GetValue("AlarmGenerationStatus")) && Loopback.Normalize(injection.GetValue("AlarmType")).EndsWith("los");
 		}
 
 		/// <summary>

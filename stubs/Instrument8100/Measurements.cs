@@ -177,7 +177,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 
 	/// <summary>
 	/// The alarm summary's service disruption alarm: on while a disruption of either measurement
-	/// lasts, history once one was seen.
+	/// lasts, history once one was seen since the last history reset.
 	/// </summary>
 	public class SdtSummaryAlarm : InstrumentObject
 	{

@@ -828,6 +828,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		private long		m_elapsed;						// microseconds measured since the measurement was switched on
 		private long		m_start		= -1;				// start of the current disruption, -1 when none lasts
 		private long		m_lastDefect;					// end of its last second with a defect
+		private bool		m_history;						// a defect was seen since the last history reset
 
 		/// <summary>
 		/// Statistic at the given path.
@@ -858,6 +859,13 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			m_durations.Clear();
 			m_elapsed	= 0;
 			m_start		= -1;
+			m_history	= false;
+		}
+
+		/// <summary>History Reset: the disruptions counted stay, the history is off until the next defect.</summary>
+		public void ResetHistory()
+		{
+			m_history = false;
 		}
 
 		/// <summary>
@@ -878,6 +886,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 				if (m_start < 0)
 					m_start = m_elapsed - 1000000;
 				m_lastDefect = m_elapsed;
+				m_history = true;
 			}
 			else if (m_start >= 0 && m_elapsed - m_lastDefect >= configuration.NoDefectTime)
 				EndDisruption();
@@ -896,11 +905,12 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			m_start = -1;
 		}
 
-		/// <summary>True while a disruption lasts (current) or once one was seen (history).</summary>
+		/// <summary>True while a disruption lasts (current) or once one was seen since the last history reset (history).</summary>
 		public bool Disrupted(bool history)
 		{
 			bool current;
-			return Disruptions(out current).Count != 0 && (history || current);
+			Disruptions(out current);
+			return current || (history && m_history);
 		}
 
 		/// <summary>
@@ -984,7 +994,8 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		}
 
 		/// <summary>
-		/// The service disruption alarm: on while a disruption lasts, history once one was seen.
+		/// The service disruption alarm: on while a disruption lasts, history once one was seen
+		/// since the last history reset.
 		/// </summary>
 		public IAlarm GetAlarm(ESdtAlarmType type)
 		{
@@ -995,7 +1006,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 				seconds += duration / 1000000L;
 			InstrumentObject alarm = new InstrumentObject(m_instrument, m_path + "/Alarm[" + type + "]");
 			alarm.SetValue("CurrentState", LoopbackCounter.AlarmState(typeof(EAlarmState), current));
-			alarm.SetValue("HistoryState", LoopbackCounter.AlarmState(typeof(EAlarmState), durations.Count != 0));
+			alarm.SetValue("HistoryState", LoopbackCounter.AlarmState(typeof(EAlarmState), current || m_history));
 			alarm.SetValue("AlarmedSeconds", seconds);
 			return (IAlarm)alarm.Instance;
 		}
