@@ -159,6 +159,13 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				Assert.Equal("FFFFFFFF", value.MaxValue.ToString().Replace(" ", string.Empty));
 				Assert.True(LayerTests.Enter(tx, "m_tbValue", "FFFFFFFE").IsValid);
 				Assert.Equal("FFFFFFFE", value.Text.Replace(" ", string.Empty));
+				// Both sides on user patterns: LSS when their 32 bits differ.
+				Choose(rx, "m_cbTestPattern", EPattern.ePattern_UserPattern);
+				Assert.False(Led(rx, "m_ledCurrentLss"));
+				ComboBox number = DemoApplication.Named<ComboBox>(tx, "m_cbPatternNb");
+				number.SelectedItem = "3";
+				Commit(number);
+				Assert.True(Led(rx, "m_ledCurrentLss"));
 			});
 		}
 

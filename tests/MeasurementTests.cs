@@ -98,7 +98,8 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 
 		/// <summary>
 		/// A UPI written on the GFP OH Tx page is received on the GFP OH Rx page, with the type
-		/// header's HEC; Default sends the configured header again.
+		/// header's HEC; Default sends the configured header again, and the OH Tx page shows a
+		/// CID then set on the channel's Tx page.
 		/// </summary>
 		[Fact]
 		public void GfpOhRxShowsTheHeaderTheTxPageSendsUntilDefault()
@@ -121,6 +122,9 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				LayerTests.Show<PageGfpOhRx>(application);
 				Assert.Equal(configured, Text(rx, "m_tbUpiCdf"));
 				Assert.Equal(configuredHec, Text(rx, "m_tbThecCdf"));
+				Assert.True(LayerTests.Enter(LayerTests.Show<PageGfpChannelTx>(application), "m_tbCid", "5").IsValid);
+				LayerTests.Show<PageGfpOhTx>(application);
+				Assert.Equal("00000101", Text(tx, "m_tbCid"));
 			});
 		}
 		#endregion

@@ -496,6 +496,12 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 				if (member == "ManualErrorGenerationStatus" && true.Equals(instrumentObject.GetValue(member)))
 					m_loopback.SendManualErrors(instrumentObject);
 				m_loopback.TxChanged(instrumentObject);
+				// The GFP headers sent follow the layer's and the channel's configuration.
+				if (path.IndexOf("/Tx/") != -1 && path.IndexOf("/Gfp/") != -1)
+				{
+					NotifyPath(GfpCounter.LayerOf(path) + "GfpChannel/OhInjection[@frame='data']");
+					NotifyPath(GfpCounter.LayerOf(path) + "GfpChannel/OhInjection[@frame='mgt']");
+				}
 			}
 		}
 

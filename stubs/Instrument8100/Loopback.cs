@@ -310,7 +310,8 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 
 		/// <summary>
 		/// True when the pattern receiver of an Rx statistic (its Configuration) expects another
-		/// pattern, or another inversion, than its Tx side sends; live traffic is not compared.
+		/// pattern, another inversion or another user pattern value than its Tx side sends; live
+		/// traffic is not compared.
 		/// </summary>
 		private bool PatternMismatch(string rxPath)
 		{
@@ -323,7 +324,20 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			if (true.Equals(expected.GetValue("ReceiveLiveStatus")))
 				return false;
 			return Number(expected.GetValue("Pattern")) != Number(sent.GetValue("Pattern"))
-				|| true.Equals(expected.GetValue("InvertedPatternStatus")) != true.Equals(sent.GetValue("InvertedPatternStatus"));
+				|| true.Equals(expected.GetValue("InvertedPatternStatus")) != true.Equals(sent.GetValue("InvertedPatternStatus"))
+				|| UserPatternValue(expected) != UserPatternValue(sent);
+		}
+
+		/// <summary>
+		/// The 32 bits of the user pattern a pattern configuration sends or expects (that of its
+		/// CurrentUserPatternIndex); 0 when it uses another pattern.
+		/// </summary>
+		private long UserPatternValue(InstrumentObject configuration)
+		{
+			if (Number(configuration.GetValue("Pattern")) != (long)EPattern.ePattern_UserPattern)
+				return 0;
+			int index = m_instrument.Setting(configuration.ObjectPath, "CurrentUserPatternIndex");
+			return Number(m_instrument.FindObject(Instrument.TestPath + "UserPattern").GetValue("UserPattern[" + index + "]"));
 		}
 
 		/// <summary>An enum or number kept by an object as a number (0 when none is kept).</summary>
