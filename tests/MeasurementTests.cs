@@ -50,7 +50,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 		}
 
 		/// <summary>Lets the instrument's seconds pass until the condition holds (at most pumps tenths of a second).</summary>
-		private static bool PumpUntil(Func<bool> condition, int pumps)
+		internal static bool PumpUntil(Func<bool> condition, int pumps)
 		{
 			for (int wait = 0; wait < pumps && !condition(); wait++)
 				DemoApplication.Pump();

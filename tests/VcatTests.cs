@@ -149,8 +149,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				DemoApplication.Show(application, rx);
 				Assert.True(DemoApplication.Named<SuiLed8100>(rx, "m_ledSqmC").Value);
 				TextBox seconds = DemoApplication.Named<TextBox>(DemoApplication.Find<VcgMemberInfoRx>(rx)[0], "m_tbSqmSeconds");
-				for (int wait = 0; wait < 30 && seconds.Text == "0"; wait++)
-					DemoApplication.Pump();
+				MeasurementTests.PumpUntil(delegate { return seconds.Text != "0"; }, 30);
 				Assert.NotEqual("0", seconds.Text);
 
 				DemoApplication.Named<Button>(rx, "m_btnCopyAcsq").PerformClick();

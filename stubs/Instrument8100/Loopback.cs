@@ -802,10 +802,11 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			}
 			foreach (InstrumentObject instrumentObject in m_instrument.Objects)
 			{
-				if (instrumentObject is SdtStatisticRx && histories)
-					((SdtStatisticRx)instrumentObject).ResetHistory();
-				else if (instrumentObject is SdtStatisticRx)
-					((SdtStatisticRx)instrumentObject).Restart();
+				SdtStatisticRx sdt = instrumentObject as SdtStatisticRx;
+				if (sdt != null && histories)
+					sdt.ResetHistory();
+				else if (sdt != null)
+					sdt.Restart();
 			}
 		}
 
@@ -1103,11 +1104,13 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		/// </summary>
 		public static bool SignalSent(Instrument instrument, string txStatisticPath)
 		{
-			string injectionPath = txStatisticPath.Substring(0, txStatisticPath.LastIndexOf('/') + 1) + "Injection";
+			string connectorPath = txStatisticPath.Substring(0, txStatisticPath.LastIndexOf('/') + 1);
+			if (LosGenerated(instrument, connectorPath + "Injection"))
+				return false;
 			if (txStatisticPath.IndexOf("/Optical[") == -1)
-				return !LosGenerated(instrument, injectionPath);
-			string configurationPath = txStatisticPath.Substring(0, txStatisticPath.LastIndexOf('/') + 1) + "Configuration";
-			return instrument.HasObject(configurationPath) && true.Equals(instrument.FindObject(configurationPath).GetValue("LaserStatus")) && !LosGenerated(instrument, injectionPath);
+				return true;
+			string configurationPath = connectorPath + "Configuration";
+			return instrument.HasObject(configurationPath) && true.Equals(instrument.FindObject(configurationPath).GetValue("LaserStatus"));
 		}
 
 		/// <summary>True when the connector injection at the path generates LOS.</summary>
