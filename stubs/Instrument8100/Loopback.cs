@@ -803,9 +803,11 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			foreach (InstrumentObject instrumentObject in m_instrument.Objects)
 			{
 				SdtStatisticRx sdt = instrumentObject as SdtStatisticRx;
-				if (sdt != null && histories)
+				if (sdt == null)
+					continue;
+				if (histories)
 					sdt.ResetHistory();
-				else if (sdt != null)
+				else
 					sdt.Restart();
 			}
 		}
