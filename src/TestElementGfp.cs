@@ -179,13 +179,14 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 
 		#region SetAttributes
 		/// <summary>
-		/// The only string attribute of this element is the CID, so index and value are ignored;
-		/// the text already held by the attribute is what gets written.
+		/// The only string attribute of this element is the CID, so the index is ignored; the
+		/// value handed is what gets written.
 		/// </summary>
 		public override void SetAttribute(int index, string value)
 		{
 			try
 			{
+				m_CIDTestAttribute.InnerText = value;
 				setCid((IGfpChannelConfigurationRx) m_GfpChannelConfigurationRx.InterfaceInstance, true);
 			}
 			catch(COMException exception)

@@ -217,9 +217,9 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
                                         {
                                             try
                                             {
-                                                // FindString returns -1 when nothing matches, which
+                                                // FindStringExact returns -1 when nothing matches, which
                                                 // the next check turns into the first item.
-                                                XMLComboBox.SelectedIndex = XMLComboBox.FindString(szTemporarySelectedString);
+                                                XMLComboBox.SelectedIndex = XMLComboBox.FindStringExact(szTemporarySelectedString);
                                             }
                                             catch (Exception)
                                             {
@@ -349,7 +349,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
                                         }
                                         try
                                         {
-                        	                XMLComboBox.SelectedIndex = XMLComboBox.FindString(szTemporarySelectedString, 0);
+                        	                XMLComboBox.SelectedIndex = XMLComboBox.FindStringExact(szTemporarySelectedString, 0);
                                         }
                                         catch (Exception)
                                         {

@@ -250,9 +250,17 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				SuiPresenceLed8100 presence = DemoApplication.Named<SuiPresenceLed8100>(rx, "m_ledInputPresence");
 				Assert.False(presence.Value);
 				Assert.True(Led(rx, "m_ledCurrentLos"));
+				// The alarm summary's current LEDs show the LOS the Rx sees, as a generated one.
+				PageAlarmSummary summary = LayerTests.Show<PageAlarmSummary>(application);
+				Control folder = application.GetTopFolder(0);
+				DemoApplication.Pump();
+				Assert.True(Led(summary, "m_ledCPhysLos") && Led(folder, "m_ledCurrentGlobalStatus"));
 				Tick(tx, "m_chkLaserOn");
 				Assert.True(presence.Value);
 				Assert.False(Led(rx, "m_ledCurrentLos"));
+				Assert.False(Led(summary, "m_ledCPhysLos") || Led(folder, "m_ledCurrentGlobalStatus"));
+				Assert.True(Led(summary, "m_ledHPhysLos"));
+				LayerTests.Show<PageOpticalPortTx>(application);
 
 				// The first alarm type offered is LOS: nothing is sent any more.
 				DemoApplication.Named<Button>(tx, "m_btnAlarmGenerationOnOff").PerformClick();

@@ -122,7 +122,11 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				LayerTests.Show<PageGfpOhRx>(application);
 				Assert.Equal(configured, Text(rx, "m_tbUpiCdf"));
 				Assert.Equal(configuredHec, Text(rx, "m_tbThecCdf"));
-				Assert.True(LayerTests.Enter(LayerTests.Show<PageGfpChannelTx>(application), "m_tbCid", "5").IsValid);
+				PageGfpChannelTx channel = LayerTests.Show<PageGfpChannelTx>(application);
+				Assert.True(LayerTests.Enter(channel, "m_tbCid", "5").IsValid);
+				// The client management frame period has the instrument's range, in ms.
+				SuiInputTextBox8100 period = DemoApplication.Named<SuiInputTextBox8100>(channel, "m_tbPeriod");
+				Assert.Equal("100 1000", period.MinValue + " " + period.MaxValue);
 				LayerTests.Show<PageGfpOhTx>(application);
 				Assert.Equal("00000101", Text(tx, "m_tbCid"));
 			});

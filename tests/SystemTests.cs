@@ -148,6 +148,19 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				Assert.Equal("1", record.SubItems[0].Text);
 				Assert.Contains("Optical", record.SubItems[2].Text);
 				Assert.Equal("LOS", record.SubItems[3].Text);
+
+				// Reset starts the log again with the test time, as Start does: an alarm still on
+				// gets a new record.
+				IOpticalConnectorInjection injection = (IOpticalConnectorInjection)InstrumentInterface.Request(application.InstrumentInstance,
+					ObjectPaths.Test1WithSlash + "Tx/Optical[@id='1']/Injection", false).InterfaceInstance;
+				injection.AlarmGenerationStatus = false;
+				pumpUntil(delegate { return false; }, 1500);
+				injection.AlarmGenerationStatus = true;
+				Assert.True(pumpUntil(delegate { return logger.Items.Count == 2; }, 5000));
+				DemoApplication.Named<Button>(application.GetTopFolder(TEST_FOLDER), "m_bttnReset").PerformClick();
+				Assert.True(pumpUntil(delegate { return logger.Items.Count == 1; }, 5000));
+				Assert.Equal("1", logger.Items[0].SubItems[0].Text);
+				Assert.Equal("LOS", logger.Items[0].SubItems[3].Text);
 			});
 		}
 

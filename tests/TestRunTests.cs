@@ -139,6 +139,9 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 					DemoApplication.Pump();
 				Assert.DoesNotContain("00:00:00", testTime.Text);
 
+				// The laser is on: the Rx side receives a signal, no LOS.
+				((IOpticalConnectorConfigurationTx)InstrumentInterface.Request(application.InstrumentInstance,
+					ObjectPaths.Test1WithSlash + "Tx/Optical[@id='1']/Configuration").InterfaceInstance).LaserStatus = true;
 				// A path alarm generated on the STS-1 Tx side is looped back to its Rx side.
 				IHopInjection injection = (IHopInjection)InstrumentInterface.Request(application.InstrumentInstance,
 					sts1.NodeInformation.DatapathList[2].DataPath + "Injection").InterfaceInstance;
@@ -187,12 +190,21 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 					// Below the Load button's file dialog on the Test Setup page.
 					folder.LoadConfiguration(file);
 					DemoApplication.Pump();
+					Assert.Equal(tabs, pages.TabCount);
+
+					// Loaded again over the same nodes, with the laser switched on since: the
+					// new pages show the objects the load made, with the file's values.
+					((IOpticalConnectorConfigurationTx)InstrumentInterface.Request(application.InstrumentInstance,
+						ObjectPaths.Test1WithSlash + "Tx/Optical[@id='1']/Configuration").InterfaceInstance).LaserStatus = true;
+					DemoApplication.Pump();
+					folder.LoadConfiguration(file);
+					DemoApplication.Pump();
+					Assert.False(DemoApplication.Named<CheckBox>(DemoApplication.Page<PageOpticalPortTx>(application), "m_chkLaserOn").Checked);
 				}
 				finally
 				{
 					File.Delete(file);
 				}
-				Assert.Equal(tabs, pages.TabCount);
 				ITestTreeNodeConfiguration node = Configuration(application).RootTestTreeNode;
 				for (int level = 0; level < 4; level++)
 				{

@@ -1,9 +1,11 @@
 using System;
 using System.Collections;
 using System.Drawing;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 
+using Ralsanex.Kernos.UI.VirtualKeyboard;
 using Ralsanex.Protocol.Design.Sui;
 using Ralsanex.Protocol.SonetSdh.Instrument8100;
 using Ralsanex.Protocol.SonetSdh.Instrument8100.Interop;
@@ -62,6 +64,27 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 			DemoApplication.Pump();
 		}
 
+		/// <summary>The visible control of the settings pane labelled label.</summary>
+		private static TestPropertyGridControl Setting(PageTestSetup page, string label)
+		{
+			foreach (TestPropertyGridControl control in DemoApplication.Find<TestPropertyGridControl>(page))
+			{
+				if (control.Visible && control.Label.Text == label)
+					return control;
+			}
+			throw new InvalidOperationException("no setting " + label);
+		}
+
+		/// <summary>Picks the item at index in a combo box of the pane, as the user does.</summary>
+		private static void Choose(ComboBox comboBox, int index)
+		{
+			comboBox.SelectedIndex = index;
+			// What the combo box raises when the user picks an item.
+			typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic)
+				.Invoke(comboBox, new object[] { EventArgs.Empty });
+			DemoApplication.Pump();
+		}
+
 		private static int PagesOf<T>(Application8100 application) where T : Control
 		{
 			return DemoApplication.Find<T>(application.GetTopFolder(0)).Count;
@@ -113,18 +136,8 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 					(string)ds1.DataPathList[0] + "Configuration").InterfaceInstance;
 				Assert.Equal(EDs1Framing.SON1_04_10_G704, configuration.Framing);
 
-				TestPropertyGridControl framing = null;
-				foreach (TestPropertyGridControl control in DemoApplication.Find<TestPropertyGridControl>(page))
-				{
-					if (control.Visible && control.Label.Text == "Framing")
-						framing = control;
-				}
-				Assert.NotNull(framing);
-				framing.ComboBox.SelectedIndex = 1;
-				// What the combo box raises when the user picks an item.
-				typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic)
-					.Invoke(framing.ComboBox, new object[] { EventArgs.Empty });
-				DemoApplication.Pump();
+				TestPropertyGridControl framing = Setting(page, "Framing");
+				Choose(framing.ComboBox, 1);
 
 				Assert.Equal(EDs1Framing.Sf, configuration.Framing);
 				Assert.Equal(framing.ComboBox.Text, ds1.GetAttribute("Framing"));
@@ -195,6 +208,87 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 		#endregion
 
 		#region Rules
+		/// <summary>
+		/// The settings pane shows the entry whose text is the held value's, not the first one
+		/// that starts with it (PCM30CRC4 for PCM30).
+		/// </summary>
+		[Fact]
+		public void TheSettingsPaneShowsTheE1FramingChosenNotALongerOneStartingLikeIt()
+		{
+			DemoApplication.Run(delegate(Application8100 application)
+			{
+				PageTestSetup page = DemoApplication.SetupPage(application);
+				DemoApplication.Add(page, ETestTreeNodeType.TestTreeNodeTypeBantam, 1);
+				DemoApplication.Add(page, ETestTreeNodeType.TestTreeNodeTypeE1, 1);
+				TestPropertyGridControl framing = Setting(page, "Framing");
+				Choose(framing.ComboBox, framing.ComboBox.FindStringExact("PCM30"));
+				DemoApplication.Pump();
+				Assert.Equal("PCM30", Setting(page, "Framing").ComboBox.Text);
+			});
+		}
+
+		/// <summary>
+		/// A CID typed in the GFP settings (the keyboard validates it, then sets the text before
+		/// the instrument's change notice arrives) is the one the instrument keeps and the pane
+		/// shows.
+		/// </summary>
+		[Fact]
+		public void ACidTypedInTheGfpSettingsIsKeptByTheInstrumentAndShown()
+		{
+			DemoApplication.Run(delegate(Application8100 application)
+			{
+				LayerTests.MountTree(application, ETestTreeNodeType.TestTreeNodeTypeOptical, ETestTreeNodeType.TestTreeNodeTypeOc48,
+					ETestTreeNodeType.TestTreeNodeTypeHOPvcg, ETestTreeNodeType.TestTreeNodeTypeGfpFramming);
+				PageTestSetup page = DemoApplication.SetupPage(application);
+				TestElement gfp = (TestElement)DemoApplication.Document(page).FindXMLNodeByTheNodeType(ETestTreeNodeType.TestTreeNodeTypeGfpFramming);
+				SelectInTree(page, gfp);
+				TestPropertyGridControl cid = DemoApplication.Find<TestPropertyGridControl>(page).Find(delegate(TestPropertyGridControl control)
+				{
+					return control.Visible && control.PropertyControlType == TestPropertyGridControl.PROPERTY_CONTROL_TYPE.TextBox;
+				});
+				ValidationArgs entry = new ValidationArgs("9");
+				cid.TextBox.ValidationMethod(cid.TextBox, entry);
+				Assert.True(entry.IsValid);
+				cid.TextBox.Text = "9";
+				for (int wait = 0; wait < 3; wait++)
+					DemoApplication.Pump();
+				Assert.Equal("9", gfp.GetAttribute("CID"));
+				Assert.Equal("9", cid.TextBox.Text);
+				// The channel's Rx page expects it.
+				Assert.Equal("9", DemoApplication.Named<TextBox>(DemoApplication.Page<PageGfpChannelRx>(application), "m_tbCid").Text);
+			});
+		}
+
+		/// <summary>
+		/// Clear Test on a tree with a VCAT group removes the members before their group: the
+		/// program's handlers log no error.
+		/// </summary>
+		[Fact]
+		public void ClearTestOfAVcatGroupLogsNoError()
+		{
+			DemoApplication.Run(delegate(Application8100 application)
+			{
+				VcatTests.FinishTwoMemberGroup(application);
+				PageTestSetup page = DemoApplication.SetupPage(application);
+				DemoApplication.Finish(page);
+				TextWriter output = Console.Error;
+				StringWriter errors = new StringWriter();
+				Console.SetError(errors);
+				try
+				{
+					AnswerYes(delegate { DemoApplication.Press(page, "Clear Test"); });
+					for (int wait = 0; wait < 5; wait++)
+						DemoApplication.Pump();
+				}
+				finally
+				{
+					Console.SetError(output);
+				}
+				Assert.Equal(0, DemoApplication.Document(page).TestCaseElement.ChildNodes.Count);
+				Assert.DoesNotContain("Exception", errors.ToString());
+			});
+		}
+
 		[Fact]
 		public void TheGridOffersThePlacesNoChildOfAnyTypeTakesAndFreesThemOnDelete()
 		{

@@ -360,7 +360,9 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		}
 
 		/// <summary>
-		/// The shared interface of the given class to the object at the given path.
+		/// The shared interface of the given class to the object at the given path. One that
+		/// still holds an object the instrument dropped (its node was removed and made again,
+		/// as by a load) is left to its requesters, and a new one holds the object of the path.
 		/// </summary>
 		public InstrumentInterface Request(Instrument instrument, string path, bool notify, Type interfaceClass)
 		{
@@ -369,7 +371,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			{
 				string key = path + "|" + interfaceClass.Name;
 				InstrumentInterface instrumentInterface = (InstrumentInterface)m_interfaces[key];
-				if (instrumentInterface == null)
+				if (instrumentInterface == null || instrumentInterface.InterfaceInstance != instrument.GetObject(path))
 				{
 					instrumentInterface = InstrumentInterface.Create(interfaceClass, instrument, path);
 					m_interfaces[key] = instrumentInterface;
@@ -386,8 +388,9 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		{
 			lock (m_interfaces)
 			{
-				if (instrumentInterface.RemoveReference())
-					m_interfaces.Remove(instrumentInterface.Path + "|" + instrumentInterface.GetType().Name);
+				string key = instrumentInterface.Path + "|" + instrumentInterface.GetType().Name;
+				if (instrumentInterface.RemoveReference() && m_interfaces[key] == instrumentInterface)
+					m_interfaces.Remove(key);
 			}
 		}
 	}

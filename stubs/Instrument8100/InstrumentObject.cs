@@ -510,9 +510,10 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 				min = 64;
 				max = 1518;
 			}
-			else if (member == "ManagementFrameInterval")
+			else if (member.EndsWith("ManagementFrameInterval"))
 			{
-				// The period of the client management frames, in milliseconds.
+				// The period of the client management frames, in milliseconds (the program asks
+				// its limits as ClientManagementFrameInterval).
 				min = 100;
 				max = 1000;
 			}

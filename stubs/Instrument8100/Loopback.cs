@@ -259,7 +259,11 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 				return (bool)measured;
 			if (ReceivedAlarm(rxPath, alarmName))
 			{
-				GetCounter(rxPath, "Alarm", alarmName).History = true;
+				Counter counter = GetCounter(rxPath, "Alarm", alarmName);
+				// Seen now for the first time since the history was reset: the summary shows it.
+				if (!counter.History)
+					m_instrument.NotifyPath(Instrument.TestPath + "AlarmSummary");
+				counter.History = true;
 				return true;
 			}
 			foreach (InstrumentObject tx in TxObjects)
@@ -381,8 +385,8 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		}
 
 		/// <summary>
-		/// True when any Tx object generates an alarm or a GFP client has lost its link (the
-		/// global alarm of the summary).
+		/// True when any Tx object generates an alarm, an Rx statistic sees one in what it
+		/// receives or a GFP client has lost its link (the global alarm of the summary).
 		/// </summary>
 		public bool AnyAlarmActive
 		{
@@ -393,8 +397,27 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 					if (RxPathOf(tx.ObjectPath) != null && GeneratedAlarm(tx) != null)
 						return true;
 				}
-				return AnyGfpLinkLoss;
+				return AnyReceivedAlarm(null) || AnyGfpLinkLoss;
 			}
+		}
+
+		/// <summary>
+		/// True when an Rx statistic of the test tree sees an alarm of its counters, of the given
+		/// alarm-summary layer (of any layer for null), in what it receives now (see
+		/// ReceivedAlarm).
+		/// </summary>
+		private bool AnyReceivedAlarm(string layer)
+		{
+			foreach (string key in new ArrayList(m_counters.Keys))
+			{
+				string[] parts = key.Split('|');
+				if (parts[1] != "Alarm" || (layer != null && LayerOf(parts[0], parts[2]) != layer))
+					continue;
+				TestTreeNode node = m_instrument.RootNode.FindByDataPath(parts[0]);
+				if (node != null && node.Parent != null && ReceivedAlarm(parts[0], parts[2]))
+					return true;
+			}
+			return false;
 		}
 
 		/// <summary>
@@ -426,7 +449,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 				if (alarm != null && LayerOf(rxPath, alarm.ToString()) == layer)
 					return true;
 			}
-			if (layer == "GfpLinkLoss" && AnyGfpLinkLoss)
+			if (AnyReceivedAlarm(layer) || (layer == "GfpLinkLoss" && AnyGfpLinkLoss))
 				return true;
 			if (history)
 			{
@@ -531,6 +554,9 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			string output = tx.ObjectPath.Substring(0, tx.ObjectPath.LastIndexOf('/') + 1) + "Statistic";
 			if (m_instrument.HasObject(output) && m_instrument.FindObject(output) is PortStatistic)
 				m_instrument.NotifyPath(output);
+			// What the Rx sides receive may change with it (a laser, an expected value): the
+			// alarm summary looks again.
+			m_instrument.NotifyPath(Instrument.TestPath + "AlarmSummary");
 			string rxPath = RxPathOf(tx.ObjectPath);
 			if (rxPath == null)
 				return;
@@ -786,7 +812,8 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		}
 
 		/// <summary>
-		/// Clears the histories (histories true) or every count (false), the service disruption measurements' too.
+		/// Clears the histories (histories true) or every count (false), the service disruption measurements' too;
+		/// an alarm still on after a count reset is logged again.
 		/// </summary>
 		public void Reset(bool histories)
 		{
@@ -799,6 +826,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			{
 				m_counters.Clear();
 				m_performance.Clear();
+				m_activeAlarms.Clear();
 			}
 			foreach (InstrumentObject instrumentObject in m_instrument.Objects)
 			{

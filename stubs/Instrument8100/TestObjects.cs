@@ -171,12 +171,16 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		}
 
 		/// <summary>
-		/// Clears the counts: a running test restarts its running time.
+		/// Clears the counts: a running test restarts its running time and its log, as at its
+		/// start.
 		/// </summary>
 		public void ResetStatistics()
 		{
 			if (m_running)
+			{
 				m_startTime = DateTime.UtcNow;
+				m_instrument.TestLogger.Clear();
+			}
 		}
 	}
 

@@ -114,9 +114,10 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			else if (TypeName == "TestTreeNodeTypeGfpFramming")
 			{
 				// GFP framing has a frame layer (Gfp) and, within it, a channel layer (GfpChannel;
-				// the channel Rx page reads it below the frame path).
-				m_dataPaths = new string[] { parent.DataPathFor("Tx") + "Gfp/", parent.DataPathFor("Rx") + "Gfp/",
-					parent.DataPathFor("Tx") + "Gfp/GfpChannel/", parent.DataPathFor("Rx") + "Gfp/GfpChannel/" };
+				// the channel Rx page reads it below the frame path). The program reads entry 1
+				// as the frame's Rx path (UPI, EXI) and entry 2 as its channel's (CID).
+				m_dataPaths = new string[] { parent.DataPathFor("Rx") + "Gfp/", parent.DataPathFor("Rx") + "Gfp/GfpChannel/",
+					parent.DataPathFor("Tx") + "Gfp/", parent.DataPathFor("Tx") + "Gfp/GfpChannel/" };
 			}
 			else
 			{
@@ -231,7 +232,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			if (m_parent == null)
 				return Instrument.TestPath + direction + "/";
 			if (TypeName == "TestTreeNodeTypeGfpFramming")
-				return direction == "Tx" ? m_dataPaths[0] : m_dataPaths[1];
+				return direction == "Tx" ? m_dataPaths[2] : m_dataPaths[0];
 			return direction == "Tx" ? m_dataPaths[1] : m_dataPaths[0];
 		}
 
@@ -372,12 +373,13 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		}
 
 		/// <summary>
-		/// This node and its descendants, deepest first.
+		/// This node and its descendants, deepest first, in the reverse order of their adding
+		/// (members of a VCAT group before the group, which was added before them).
 		/// </summary>
 		public void CollectDeepestFirst(ArrayList nodes)
 		{
-			foreach (TestTreeNode child in m_children)
-				child.CollectDeepestFirst(nodes);
+			for (int index = m_children.Count - 1; index >= 0; index--)
+				((TestTreeNode)m_children[index]).CollectDeepestFirst(nodes);
 			nodes.Add(this);
 		}
 

@@ -146,7 +146,7 @@ namespace Ralsanex.Protocol.Design.Sui
 		/// <summary>
 		/// The keys the keyboard offers for the box: those of the base its mask holds (b: binary,
 		/// h: hexadecimal, # or 9: decimal, whole without a decimal point in the mask, else on the
-		/// box's own numeric keyboard if it names one), the
+		/// box's own numeric keyboard if it names one, with the decimal point), the
 		/// full keyboard for a box without digits in its mask (a text).
 		/// </summary>
 		private KeyboardType keyboardTypeOfMask()
@@ -165,7 +165,7 @@ namespace Ralsanex.Protocol.Design.Sui
 				{
 					return KeyboardType.Integer;
 				}
-				return ((m_keyboardType & KeyboardType.ALLOW_NUMBERS) != 0) ? m_keyboardType : KeyboardType.Exponential;
+				return ((m_keyboardType & KeyboardType.ALLOW_NUMBERS) != 0) ? (m_keyboardType | KeyboardType.DecimalNumeric) : KeyboardType.Exponential;
 			}
 			return KeyboardType.Full;
 		}
