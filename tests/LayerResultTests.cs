@@ -26,7 +26,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 		}
 
 		/// <summary>What a combo box raises when the user picks its selected item.</summary>
-		private static void Commit(ComboBox box)
+		internal static void Commit(ComboBox box)
 		{
 			typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { EventArgs.Empty });
 			DemoApplication.Pump();

@@ -45,6 +45,13 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 			return sts1;
 		}
 
+		/// <summary>Switches the laser of the tree's optical port on, as its Tx page's check box does.</summary>
+		private static void SwitchLaserOn(Application8100 application)
+		{
+			((IOpticalConnectorConfigurationTx)InstrumentInterface.Request(application.InstrumentInstance,
+				ObjectPaths.Test1WithSlash + "Tx/Optical[@id='1']/Configuration").InterfaceInstance).LaserStatus = true;
+		}
+
 		private static ITestConfiguration Configuration(Application8100 application)
 		{
 			return (ITestConfiguration)InstrumentInterface.Request(application.InstrumentInstance,
@@ -140,8 +147,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				Assert.DoesNotContain("00:00:00", testTime.Text);
 
 				// The laser is on: the Rx side receives a signal, no LOS.
-				((IOpticalConnectorConfigurationTx)InstrumentInterface.Request(application.InstrumentInstance,
-					ObjectPaths.Test1WithSlash + "Tx/Optical[@id='1']/Configuration").InterfaceInstance).LaserStatus = true;
+				SwitchLaserOn(application);
 				// A path alarm generated on the STS-1 Tx side is looped back to its Rx side.
 				IHopInjection injection = (IHopInjection)InstrumentInterface.Request(application.InstrumentInstance,
 					sts1.NodeInformation.DatapathList[2].DataPath + "Injection").InterfaceInstance;
@@ -194,8 +200,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 
 					// Loaded again over the same nodes, with the laser switched on since: the
 					// new pages show the objects the load made, with the file's values.
-					((IOpticalConnectorConfigurationTx)InstrumentInterface.Request(application.InstrumentInstance,
-						ObjectPaths.Test1WithSlash + "Tx/Optical[@id='1']/Configuration").InterfaceInstance).LaserStatus = true;
+					SwitchLaserOn(application);
 					DemoApplication.Pump();
 					folder.LoadConfiguration(file);
 					DemoApplication.Pump();

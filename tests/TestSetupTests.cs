@@ -79,10 +79,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 		private static void Choose(ComboBox comboBox, int index)
 		{
 			comboBox.SelectedIndex = index;
-			// What the combo box raises when the user picks an item.
-			typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic)
-				.Invoke(comboBox, new object[] { EventArgs.Empty });
-			DemoApplication.Pump();
+			LayerResultTests.Commit(comboBox);
 		}
 
 		private static int PagesOf<T>(Application8100 application) where T : Control
