@@ -33,6 +33,11 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
                 {
                     if (addTestElement(addedNode, parentElement) == null)
                         UnLockTheDocument();
+                    else if (!m_EventFromTheSUI)
+                        // A node the instrument added on its own (a loaded test) was appended with
+                        // its parent standing in for the current layer, and the views read that
+                        // one: assigning the property to itself shows them the current layer again.
+                        CurrentLayerTestElement = CurrentLayerTestElement;
                 }
                 else
                     UnLockTheDocument();

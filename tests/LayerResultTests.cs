@@ -271,6 +271,60 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 			});
 		}
 
+		/// <summary>
+		/// The summary's port and pattern rows follow their own alarm or errors: a frequency alarm
+		/// lights Frequency, not LOS; bit errors received light Bit Error while they arrive, and its
+		/// history after.
+		/// </summary>
+		[Fact]
+		public void TheSummaryRowsOfThePortAndThePatternFollowTheirOwnAlarmOrErrors()
+		{
+			DemoApplication.Run(delegate(Application8100 application)
+			{
+				LayerTests.MountTree(application, ETestTreeNodeType.TestTreeNodeTypeOptical, ETestTreeNodeType.TestTreeNodeTypeOc3,
+					ETestTreeNodeType.TestTreeNodeTypeSTS1, ETestTreeNodeType.TestTreeNodeTypePattern);
+				PageOpticalPortTx port = LayerTests.Show<PageOpticalPortTx>(application);
+				Tick(port, "m_chkLaserOn");
+				Choose(port, "m_cbAlarmType", EOpticalConnAlarmTypeRx.EOpticalConnAlarmTypeRxFrequency);
+				DemoApplication.Named<Button>(port, "m_btnAlarmGenerationOnOff").PerformClick();
+				DemoApplication.StartTest(application);
+				PageAlarmSummary summary = LayerTests.Show<PageAlarmSummary>(application);
+				DemoApplication.Pump();
+				Assert.True(Led(summary, "m_ledCPhysFreq"));
+				Assert.False(Led(summary, "m_ledCPhysLos") || Led(summary, "m_ledHPhysLos"));
+
+				DemoApplication.Named<Button>(LayerTests.Show<PagePatternTx>(application), "m_btnSend").PerformClick();
+				summary = LayerTests.Show<PageAlarmSummary>(application);
+				Assert.True(MeasurementTests.PumpUntil(delegate { return Led(summary, "m_ledCPatternBer"); }, 30));
+				Assert.True(MeasurementTests.PumpUntil(delegate { return !Led(summary, "m_ledCPatternBer"); }, 30));
+				Assert.True(Led(summary, "m_ledHPatternBer"));
+			});
+		}
+
+		/// <summary>
+		/// A node removed takes its counts and histories with it: after Clear Test the global
+		/// history LED is off, and the optical port made again starts from zero.
+		/// </summary>
+		[Fact]
+		public void AnOpticalPortMadeAgainAfterClearTestStartsFromZero()
+		{
+			DemoApplication.Run(delegate(Application8100 application)
+			{
+				LayerTests.MountTree(application, ETestTreeNodeType.TestTreeNodeTypeOptical, ETestTreeNodeType.TestTreeNodeTypeOc3);
+				PageOpticalPortRx rx = LayerTests.Show<PageOpticalPortRx>(application);
+				DemoApplication.StartTest(application);
+				// The laser is off: the Rx counts LOS seconds.
+				Assert.True(MeasurementTests.PumpUntil(delegate { return DemoApplication.Named<TextBox>(rx, "m_tbLosSeconds").Text != "0"; }, 30));
+				Control folder = application.GetTopFolder(0);
+				TestRunTests.Configuration(application).Clear();
+				for (int wait = 0; wait < 5; wait++)
+					DemoApplication.Pump();
+				Assert.False(Led(folder, "m_ledHistoryGlobalStatus"));
+				LayerTests.MountTree(application, ETestTreeNodeType.TestTreeNodeTypeOptical, ETestTreeNodeType.TestTreeNodeTypeOc3);
+				Assert.Equal("0", DemoApplication.Named<TextBox>(DemoApplication.Page<PageOpticalPortRx>(application), "m_tbLosSeconds").Text);
+			});
+		}
+
 		[Fact]
 		public void TheElectricalPortOfADs3NodeOffersLineCodingLboAndTerminationInTestSetup()
 		{

@@ -235,7 +235,11 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 		{
 			DemoApplication.Run(delegate(Application8100 application)
 			{
-				LayerTests.StartOc3Test(application);
+				// The laser on: the Rx receives no LOS to log.
+				LayerTests.MountTree(application, ETestTreeNodeType.TestTreeNodeTypeOptical, ETestTreeNodeType.TestTreeNodeTypeOc3,
+					ETestTreeNodeType.TestTreeNodeTypeSTS1);
+				TestRunTests.SwitchLaserOn(application);
+				DemoApplication.StartTest(application);
 				DemoApplication.Named<Button>(LayerTests.Show<PageHighOrderPathTx>(application), "m_btnAlarmGenerationOnOff").PerformClick();
 				DemoApplication.Named<Button>(LayerTests.Show<PageLineMultiplexTx>(application), "m_btnAlarmGenerationOnOff").PerformClick();
 				ListView logger = DemoApplication.Find<ListView>(LayerTests.Show<PageAlarmSummary>(application))[0];

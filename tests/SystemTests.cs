@@ -140,7 +140,11 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 		{
 			run(delegate(Application8100 application)
 			{
-				mountAndStartTest(application);
+				// Times from the test's start.
+				application.SuiPreferencesInstance.TestTimeDisplayMode = TestTimeDisplayType.Relative;
+				mountTest(application);
+				TestRunTests.SwitchLaserOn(application);
+				startTest(application);
 				raiseLosForSeconds(application, 2);
 				ListView logger = DemoApplication.Find<ListView>(showPage<PageAlarmSummary>(application, TEST_FOLDER))[0];
 				Assert.True(pumpUntil(delegate { return logger.Items.Count > 0 && logger.Items[0].SubItems[4].Text.Length > 0; }, 5000));
@@ -161,6 +165,17 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				Assert.True(pumpUntil(delegate { return logger.Items.Count == 1; }, 5000));
 				Assert.Equal("1", logger.Items[0].SubItems[0].Text);
 				Assert.Equal("LOS", logger.Items[0].SubItems[3].Text);
+
+				// The LOS the Rx receives once the laser is off is logged as well.
+				injection.AlarmGenerationStatus = false;
+				pumpUntil(delegate { return false; }, 1500);
+				((IOpticalConnectorConfigurationTx)InstrumentInterface.Request(application.InstrumentInstance,
+					ObjectPaths.Test1WithSlash + "Tx/Optical[@id='1']/Configuration").InterfaceInstance).LaserStatus = false;
+				Assert.True(pumpUntil(delegate { return logger.Items.Count == 2; }, 5000));
+				Assert.Equal("LOS", logger.Items[1].SubItems[3].Text);
+				// None is below zero, since Reset either.
+				foreach (ListViewItem item in logger.Items)
+					Assert.False(item.SubItems[1].Text.StartsWith("-"), item.SubItems[1].Text);
 			});
 		}
 
@@ -444,6 +459,12 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 		private static void mountAndStartTest(Application8100 application)
 		{
 			mountTest(application);
+			startTest(application);
+		}
+
+		/// <summary>Presses Start on the mounted test and waits until it runs.</summary>
+		private static void startTest(Application8100 application)
+		{
 			Button start = DemoApplication.Named<Button>(application.GetTopFolder(TEST_FOLDER), "m_bttnStart");
 			Assert.True(pumpUntil(delegate { return start.Enabled; }, 3000));
 			start.PerformClick();

@@ -46,13 +46,13 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 		}
 
 		/// <summary>Switches the laser of the tree's optical port on, as its Tx page's check box does.</summary>
-		private static void SwitchLaserOn(Application8100 application)
+		internal static void SwitchLaserOn(Application8100 application)
 		{
 			((IOpticalConnectorConfigurationTx)InstrumentInterface.Request(application.InstrumentInstance,
 				ObjectPaths.Test1WithSlash + "Tx/Optical[@id='1']/Configuration").InterfaceInstance).LaserStatus = true;
 		}
 
-		private static ITestConfiguration Configuration(Application8100 application)
+		internal static ITestConfiguration Configuration(Application8100 application)
 		{
 			return (ITestConfiguration)InstrumentInterface.Request(application.InstrumentInstance,
 				ObjectPaths.Test1WithSlash + "Configuration").InterfaceInstance;

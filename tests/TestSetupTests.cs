@@ -258,15 +258,20 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 
 		/// <summary>
 		/// Clear Test on a tree with a VCAT group removes the members before their group: the
-		/// program's handlers log no error.
+		/// program's handlers log no error. The group saved before loads after it: its Tx page
+		/// lists the members, and the Test Setup title and child-type buttons show the level the
+		/// grid shows (the test case's).
 		/// </summary>
 		[Fact]
-		public void ClearTestOfAVcatGroupLogsNoError()
+		public void ClearTestOfAVcatGroupLogsNoErrorAndTheGroupSavedLoadsAfterIt()
 		{
 			DemoApplication.Run(delegate(Application8100 application)
 			{
 				VcatTests.FinishTwoMemberGroup(application);
 				PageTestSetup page = DemoApplication.SetupPage(application);
+				TopFolderTest8100 folder = (TopFolderTest8100)application.GetTopFolder(0);
+				string file = Path.Combine(application.ConfigurationDataPath, "TestSetupTests.cfg");
+				Assert.True(application.RequestSuiPersistencyMgr().Save(file, ((FolderManagerTest)folder.InstFolderManager).DataPath));
 				DemoApplication.Finish(page);
 				TextWriter output = Console.Error;
 				StringWriter errors = new StringWriter();
@@ -276,13 +281,19 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 					AnswerYes(delegate { DemoApplication.Press(page, "Clear Test"); });
 					for (int wait = 0; wait < 5; wait++)
 						DemoApplication.Pump();
+					Assert.Equal(0, DemoApplication.Document(page).TestCaseElement.ChildNodes.Count);
+					folder.LoadConfiguration(file);
+					DemoApplication.Pump();
 				}
 				finally
 				{
 					Console.SetError(output);
+					File.Delete(file);
 				}
-				Assert.Equal(0, DemoApplication.Document(page).TestCaseElement.ChildNodes.Count);
 				Assert.DoesNotContain("Exception", errors.ToString());
+				Assert.Equal(2, DemoApplication.Find<VcgMemberInfoTx>(DemoApplication.Page<PageVcatGroupTx>(application)).Count);
+				Assert.Equal("Test Setup", page.SeparatorTitle.Text);
+				Assert.Empty(DemoApplication.Find<Button>(page).FindAll(delegate(Button button) { return button.Tag is string; }));
 			});
 		}
 

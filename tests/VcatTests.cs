@@ -18,14 +18,14 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 	{
 		#region Helpers
 		/// <summary>
-		/// Optical, OC-48, Next, the HOP-VCG cell of the VCAT grid: the OC-48 is the current layer
-		/// and offers the members.
+		/// Optical, the line rate (OC-48 or STM-16), Next, the HOP-VCG cell of the VCAT grid: the
+		/// line is the current layer and offers the members.
 		/// </summary>
-		private static TestSonetSDHDocument BuildGroup(PageTestSetup page)
+		private static TestSonetSDHDocument BuildGroup(PageTestSetup page, ETestTreeNodeType line)
 		{
 			TestSonetSDHDocument document = DemoApplication.Document(page);
 			DemoApplication.Add(page, ETestTreeNodeType.TestTreeNodeTypeOptical, 1);
-			DemoApplication.Add(page, ETestTreeNodeType.TestTreeNodeTypeOc48, 1);
+			DemoApplication.Add(page, line, 1);
 			DemoApplication.Press(page, "Next");
 			DemoApplication.Click<TestSonetSDHVCATGridControl>(page, 1);
 			Assert.NotNull(document.FindXMLNodeByTheNodeType(ETestTreeNodeType.ETreeNode_VCAT));
@@ -33,15 +33,15 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 		}
 
 		/// <summary>
-		/// Builds a group of two STS-1-v members (places 2 and 3) and presses Finish; returns the
-		/// group's Tx page.
+		/// Builds a group of two AU-4-v members on an STM-16 ([1,1] and [1,2]) and presses Finish;
+		/// returns the group's Tx page.
 		/// </summary>
 		internal static PageVcatGroupTx FinishTwoMemberGroup(Application8100 application)
 		{
 			PageTestSetup page = DemoApplication.SetupPage(application);
-			BuildGroup(page);
-			DemoApplication.AddMember(page, ETestTreeNodeType.TestTreeNodeTypeSTS1Vcg, 2);
-			DemoApplication.AddMember(page, ETestTreeNodeType.TestTreeNodeTypeSTS1Vcg, 3);
+			BuildGroup(page, ETestTreeNodeType.TestTreeNodeTypeStm16);
+			DemoApplication.AddMember(page, ETestTreeNodeType.TestTreeNodeTypeAU4v, 1);
+			DemoApplication.AddMember(page, ETestTreeNodeType.TestTreeNodeTypeAU4v, 4);
 			DemoApplication.Finish(page);
 			return DemoApplication.Page<PageVcatGroupTx>(application);
 		}
@@ -75,6 +75,12 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				Assert.True(DemoApplication.Named<SuiLed8100>(DemoApplication.Find<VcgMemberInfoRx>(rx)[0], "m_ledLomC").Value);
 				Assert.False(DemoApplication.Named<SuiLed8100>(DemoApplication.Find<VcgMemberInfoRx>(rx)[1], "m_ledLomC").Value);
 				Assert.True(DemoApplication.Named<SuiLed8100>(rx, "m_ledLomC").Value);
+				// It is the VCAT layer's alarm in the summary, logged under its own name.
+				PageAlarmSummary summary = LayerTests.Show<PageAlarmSummary>(application);
+				ListView logger = DemoApplication.Find<ListView>(summary)[0];
+				Assert.True(MeasurementTests.PumpUntil(delegate { return logger.Items.Count > 0 && logger.Items[logger.Items.Count - 1].SubItems[3].Text == "LOM"; }, 30));
+				Assert.True(DemoApplication.Named<SuiLed8100>(summary, "m_ledCVcat").Value);
+				Assert.False(DemoApplication.Named<SuiLed8100>(summary, "m_ledHHop").Value);
 			});
 		}
 		#endregion
@@ -90,7 +96,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 			DemoApplication.Run(delegate(Application8100 application)
 			{
 				PageTestSetup page = DemoApplication.SetupPage(application);
-				TestSonetSDHDocument document = BuildGroup(page);
+				TestSonetSDHDocument document = BuildGroup(page, ETestTreeNodeType.TestTreeNodeTypeOc48);
 				Assert.Equal(48, DemoApplication.Offered(document, ETestTreeNodeType.TestTreeNodeTypeSTS1Vcg).Count);
 				Assert.Equal(16, DemoApplication.Offered(document, ETestTreeNodeType.TestTreeNodeTypeSTS3cVcg).Count);
 				DemoApplication.AddMember(page, ETestTreeNodeType.TestTreeNodeTypeSTS3cVcg, 4);

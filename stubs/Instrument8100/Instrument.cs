@@ -242,8 +242,10 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		}
 
 		/// <summary>
-		/// Drops the objects below the given data paths (their node left the test tree): a node
-		/// added there again starts from the defaults, and a saved test holds none of them.
+		/// Drops the objects below the given data paths, and what the loopback counted there
+		/// (their node left the test tree, or a node is added there and the objects asked for
+		/// meanwhile were plain ones): a node added there again starts from the defaults and
+		/// from zero, and a saved test holds none of them.
 		/// </summary>
 		public void DropObjects(string[] dataPaths)
 		{
@@ -257,6 +259,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 							m_objects.Remove(path);
 					}
 				}
+				m_loopback.Forget(dataPaths);
 			}
 		}
 

@@ -51,6 +51,8 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			public double	Pending;
 			/// <summary>Errors counted in the current second.</summary>
 			public long		SecondCount;
+			/// <summary>The type's name as the counter was first asked for (a record's name).</summary>
+			public string	Name;
 		}
 
 		/// <summary>
@@ -208,6 +210,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			if (counter == null)
 			{
 				counter = new Counter();
+				counter.Name = name;
 				m_counters[key] = counter;
 			}
 			return counter;
@@ -451,16 +454,30 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			}
 			if (AnyReceivedAlarm(layer) || (layer == "GfpLinkLoss" && AnyGfpLinkLoss))
 				return true;
-			if (history)
+			foreach (DictionaryEntry entry in m_counters)
 			{
-				foreach (DictionaryEntry entry in m_counters)
-				{
-					string[] key = ((string)entry.Key).Split('|');
-					if (key[1] == "Alarm" && ((Counter)entry.Value).History && LayerOf(key[0], key[2]) == layer)
-						return true;
-				}
+				string[] key = ((string)entry.Key).Split('|');
+				Counter counter = (Counter)entry.Value;
+				if (key[1] == "Alarm" && history && counter.History && LayerOf(key[0], key[2]) == layer)
+					return true;
+				// The port's and the pattern's errors have rows of their own: on while errors
+				// arrive (in the last second), seen until the history is reset.
+				if (key[1] == "Error" && (counter.LastSecondCount > 0 || (history && counter.History)) && ErrorLayerOf(key[0]) == layer)
+					return true;
 			}
 			return false;
+		}
+
+		/// <summary>
+		/// The alarm-summary layer of the errors of an Rx statistic: PhysicalErrors for a port's,
+		/// PatternBer for a pattern's; null for the others (no row of their own).
+		/// </summary>
+		private static string ErrorLayerOf(string rxPath)
+		{
+			string layer = LayerOf(rxPath, string.Empty);
+			if (layer == "Physical")
+				return "PhysicalErrors";
+			return layer.StartsWith("Pattern") ? "PatternBer" : null;
 		}
 
 		/// <summary>
@@ -476,12 +493,15 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 				return "LineMs";
 			if (name.StartsWith("PtrAdj"))
 				return "Hop";
+			// A VCAT member's own alarms (LOM, OOM, SQM) are the group's layer's.
+			if (name.StartsWith("Vcat"))
+				return "Vcat";
 			string node = rxPath.Substring(0, rxPath.LastIndexOf('/'));
 			node = node.Substring(node.LastIndexOf('/') + 1).ToLower();
 			if (node.IndexOf('[') != -1)
 				node = node.Substring(0, node.IndexOf('['));
 			if (node.StartsWith("optical") || node.StartsWith("bnc") || node.StartsWith("bantam"))
-				return "Physical";
+				return Normalize(alarm).EndsWith("frequency") ? "Frequency" : "Physical";
 			if (node.StartsWith("pattern"))
 				return Normalize(alarm).IndexOf("lss") != -1 ? "PatternLss" : "PatternBer";
 			if (node.IndexOf("vcg") != -1)
@@ -696,15 +716,23 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 				}
 			}
 			// An alarm the Rx side sees in what it receives (no signal, an SQ, trace, label or
-			// pattern other than expected) is an alarmed second too.
+			// pattern other than expected) is an alarmed second too, and logged as a generated
+			// one (after the error performance, which counts the generated ones).
+			Hashtable received = new Hashtable();
 			foreach (string key in new ArrayList(m_counters.Keys))
 			{
 				string[] parts = key.Split('|');
+				Counter counter = (Counter)m_counters[key];
 				if (parts[1] == "Alarm" && !active.Contains(key) && ReceivedAlarm(parts[0], parts[2]))
-					((Counter)m_counters[key]).Seconds++;
+				{
+					counter.Seconds++;
+					received[key] = new string[] { parts[0], counter.Name };
+				}
 			}
 			MeasureSecond();
 			countPerformance(active);
+			foreach (DictionaryEntry entry in received)
+				active[entry.Key] = entry.Value;
 			foreach (Counter counter in m_counters.Values)
 			{
 				if (counter.SecondCount > 0)
@@ -809,6 +837,29 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			foreach (LogRecord record in m_activeAlarms.Values)
 				m_instrument.TestLogger.EndRecord(record);
 			m_activeAlarms.Clear();
+		}
+
+		/// <summary>
+		/// Forgets the counts, histories, error performance, pointers and alarms on of the Rx
+		/// statistics below the given data paths (their node left the test tree); the summary
+		/// looks again when a count went.
+		/// </summary>
+		public void Forget(string[] dataPaths)
+		{
+			int counters = m_counters.Count;
+			foreach (Hashtable table in new Hashtable[] { m_counters, m_activeAlarms, m_pointers, m_performance })
+			{
+				foreach (string key in new ArrayList(table.Keys))
+				{
+					foreach (string dataPath in dataPaths)
+					{
+						if (key.StartsWith(dataPath))
+							table.Remove(key);
+					}
+				}
+			}
+			if (m_counters.Count != counters)
+				m_instrument.NotifyPath(Instrument.TestPath + "AlarmSummary");
 		}
 
 		/// <summary>

@@ -131,7 +131,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			{
 				m_instrument.Loopback.Reset(false);
 				m_instrument.TestLogger.Clear();
-				m_startTime	= DateTime.UtcNow;
+				m_startTime	= WholeSecondNow();
 				m_running	= true;
 				SetState("TestStateMonitoringStarted");
 			}
@@ -171,6 +171,16 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		}
 
 		/// <summary>
+		/// Now to the whole second, as a start time: a log record's time has no fraction either,
+		/// and one made in the start's own second is at 00:00:00 from it.
+		/// </summary>
+		private static DateTime WholeSecondNow()
+		{
+			DateTime now = DateTime.UtcNow;
+			return now.AddTicks(-(now.Ticks % TimeSpan.TicksPerSecond));
+		}
+
+		/// <summary>
 		/// Clears the counts: a running test restarts its running time and its log, as at its
 		/// start.
 		/// </summary>
@@ -178,7 +188,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		{
 			if (m_running)
 			{
-				m_startTime = DateTime.UtcNow;
+				m_startTime = WholeSecondNow();
 				m_instrument.TestLogger.Clear();
 			}
 		}
@@ -466,11 +476,13 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		#region Tree changes
 
 		/// <summary>
-		/// Adds a node and raises NodeAdded.
+		/// Adds a node and raises NodeAdded; the objects the pages of a removed node asked for
+		/// at its paths meanwhile are dropped.
 		/// </summary>
 		public static TestTreeNode AddChild(Instrument instrument, TestTreeNode parent, ETestTreeNodeType type, int[] indices)
 		{
 			TestTreeNode child = parent.AddChild(type, indices);
+			instrument.DropObjects(child.DataPaths);
 			raiseNodeEvent(instrument, child, true);
 			return child;
 		}
