@@ -170,11 +170,15 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 			return (System.Collections.ArrayList)document.CurrentLayerTestElement.ListOfAvailableTestElement[document.GetNodeName(type)];
 		}
 
-		/// <summary>Presses Finish (or Setup) and lets the folder build its pages.</summary>
+		/// <summary>
+		/// Presses Finish (or Setup) and lets the folder build its pages, until the instrument's
+		/// state turns the caption (at most 4 s).
+		/// </summary>
 		public static void Finish(PageTestSetup page)
 		{
+			string caption = page.m_bttnSetup.Text;
 			page.m_bttnSetup.PerformClick();
-			for (int wait = 0; wait < 5; wait++)
+			for (int wait = 0; wait < 40 && (wait < 5 || page.m_bttnSetup.Text == caption); wait++)
 				Pump();
 		}
 
