@@ -66,7 +66,9 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				// Each Rx row receives the SQ its member's Tx side sends (0, 1).
 				Assert.Equal("1", DemoApplication.Named<TextBox>(DemoApplication.Find<VcgMemberInfoRx>(rx)[1], "m_tbAcsq").Text);
 
-				// The test runs; the first member's alarm (LOM is the first type offered) on.
+				// The test runs (the laser on); the first member's alarm (LOM is the first type
+				// offered) on.
+				TestRunTests.SwitchLaserOn(application);
 				DemoApplication.StartTest(application);
 				DemoApplication.Show(application, tx);
 				DemoApplication.Named<Button>(DemoApplication.Find<VcgMemberInfoTx>(tx)[0], "m_btnAlarmGenerationOnOff").PerformClick();
@@ -78,7 +80,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				// It is the VCAT layer's alarm in the summary, logged under its own name.
 				PageAlarmSummary summary = LayerTests.Show<PageAlarmSummary>(application);
 				ListView logger = DemoApplication.Find<ListView>(summary)[0];
-				Assert.True(MeasurementTests.PumpUntil(delegate { return logger.Items.Count > 0 && logger.Items[logger.Items.Count - 1].SubItems[3].Text == "LOM"; }, 30));
+				Assert.True(MeasurementTests.PumpUntil(delegate { return logger.Items.Count > 0 && logger.Items[0].SubItems[3].Text == "LOM"; }, 30));
 				Assert.True(DemoApplication.Named<SuiLed8100>(summary, "m_ledCVcat").Value);
 				Assert.False(DemoApplication.Named<SuiLed8100>(summary, "m_ledHHop").Value);
 			});
