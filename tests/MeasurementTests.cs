@@ -238,7 +238,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				// The laser on: the Rx receives no LOS to log.
 				LayerTests.MountTree(application, ETestTreeNodeType.TestTreeNodeTypeOptical, ETestTreeNodeType.TestTreeNodeTypeOc3,
 					ETestTreeNodeType.TestTreeNodeTypeSTS1);
-				TestRunTests.SwitchLaserOn(application);
+				TestRunTests.SwitchLaser(application, true);
 				DemoApplication.StartTest(application);
 				DemoApplication.Named<Button>(LayerTests.Show<PageHighOrderPathTx>(application), "m_btnAlarmGenerationOnOff").PerformClick();
 				DemoApplication.Named<Button>(LayerTests.Show<PageLineMultiplexTx>(application), "m_btnAlarmGenerationOnOff").PerformClick();

@@ -143,7 +143,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				// Times from the test's start.
 				application.SuiPreferencesInstance.TestTimeDisplayMode = TestTimeDisplayType.Relative;
 				mountTest(application);
-				TestRunTests.SwitchLaserOn(application);
+				TestRunTests.SwitchLaser(application, true);
 				startTest(application);
 				raiseLosForSeconds(application, 2);
 				ListView logger = DemoApplication.Find<ListView>(showPage<PageAlarmSummary>(application, TEST_FOLDER))[0];
@@ -169,8 +169,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				// The LOS the Rx receives once the laser is off is logged as well.
 				injection.AlarmGenerationStatus = false;
 				pumpUntil(delegate { return false; }, 1500);
-				((IOpticalConnectorConfigurationTx)InstrumentInterface.Request(application.InstrumentInstance,
-					ObjectPaths.Test1WithSlash + "Tx/Optical[@id='1']/Configuration").InterfaceInstance).LaserStatus = false;
+				TestRunTests.SwitchLaser(application, false);
 				Assert.True(pumpUntil(delegate { return logger.Items.Count == 2; }, 5000));
 				Assert.Equal("LOS", logger.Items[1].SubItems[3].Text);
 				// None is below zero, since Reset either.

@@ -45,11 +45,11 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 			return sts1;
 		}
 
-		/// <summary>Switches the laser of the tree's optical port on, as its Tx page's check box does.</summary>
-		internal static void SwitchLaserOn(Application8100 application)
+		/// <summary>Switches the laser of the tree's optical port on or off, as its Tx page's check box does.</summary>
+		internal static void SwitchLaser(Application8100 application, bool on)
 		{
 			((IOpticalConnectorConfigurationTx)InstrumentInterface.Request(application.InstrumentInstance,
-				ObjectPaths.Test1WithSlash + "Tx/Optical[@id='1']/Configuration").InterfaceInstance).LaserStatus = true;
+				ObjectPaths.Test1WithSlash + "Tx/Optical[@id='1']/Configuration").InterfaceInstance).LaserStatus = on;
 		}
 
 		internal static ITestConfiguration Configuration(Application8100 application)
@@ -147,7 +147,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				Assert.DoesNotContain("00:00:00", testTime.Text);
 
 				// The laser is on: the Rx side receives a signal, no LOS.
-				SwitchLaserOn(application);
+				SwitchLaser(application, true);
 				// A path alarm generated on the STS-1 Tx side is looped back to its Rx side.
 				IHopInjection injection = (IHopInjection)InstrumentInterface.Request(application.InstrumentInstance,
 					sts1.NodeInformation.DatapathList[2].DataPath + "Injection").InterfaceInstance;
@@ -200,7 +200,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 
 					// Loaded again over the same nodes, with the laser switched on since: the
 					// new pages show the objects the load made, with the file's values.
-					SwitchLaserOn(application);
+					SwitchLaser(application, true);
 					DemoApplication.Pump();
 					folder.LoadConfiguration(file);
 					DemoApplication.Pump();

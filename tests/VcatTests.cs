@@ -68,7 +68,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 
 				// The test runs (the laser on); the first member's alarm (LOM is the first type
 				// offered) on.
-				TestRunTests.SwitchLaserOn(application);
+				TestRunTests.SwitchLaser(application, true);
 				DemoApplication.StartTest(application);
 				DemoApplication.Show(application, tx);
 				DemoApplication.Named<Button>(DemoApplication.Find<VcgMemberInfoTx>(tx)[0], "m_btnAlarmGenerationOnOff").PerformClick();
