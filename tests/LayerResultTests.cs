@@ -4,6 +4,7 @@ using System.Windows.Forms;
 
 using Ralsanex.Protocol.Design.Sui;
 using Ralsanex.Protocol.Services.Presentation;
+using Ralsanex.Protocol.SonetSdh.Instrument8100;
 using Ralsanex.Protocol.SonetSdh.Instrument8100.Interop;
 using Xunit;
 
@@ -303,7 +304,8 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 
 		/// <summary>
 		/// A node removed takes its counts and histories with it: after Clear Test the global
-		/// history LED is off, and the optical port made again starts from zero.
+		/// history LED is off, also when a page still open on the removed port reads its LOS once
+		/// more, and the optical port made again starts from zero.
 		/// </summary>
 		[Fact]
 		public void AnOpticalPortMadeAgainAfterClearTestStartsFromZero()
@@ -317,6 +319,8 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				Assert.True(MeasurementTests.PumpUntil(delegate { return DemoApplication.Named<TextBox>(rx, "m_tbLosSeconds").Text != "0"; }, 30));
 				Control folder = application.GetTopFolder(0);
 				TestRunTests.Configuration(application).Clear();
+				InstrumentInterface late = InstrumentInterface.Request(application.InstrumentInstance, rx.PageInfo.PagePath + "Statistic");
+				Assert.Equal(EAlarmState.Off, ((IOpticalConnectorStatisticRx)late.InterfaceInstance).GetAlarm(EOpticalConnAlarmTypeRx.EOpticalConnAlarmTypeRxLos).CurrentState);
 				for (int wait = 0; wait < 5; wait++)
 					DemoApplication.Pump();
 				Assert.False(Led(folder, "m_ledHistoryGlobalStatus"));

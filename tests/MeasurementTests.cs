@@ -67,7 +67,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 		/// <summary>
 		/// The frames the GFP layer sends are counted on the Tx and Rx statistics while the test
 		/// runs; a CID the Rx channel does not expect makes every data frame a CID mismatch,
-		/// discarded: the client's link is lost.
+		/// discarded: the client's link is lost, and the loss logged.
 		/// </summary>
 		[Fact]
 		public void GfpStatisticsCountTheFramesTheLoopbackCarries()
@@ -93,6 +93,18 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				PageAlarmSummary summary = LayerTests.Show<PageAlarmSummary>(application);
 				Assert.True(DemoApplication.Named<SuiLed8100>(summary, "m_ledCLinkLoss").Value);
 				Assert.True(DemoApplication.Named<SuiLed8100>(summary, "m_ledCGlobal").Value);
+				// The link loss is logged as the other alarms the Rx receives, and its seconds counted.
+				ListView logger = DemoApplication.Find<ListView>(summary)[0];
+				Assert.True(PumpUntil(delegate
+				{
+					foreach (ListViewItem item in logger.Items)
+					{
+						if (item.SubItems[3].Text == "LINK-LOSS" && item.SubItems[4].Text == "Pending")
+							return true;
+					}
+					return false;
+				}));
+				Assert.NotEqual("0", Text(LayerTests.Show<PageGfpClientRx>(application), "m_tbLinkLossSeconds"));
 			});
 		}
 

@@ -286,10 +286,15 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		/// while its Tx side sends no signal (LOS generated, an optical one's laser off); the SQ
 		/// mismatch of a VCAT member (of any member, for the group) when the SQ the member's Tx
 		/// side sends differs from its expected SQ; a trace, label or pattern other than expected
-		/// (see ExpectedMismatch).
+		/// (see ExpectedMismatch); a GFP client's link loss while its GFP layer does not deliver.
+		/// A statistic no longer in the test tree sees none.
 		/// </summary>
 		private bool ReceivedAlarm(string rxPath, string alarmName)
 		{
+			if (!InTestTree(rxPath))
+				return false;
+			if (rxPath.EndsWith("/GfpFAdapter/ExternalEthernet/Statistic"))
+				return !new GfpLayer(this, rxPath).Delivers;
 			string name = Normalize(alarmName);
 			if (name.EndsWith("los") && LayerOf(rxPath, alarmName) == "Physical")
 				return !PortStatistic.SignalSent(m_instrument, rxPath.Replace("/Rx/", "/Tx/"));
@@ -416,11 +421,21 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 				string[] parts = key.Split('|');
 				if (parts[1] != "Alarm" || (layer != null && LayerOf(parts[0], parts[2]) != layer))
 					continue;
-				TestTreeNode node = m_instrument.RootNode.FindByDataPath(parts[0]);
-				if (node != null && node.Parent != null && ReceivedAlarm(parts[0], parts[2]))
+				if (ReceivedAlarm(parts[0], parts[2]))
 					return true;
 			}
 			return false;
+		}
+
+		/// <summary>
+		/// True when an Rx statistic stands at a data path of a node of the test tree (not at a
+		/// removed node's).
+		/// </summary>
+		private bool InTestTree(string rxPath)
+		{
+			string path = TestTreeNode.InstrumentPath(rxPath);
+			TestTreeNode node = m_instrument.RootNode.FindByDataPath(path);
+			return node != null && node.Parent != null && Array.IndexOf(node.DataPaths, path.Substring(0, path.LastIndexOf('/') + 1)) != -1;
 		}
 
 		/// <summary>

@@ -70,7 +70,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 
 		/// <summary>Words of alarm type names that name the layer, the direction or the kind.</summary>
 		private static readonly string[] s_layerWords = new string[] { "alarm", "type", "ms", "mult", "section", "path", "lop", "ds1", "ds3",
-			"e1", "e2", "e3", "e4", "tx", "rx", "gfp", "ch", "cmf", "upi", "e", "optical", "elect", "conn", "evgat", "vcg" };
+			"e1", "e2", "e3", "e4", "tx", "rx", "gfp", "ch", "cmf", "upi", "e", "ext", "eth", "optical", "elect", "conn", "evgat", "vcg" };
 
 		/// <summary>
 		/// The name an alarm of an Rx statistic has on the pages: the words of its type name that
@@ -133,15 +133,12 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 
 		/// <summary>
 		/// The current state of an alarm the instrument measures itself rather than receives
-		/// from a Tx object (the GFP client's link loss, the external timing port's alarms); null
-		/// for the other alarms.
+		/// from a Tx object (the external timing port's alarms); null for the other alarms.
 		/// </summary>
 		private object MeasuredAlarm(string rxPath, string alarmName)
 		{
 			bool active;
-			if (rxPath.EndsWith("/GfpFAdapter/ExternalEthernet/Statistic"))
-				active = !new GfpLayer(this, rxPath).Delivers;
-			else if (rxPath == ExternalTimingStatistic.TxPath + "Statistic" || rxPath == ExternalTimingStatistic.RxPath + "Statistic")
+			if (rxPath == ExternalTimingStatistic.TxPath + "Statistic" || rxPath == ExternalTimingStatistic.RxPath + "Statistic")
 				active = ExternalTimingStatistic.AlarmOn(m_instrument, rxPath, alarmName);
 			else
 				return null;
