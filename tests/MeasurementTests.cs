@@ -267,7 +267,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 		/// <summary>
 		/// The external timing Rx receives what its Tx sends: the frequency of the signal type
 		/// sent, offset from the one expected (frequency alarm), and no signal (LOS) from a sine
-		/// wave when a digital signal is expected.
+		/// wave when a digital signal is expected. None of its alarms is the test's.
 		/// </summary>
 		[Fact]
 		public void ClockSynchronizationRxFollowsTheTxSignal()
@@ -285,6 +285,10 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				Assert.NotEqual("0", Text(page, "m_tbFrequencyOffsetRx"));
 				Assert.True(DemoApplication.Named<SuiLed8100>(page, "m_ledCurrentFrequencyRx").Value);
 				Assert.False(DemoApplication.Named<SuiLed8100>(page, "m_ledCurrentLosRx").Value);
+				// The timing port stands at no node of the test: a cleared test's global H stays dark.
+				TestRunTests.Configuration(application).Clear();
+				DemoApplication.Pump();
+				Assert.False(DemoApplication.Named<SuiLed8100>(application.GetTopFolder(0), "m_ledHistoryGlobalStatus").Value);
 
 				SystemTests.choose(sent, EExternalTimingInterfaceType.Sinusodial10Mhz);
 				Assert.True(DemoApplication.Named<SuiLed8100>(page, "m_ledCurrentLosRx").Value);

@@ -439,7 +439,7 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 		}
 
 		/// <summary>
-		/// True when any alarm was seen since the last history reset.
+		/// True when any alarm of the test tree was seen since the last history reset.
 		/// </summary>
 		public bool AnyHistory
 		{
@@ -447,7 +447,8 @@ namespace Ralsanex.Protocol.SonetSdh.Instrument8100
 			{
 				foreach (DictionaryEntry entry in m_counters)
 				{
-					if (((string)entry.Key).IndexOf("|Alarm|") != -1 && ((Counter)entry.Value).History)
+					string key = (string)entry.Key;
+					if (key.IndexOf("|Alarm|") != -1 && ((Counter)entry.Value).History && InTestTree(key.Substring(0, key.IndexOf('|'))))
 						return true;
 				}
 				return AnyAlarmActive;
