@@ -232,7 +232,6 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 					byte[] testConfigurationBuffer = ((Instrument8100.Interop.ITestConfiguration)configRequest.InterfaceInstance).GenerateReportData();
 	
 						// Create XMLNode
-					ScriptRecorder.UseOutputForNextInputParameter(1);
 					// The report buffer is decoded as ASCII, so any byte above 127 becomes '?'.
 					ASCIIEncoding asciiEncoding = new ASCIIEncoding();
 					string testDataSting = asciiEncoding.GetString(testConfigurationBuffer);

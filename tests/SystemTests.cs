@@ -394,7 +394,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 		}
 
 		/// <summary>The script page's Record led button (the page's only one).</summary>
-		private static void pressRecord(PageToolsScript8100 page)
+		internal static void pressRecord(PageToolsScript8100 page)
 		{
 			DemoApplication.Find<XLedButton>(page)[0].PerformClick();
 			DemoApplication.Pump();

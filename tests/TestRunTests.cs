@@ -239,10 +239,17 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 
 				string file = Path.Combine(application.ReportDataPath, "TestRunTests.txt");
 				string report;
+				// Recorded to the script, the report adds each section it creates.
+				PageToolsScript8100 scriptPage = SystemTests.showPage<PageToolsScript8100>(application, 2);
+				SystemTests.pressRecord(scriptPage);
 				using (ReportDialog dialog = new ReportDialog(folder))
 				{
 					dialog.Generate(file, 3);
 				}
+				SystemTests.pressRecord(scriptPage);
+				string script = DemoApplication.Find<RichTextBox>(scriptPage)[0].Text;
+				Assert.Contains("reportDocument.AddReportSection(reportSectionTestSummary", script);
+				Assert.DoesNotContain("AddReportSection(output", script);
 				try
 				{
 					report = File.ReadAllText(file);
