@@ -225,6 +225,39 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 		}
 
 		[Fact]
+		public void AScriptRecordingGoesOnThroughTheLoadOfAFileSavedAfterALoad()
+		{
+			DemoApplication.Run(delegate(Application8100 application)
+			{
+				TopFolderTest8100 folder = (TopFolderTest8100)application.GetTopFolder(0);
+				MountTree(application);
+				string file = Path.Combine(application.ConfigurationDataPath, "TestRunTestsScript.cfg");
+				string path = ((FolderManagerTest)folder.InstFolderManager).DataPath;
+				PageToolsScript8100 scriptPage;
+				try
+				{
+					Assert.True(application.RequestSuiPersistencyMgr().Save(file, path));
+					folder.LoadConfiguration(file);
+					DemoApplication.Pump();
+					// Saved after a load, the file holds every folder's settings, the Tools folder's too.
+					Assert.True(application.RequestSuiPersistencyMgr().Save(file, path));
+					scriptPage = SystemTests.showPage<PageToolsScript8100>(application, 2);
+					SystemTests.pressRecord(scriptPage);
+					folder.LoadConfiguration(file);
+					DemoApplication.Pump();
+				}
+				finally
+				{
+					File.Delete(file);
+				}
+				// The page shown now is the one that recorded.
+				scriptPage = SystemTests.showPage<PageToolsScript8100>(application, 2);
+				SystemTests.pressRecord(scriptPage);
+				Assert.Contains("LoadFile(", DemoApplication.Find<RichTextBox>(scriptPage)[0].Text);
+			});
+		}
+
+		[Fact]
 		public void TheReportHasASectionForEachPageOfTheStoppedTest()
 		{
 			DemoApplication.Run(delegate(Application8100 application)

@@ -611,7 +611,8 @@ namespace Ralsanex.Protocol.Design.Sui
 		}
 
 		/// <summary>
-		/// Reads back the key settings written by Serialize; the pages shown then re-read them.
+		/// Reads back the key settings written by Serialize; the pages are made anew only when one
+		/// of them changes.
 		/// </summary>
 		public virtual ushort Deserialize(DataModelReader dataModel)
 		{
@@ -624,8 +625,9 @@ namespace Ralsanex.Protocol.Design.Sui
 					string value = dataModel.GetValue(getKeySettingsPagePath(pageType) + "." + element.Key);
 					if (value != null && element.PersistencyFlag != 0)
 					{
+						string current = element.ValueString;
 						element.ValueString = value;
-						changed = true;
+						changed |= element.ValueString != current;
 					}
 				}
 			}
