@@ -233,7 +233,6 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				MountTree(application);
 				string file = Path.Combine(application.ConfigurationDataPath, "TestRunTestsScript.cfg");
 				string path = ((FolderManagerTest)folder.InstFolderManager).DataPath;
-				PageToolsScript8100 scriptPage;
 				try
 				{
 					Assert.True(application.RequestSuiPersistencyMgr().Save(file, path));
@@ -241,8 +240,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 					DemoApplication.Pump();
 					// Saved after a load, the file holds every folder's settings, the Tools folder's too.
 					Assert.True(application.RequestSuiPersistencyMgr().Save(file, path));
-					scriptPage = SystemTests.showPage<PageToolsScript8100>(application, 2);
-					SystemTests.pressRecord(scriptPage);
+					SystemTests.pressRecord(SystemTests.showPage<PageToolsScript8100>(application, 2));
 					folder.LoadConfiguration(file);
 					DemoApplication.Pump();
 				}
@@ -251,7 +249,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 					File.Delete(file);
 				}
 				// The page shown now is the one that recorded.
-				scriptPage = SystemTests.showPage<PageToolsScript8100>(application, 2);
+				PageToolsScript8100 scriptPage = SystemTests.showPage<PageToolsScript8100>(application, 2);
 				SystemTests.pressRecord(scriptPage);
 				Assert.Contains("LoadFile(", DemoApplication.Find<RichTextBox>(scriptPage)[0].Text);
 			});
