@@ -339,9 +339,15 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
                             {
                                 IMSLoggerInterop.ILogRecord instLogRec = range[i];
                                 // Records go through the same path as live records, so a duplicate
-                                // identifier throws ArgumentException. That exception is not
-                                // caught here.
-                                processNewLogRecord(ref instLogRec);
+                                // identifier throws ArgumentException. A record already received
+                                // through an event is skipped.
+                                try
+                                {
+                                    processNewLogRecord(ref instLogRec);
+                                }
+                                catch (System.ArgumentException)
+                                {
+                                }
                             }
                             lock (m_filteredList.SyncRoot)
                             {
@@ -463,11 +469,15 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 
             lock (m_completeSortedList.SyncRoot)
             {
-               // A missing identifier yields null here, and reading Identifier on it below throws
-               // NullReferenceException, not the ArgumentException.
+               // A missing identifier yields null here; such an update is ignored, since the
+               // record is not yet in the model.
                prevInstLog = (IMSLoggerInterop.ILogRecord)m_completeSortedList[instLog.Identifier];
             }
             // Maybe it was not found ?
+            if (prevInstLog == null)
+            {
+                return;
+            }
             // No problem if != null, replace with the new instance.
             // This assumes that the identifier has not been modified on this code
 
@@ -716,22 +726,25 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
         {
             // An end past the last record is clamped, so an empty list makes the end -1 and the
             // call throws for any begin of 0 or more.
-            if (endPosition >= m_filteredList.Count)
+            lock (m_filteredList.SyncRoot)
             {
-                endPosition = m_filteredList.Count - 1;
+                if (endPosition >= m_filteredList.Count)
+                {
+                    endPosition = m_filteredList.Count - 1;
+                }
+                if (endPosition < beginPosition)
+                {
+                    throw new System.ArgumentOutOfRangeException("End position must be greater or equal to begin position.");
+                }
+                // The bounds are inclusive. Example: begin 10, end 19 gives 10 records.
+                int count = (endPosition - beginPosition) + 1;
+                IMSLoggerInterop.ILogRecord[] ret = new IMSLoggerInterop.ILogRecord[count];
+                for (int i = 0; i < count; i++)
+                {
+                    ret[i] = (IMSLoggerInterop.ILogRecord)m_filteredList.GetByIndex(beginPosition + i);
+                }
+                return ret;
             }
-            if (endPosition < beginPosition)
-            {
-                throw new System.ArgumentOutOfRangeException("End position must be greater or equal to begin position.");
-            }
-            // The bounds are inclusive. Example: begin 10, end 19 gives 10 records.
-            int count = (endPosition - beginPosition) + 1;
-            IMSLoggerInterop.ILogRecord[] ret = new IMSLoggerInterop.ILogRecord[count];
-            for (int i = 0; i < count; i++)
-            {
-                ret[i] = (IMSLoggerInterop.ILogRecord)m_filteredList.GetByIndex(beginPosition + i);
-            }
-            return ret;
         }
 
 
