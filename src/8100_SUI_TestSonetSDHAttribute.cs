@@ -75,10 +75,8 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
             }
             set
             {
-                // The state is stored before the switch, so OS_PENDING is kept even though the
-                // setter then throws.
-                m_objectState = value;
-                switch (m_objectState)
+                // The state is stored after the switch, so OS_PENDING is never kept.
+                switch (value)
                 {
                     // Every state except pending keeps the attribute visible; only read-write
                     // leaves it enabled.
@@ -91,8 +89,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
                         Enabled = false;
                         break;
                     case EObjectState.OS_PENDING:
-                        // Once OS_PENDING is stored, reading Enabled runs this setter again and
-                        // throws every time.
+                        // OS_PENDING is rejected before it is stored.
                         throw new NotSupportedException("Pending state is not valid for a SUI Combo Box");
                     case EObjectState.OS_NON_SETTABLE:
                         Visible = true;
@@ -104,6 +101,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
                         break;
 
                 }
+                m_objectState = value;
             }
         }
         #region Summary
