@@ -61,13 +61,21 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
             {
                 // Handlers are removed before the interfaces are released. Removal with a new
                 // delegate works because delegates compare equal on target and method.
-                m_tu3LopOhStatsRx.NotifyObjectChanged -= new EventHandler(m_tu3LopOhStatsRx_NotifyObjectChanged);
-                m_tu3LopStatsRx.NotifyObjectChanged -= new EventHandler(m_tu3LopStatsRx_NotifyObjectChanged);
-                m_tu3LopInjectionRx.NotifyObjectChanged -= new EventHandler(m_tu3LopInjectionRx_NotifyObjectChanged);
-
-                InstrumentInterface.Release(m_tu3LopOhStatsRx);
-                InstrumentInterface.Release(m_tu3LopStatsRx);
-                InstrumentInterface.Release(m_tu3LopInjectionRx);
+                if (m_tu3LopOhStatsRx != null)
+                {
+                    m_tu3LopOhStatsRx.NotifyObjectChanged -= new EventHandler(m_tu3LopOhStatsRx_NotifyObjectChanged);
+                    InstrumentInterface.Release(m_tu3LopOhStatsRx);
+                }
+                if (m_tu3LopStatsRx != null)
+                {
+                    m_tu3LopStatsRx.NotifyObjectChanged -= new EventHandler(m_tu3LopStatsRx_NotifyObjectChanged);
+                    InstrumentInterface.Release(m_tu3LopStatsRx);
+                }
+                if (m_tu3LopInjectionRx != null)
+                {
+                    m_tu3LopInjectionRx.NotifyObjectChanged -= new EventHandler(m_tu3LopInjectionRx_NotifyObjectChanged);
+                    InstrumentInterface.Release(m_tu3LopInjectionRx);
+                }
 
                 if (components != null)
                 {
