@@ -1990,6 +1990,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 						ILogRecord[] partialLogModel = m_loggerDataModel.GetRange(initialPosition, initialPosition + m_logEntriesToDisplay - 1);
 						lock (m_syncListLock)
 						{
+							m_logEntriesList.Items.Clear();
 							for (int i = 0; i < partialLogModel.Length; i++)
 							{
 								addNewItem(partialLogModel[i]);
