@@ -80,12 +80,16 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 
 			    // Unsubscribe before releasing so a late change notification cannot reach a page
 			    // whose instrument interfaces are already gone.
-			    m_ds1ConfigurationRx.NotifyObjectChanged -= new EventHandler(m_ds1ConfigurationRx_NotifyObjectChanged);
-			    m_ds1StatisticRx.NotifyObjectChanged -= new EventHandler(m_ds1StatisticRx_NotifyObjectChanged);
+			    if (m_ds1ConfigurationRx != null)
+				    m_ds1ConfigurationRx.NotifyObjectChanged -= new EventHandler(m_ds1ConfigurationRx_NotifyObjectChanged);
+			    if (m_ds1StatisticRx != null)
+				    m_ds1StatisticRx.NotifyObjectChanged -= new EventHandler(m_ds1StatisticRx_NotifyObjectChanged);
 			    // Each interface obtained with Request in Page_Load is handed back here; both
 			    // requests and both releases must stay paired.
-			    InstrumentInterface.Release(m_ds1ConfigurationRx);
-			    InstrumentInterface.Release(m_ds1StatisticRx);
+			    if (m_ds1ConfigurationRx != null)
+				    InstrumentInterface.Release(m_ds1ConfigurationRx);
+			    if (m_ds1StatisticRx != null)
+				    InstrumentInterface.Release(m_ds1StatisticRx);
             }
 			// The base class disposes the inherited group boxes and the controls they contain, so
 			// it runs after this page has detached from the instrument.
