@@ -45,13 +45,17 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 
 				// Unhooks the handlers before the proxies are released so a late instrument
 				// notification does not reach a page that is being torn down.
-				m_ds1ConfigurationTx.NotifyObjectChanged -= new EventHandler(m_ds1ConfigurationTx_NotifyObjectChanged);
-				m_ds1Injection.NotifyObjectChanged -= new EventHandler(m_ds1Injection_NotifyObjectChanged);
+				if (m_ds1ConfigurationTx != null)
+					m_ds1ConfigurationTx.NotifyObjectChanged -= new EventHandler(m_ds1ConfigurationTx_NotifyObjectChanged);
+				if (m_ds1Injection != null)
+					m_ds1Injection.NotifyObjectChanged -= new EventHandler(m_ds1Injection_NotifyObjectChanged);
 
 				// Each proxy obtained with Request in Page_Load is handed back here; both are
 				// released only when disposing is true.
-				InstrumentInterface.Release(m_ds1ConfigurationTx);
-				InstrumentInterface.Release(m_ds1Injection);
+				if (m_ds1ConfigurationTx != null)
+					InstrumentInterface.Release(m_ds1ConfigurationTx);
+				if (m_ds1Injection != null)
+					InstrumentInterface.Release(m_ds1Injection);
 
 			}
 			base.Dispose( disposing );
@@ -451,11 +455,16 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 			IDs1Injection ds1Injection = (IDs1Injection)m_ds1Injection.InterfaceInstance;
 			try
 			{
-				// Only an instrument rejection marks the entry invalid; a value that is not a
-				// whole number throws from Parse and is not caught here.
+				// An instrument rejection or a value that is not a whole number marks the
+				// entry invalid.
 				ds1Injection.AmountOfManualErrors = Int32.Parse(v.EnteredValue.ToString());
 			}
 			catch(System.Runtime.InteropServices.COMException)
+			{
+				v.IsValid = false;
+				v.ErrorMessage = "Invalid value, please try again.";
+			}
+			catch(FormatException)
 			{
 				v.IsValid = false;
 				v.ErrorMessage = "Invalid value, please try again.";
@@ -472,6 +481,11 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 				ds1Injection.AutomatedErrorRate = Double.Parse(v.EnteredValue.ToString());
 			}
 			catch(System.Runtime.InteropServices.COMException)
+			{
+				v.IsValid = false;
+				v.ErrorMessage = "Invalid value, please try again.";
+			}
+			catch(FormatException)
 			{
 				v.IsValid = false;
 				v.ErrorMessage = "Invalid value, please try again.";
