@@ -79,14 +79,26 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 
                 // Detaches the handlers before releasing the interfaces so the instrument cannot
                 // call back into a page that is going away. Both fields are set only in Page_Load,
-                // so disposing a page that was never loaded would fail here.
-                m_ds3ConfigurationRx.NotifyObjectChanged -= new EventHandler (m_ds3ConfigurationRx_NotifyObjectChanged);
-                m_ds3StatisticRx.NotifyObjectChanged -= new EventHandler (m_ds3StatisticRx_NotifyObjectChanged);
+                // so they are skipped when the page was never loaded.
+                if (m_ds3ConfigurationRx != null)
+                {
+                    m_ds3ConfigurationRx.NotifyObjectChanged -= new EventHandler (m_ds3ConfigurationRx_NotifyObjectChanged);
+                }
+                if (m_ds3StatisticRx != null)
+                {
+                    m_ds3StatisticRx.NotifyObjectChanged -= new EventHandler (m_ds3StatisticRx_NotifyObjectChanged);
+                }
 
                 // Each interface obtained with InstrumentInterface.Request in Page_Load is handed
                 // back here with Release, one release per request.
-                InstrumentInterface.Release (m_ds3ConfigurationRx);
-                InstrumentInterface.Release (m_ds3StatisticRx);
+                if (m_ds3ConfigurationRx != null)
+                {
+                    InstrumentInterface.Release (m_ds3ConfigurationRx);
+                }
+                if (m_ds3StatisticRx != null)
+                {
+                    InstrumentInterface.Release (m_ds3StatisticRx);
+                }
             }
 
             base.Dispose (disposing);
