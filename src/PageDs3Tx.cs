@@ -467,10 +467,19 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 			IDs3Injection ds3Injection = (IDs3Injection)m_ds3Injection.InterfaceInstance;
 			try
 			{
-				// Only COMException is caught; a FormatException or OverflowException from
-				// Int32.Parse leaves this method uncaught, so the entered text must already be a
-				// whole number that fits in Int32.
+				// A FormatException or OverflowException from Int32.Parse fails the validation
+				// just like a refusal from the instrument.
 				ds3Injection.AmountOfManualErrors = Int32.Parse(v.EnteredValue.ToString());
+			}
+			catch (FormatException)
+			{
+				v.IsValid = false;
+				v.ErrorMessage = "Invalid value, please try again.";
+			}
+			catch (OverflowException)
+			{
+				v.IsValid = false;
+				v.ErrorMessage = "Invalid value, please try again.";
 			}
 			catch (COMException)
 			{
@@ -490,6 +499,11 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 				// system settings; the text is written back by setInjection in the
 				// ExponentialFormatTx format.
 				ds3Injection.AutomatedErrorRate = Double.Parse(v.EnteredValue.ToString());
+			}
+			catch (FormatException)
+			{
+				v.IsValid = false;
+				v.ErrorMessage = "Invalid value, please try again.";
 			}
 			catch (COMException)
 			{
