@@ -86,12 +86,16 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 				}
 				// Handlers are removed before the interfaces are released so that a notification
 				// arriving during release cannot call back into a page being torn down.
-				m_e1ConfigurationTx.NotifyObjectChanged -= new EventHandler(m_e1ConfigurationTx_NotifyObjectChanged);
-				m_e1Injection.NotifyObjectChanged -= new EventHandler(m_e1Injection_NotifyObjectChanged);
+				if(m_e1ConfigurationTx != null)
+					m_e1ConfigurationTx.NotifyObjectChanged -= new EventHandler(m_e1ConfigurationTx_NotifyObjectChanged);
+				if(m_e1Injection != null)
+					m_e1Injection.NotifyObjectChanged -= new EventHandler(m_e1Injection_NotifyObjectChanged);
 
 				// Each Request made in Page_Load is paired with a Release here.
-				InstrumentInterface.Release(m_e1ConfigurationTx);
-				InstrumentInterface.Release(m_e1Injection);
+				if(m_e1ConfigurationTx != null)
+					InstrumentInterface.Release(m_e1ConfigurationTx);
+				if(m_e1Injection != null)
+					InstrumentInterface.Release(m_e1Injection);
 			}
 			base.Dispose( disposing );
 		}
