@@ -65,10 +65,16 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 				}
 				// Unsubscribe before releasing the interfaces, so no notification reaches a page
 				// that is being torn down.
-				m_e2ConfigurationRx.NotifyObjectChanged -= new EventHandler(m_e2ConfigurationRx_NotifyObjectChanged);
-				m_e2StatisticRx.NotifyObjectChanged -= new EventHandler(m_e2StatisticRx_NotifyObjectChanged);
-				InstrumentInterface.Release(m_e2ConfigurationRx);
-				InstrumentInterface.Release(m_e2StatisticRx);
+				if (m_e2ConfigurationRx != null)
+				{
+					m_e2ConfigurationRx.NotifyObjectChanged -= new EventHandler(m_e2ConfigurationRx_NotifyObjectChanged);
+					InstrumentInterface.Release(m_e2ConfigurationRx);
+				}
+				if (m_e2StatisticRx != null)
+				{
+					m_e2StatisticRx.NotifyObjectChanged -= new EventHandler(m_e2StatisticRx_NotifyObjectChanged);
+					InstrumentInterface.Release(m_e2StatisticRx);
+				}
 			}
 			base.Dispose(disposing);
 		}
