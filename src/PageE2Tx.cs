@@ -32,10 +32,10 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 				if (components != null) components.Dispose();
 				// Pairs with the subscription made in Page_Load; each page subscribes once and
 				// must unsubscribe once.
-				m_e2ConfigurationTx.NotifyObjectChanged -= m_e2ConfigurationTx_NotifyObjectChanged;
-				m_e2Injection.NotifyObjectChanged -= m_e2Injection_NotifyObjectChanged;
-				InstrumentInterface.Release(m_e2ConfigurationTx);
-				InstrumentInterface.Release(m_e2Injection);
+				if (m_e2ConfigurationTx != null) m_e2ConfigurationTx.NotifyObjectChanged -= m_e2ConfigurationTx_NotifyObjectChanged;
+				if (m_e2Injection != null) m_e2Injection.NotifyObjectChanged -= m_e2Injection_NotifyObjectChanged;
+				if (m_e2ConfigurationTx != null) InstrumentInterface.Release(m_e2ConfigurationTx);
+				if (m_e2Injection != null) InstrumentInterface.Release(m_e2Injection);
 			}
 			base.Dispose(disposing);
 		}
