@@ -56,8 +56,8 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 		}
 
 		/// <summary>
-		/// Both instrument fields are set only in Page_Load, so disposing a page that never loaded
-		/// would dereference null here.
+		/// Both instrument fields are set only in Page_Load, so each is checked for null before
+		/// it is unsubscribed and released.
 		/// </summary>
 		protected override void Dispose(bool disposing)
 		{
@@ -70,10 +70,16 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 
 				// Unsubscribe before Release so a late notification cannot reach this page after
 				// its instrument objects are released.
-				m_e3ConfigurationRx.NotifyObjectChanged -= new System.EventHandler(m_e3ConfigurationRx_NotifyObjectChanged);
-				m_e3StatisticRx.NotifyObjectChanged -= new System.EventHandler(m_e3StatisticRx_NotifyObjectChanged);
-				InstrumentInterface.Release(m_e3ConfigurationRx);
-				InstrumentInterface.Release(m_e3StatisticRx);
+				if (m_e3ConfigurationRx != null)
+				{
+					m_e3ConfigurationRx.NotifyObjectChanged -= new System.EventHandler(m_e3ConfigurationRx_NotifyObjectChanged);
+					InstrumentInterface.Release(m_e3ConfigurationRx);
+				}
+				if (m_e3StatisticRx != null)
+				{
+					m_e3StatisticRx.NotifyObjectChanged -= new System.EventHandler(m_e3StatisticRx_NotifyObjectChanged);
+					InstrumentInterface.Release(m_e3StatisticRx);
+				}
 			}
 
 			base.Dispose(disposing);
