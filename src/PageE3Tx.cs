@@ -57,11 +57,15 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 
 				// Handlers are detached before the objects are released, so a late notification
 				// cannot reach a page whose controls are already disposed.
-				m_e3ConfigurationTx.NotifyObjectChanged -= new EventHandler(m_e3ConfigurationTx_NotifyObjectChanged);
-				m_e3Injection.NotifyObjectChanged -= new EventHandler(m_e3Injection_NotifyObjectChanged);
+				if (m_e3ConfigurationTx != null)
+					m_e3ConfigurationTx.NotifyObjectChanged -= new EventHandler(m_e3ConfigurationTx_NotifyObjectChanged);
+				if (m_e3Injection != null)
+					m_e3Injection.NotifyObjectChanged -= new EventHandler(m_e3Injection_NotifyObjectChanged);
 
-				InstrumentInterface.Release(m_e3ConfigurationTx);
-				InstrumentInterface.Release(m_e3Injection);
+				if (m_e3ConfigurationTx != null)
+					InstrumentInterface.Release(m_e3ConfigurationTx);
+				if (m_e3Injection != null)
+					InstrumentInterface.Release(m_e3Injection);
 			}
 			base.Dispose( disposing );
 		}
@@ -267,7 +271,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 
 		/// <summary>
 		/// Instrument objects are requested only here, not in the constructor, so the fields stay
-		/// null until the page is loaded; Dispose relies on this method having run.
+		/// null until the page is loaded; Dispose skips any that are still null.
 		/// </summary>
 		protected override void Page_Load(Object sender, EventArgs e)
 		{
@@ -459,11 +463,21 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 			IE3Injection e3Injection = (IE3Injection) m_e3Injection.InterfaceInstance;
 			try
 			{
-				// The instrument decides whether the amount is acceptable; only its COMException
-				// turns into a validation error shown on the keyboard.
+				// The instrument decides whether the amount is acceptable; its COMException, like
+				// an unparsable entry, turns into a validation error shown on the keyboard.
 				e3Injection.AmountOfManualErrors = Int32.Parse(v.EnteredValue.ToString());
 			}
 			catch (COMException)
+			{
+				v.IsValid = false;
+				v.ErrorMessage = "Invalid value, please try again.";
+			}
+			catch (FormatException)
+			{
+				v.IsValid = false;
+				v.ErrorMessage = "Invalid value, please try again.";
+			}
+			catch (OverflowException)
 			{
 				v.IsValid = false;
 				v.ErrorMessage = "Invalid value, please try again.";
@@ -480,6 +494,11 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 				e3Injection.AutomatedErrorRate = Double.Parse(v.EnteredValue.ToString());
 			}
 			catch (COMException)
+			{
+				v.IsValid = false;
+				v.ErrorMessage = "Invalid value, please try again.";
+			}
+			catch (FormatException)
 			{
 				v.IsValid = false;
 				v.ErrorMessage = "Invalid value, please try again.";
