@@ -60,12 +60,16 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
                     components.Dispose();
                 }
                 // Unsubscribe before releasing the interfaces, so a late notification cannot reach
-                // this page after its instrument objects are gone. This assumes Page_Load ran;
-                // otherwise both fields are still null here.
-                m_e4ConfigurationRx.NotifyObjectChanged -= new System.EventHandler(this.m_e4ConfigurationRx_NotifyObjectChanged);
-                m_e4StatisticRx.NotifyObjectChanged -= new System.EventHandler(this.m_e4StatisticRx_NotifyObjectChanged);
-                InstrumentInterface.Release(m_e4ConfigurationRx);
-                InstrumentInterface.Release(m_e4StatisticRx);
+                // this page after its instrument objects are gone. If Page_Load never ran, both
+                // fields are still null here and are skipped.
+                if (m_e4ConfigurationRx != null)
+                    m_e4ConfigurationRx.NotifyObjectChanged -= new System.EventHandler(this.m_e4ConfigurationRx_NotifyObjectChanged);
+                if (m_e4StatisticRx != null)
+                    m_e4StatisticRx.NotifyObjectChanged -= new System.EventHandler(this.m_e4StatisticRx_NotifyObjectChanged);
+                if (m_e4ConfigurationRx != null)
+                    InstrumentInterface.Release(m_e4ConfigurationRx);
+                if (m_e4StatisticRx != null)
+                    InstrumentInterface.Release(m_e4StatisticRx);
             }
             base.Dispose(disposing);
         }
