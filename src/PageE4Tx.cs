@@ -55,11 +55,15 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 
                 // Handlers are detached before release, so the instrument keeps no reference to
                 // this disposed page.
-                m_e4ConfigurationTx.NotifyObjectChanged -= new EventHandler(m_e4ConfigurationTx_NotifyObjectChanged);
-                m_e4Injection.NotifyObjectChanged -= new EventHandler(m_e4Injection_NotifyObjectChanged);
+                if (m_e4ConfigurationTx != null)
+                    m_e4ConfigurationTx.NotifyObjectChanged -= new EventHandler(m_e4ConfigurationTx_NotifyObjectChanged);
+                if (m_e4Injection != null)
+                    m_e4Injection.NotifyObjectChanged -= new EventHandler(m_e4Injection_NotifyObjectChanged);
 
-                InstrumentInterface.Release(m_e4ConfigurationTx);
-                InstrumentInterface.Release(m_e4Injection);
+                if (m_e4ConfigurationTx != null)
+                    InstrumentInterface.Release(m_e4ConfigurationTx);
+                if (m_e4Injection != null)
+                    InstrumentInterface.Release(m_e4Injection);
             }
 
             base.Dispose(disposing);
@@ -589,6 +593,16 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
                 v.ErrorMessage = "Invalid value, please try again.";
 
             }
+            catch (FormatException)
+            {
+                v.IsValid = false;
+                v.ErrorMessage = "Invalid value, please try again.";
+            }
+            catch (OverflowException)
+            {
+                v.IsValid = false;
+                v.ErrorMessage = "Invalid value, please try again.";
+            }
         }
 
         /// <summary>
@@ -605,6 +619,11 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
                 injection.AutomatedErrorRate = double.Parse(v.EnteredValue.ToString());
             }
             catch (COMException)
+            {
+                v.IsValid = false;
+                v.ErrorMessage = "Invalid value, please try again.";
+            }
+            catch (FormatException)
             {
                 v.IsValid = false;
                 v.ErrorMessage = "Invalid value, please try again.";
