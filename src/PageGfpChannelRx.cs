@@ -104,18 +104,23 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 
 				// Handlers are detached before Release so that a notification arriving during or
 				// after release cannot call into a page that is being torn down. These fields are
-				// only set in Page_Load, so disposing a page that never loaded reaches here with
-				// null references.
-				m_GfpChannelConfigurationRx.NotifyObjectChanged -= new System.EventHandler(this.m_GfpChannelConfigurationRx_NotifyObjectChanged);
-				m_GfpChannelStatisticRx.NotifyObjectChanged -= new System.EventHandler(this.m_GfpChannelStatisticRx_NotifyObjectChanged);
-				m_gfpStatisticRx.NotifyObjectChanged -= new System.EventHandler(this.m_gfpStatisticRx_NotifyObjectChanged);
+				// only set in Page_Load, so a page that never loaded skips them here.
+				if (m_GfpChannelConfigurationRx != null)
+					m_GfpChannelConfigurationRx.NotifyObjectChanged -= new System.EventHandler(this.m_GfpChannelConfigurationRx_NotifyObjectChanged);
+				if (m_GfpChannelStatisticRx != null)
+					m_GfpChannelStatisticRx.NotifyObjectChanged -= new System.EventHandler(this.m_GfpChannelStatisticRx_NotifyObjectChanged);
+				if (m_gfpStatisticRx != null)
+					m_gfpStatisticRx.NotifyObjectChanged -= new System.EventHandler(this.m_gfpStatisticRx_NotifyObjectChanged);
 
 				// Each Request in Page_Load is paired with one Release here; adding another
 				// instrument interface needs both the request and the release, plus the handler
 				// removal above.
-				InstrumentInterface.Release(m_GfpChannelConfigurationRx);
-				InstrumentInterface.Release(m_GfpChannelStatisticRx);
-				InstrumentInterface.Release(m_gfpStatisticRx);
+				if (m_GfpChannelConfigurationRx != null)
+					InstrumentInterface.Release(m_GfpChannelConfigurationRx);
+				if (m_GfpChannelStatisticRx != null)
+					InstrumentInterface.Release(m_GfpChannelStatisticRx);
+				if (m_gfpStatisticRx != null)
+					InstrumentInterface.Release(m_gfpStatisticRx);
 			}
 			base.Dispose(disposing);
 		}
@@ -1007,8 +1012,13 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 			{
 				// Setting Cid on the instrument object is the validation: a COMException from the
 				// setter marks the entry invalid and keeps the dialog open. A non-numeric entry
-				// makes int.Parse throw FormatException, which this catch does not handle.
+				// makes int.Parse throw FormatException, which is flagged the same way.
 				configuration.Cid	= int.Parse(v.EnteredValue.ToString());
+			}
+			catch(FormatException)
+			{
+				v.IsValid = false;
+				v.ErrorMessage = "Invalid value, please try again.";
 			}
 			catch(System.Runtime.InteropServices.COMException)
 			{
