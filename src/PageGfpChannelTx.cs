@@ -82,12 +82,16 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 				}
 			
 				// de-register notification eventsinks
-				m_GfpChannelConfigurationTx.NotifyObjectChanged -= new EventHandler(m_GfpChannelConfigurationTx_NotifyObjectChanged);
-				m_GfpChannelInjection.NotifyObjectChanged -= new EventHandler(m_GfpChannelInjection_NotifyObjectChanged);
+				if(m_GfpChannelConfigurationTx != null)
+					m_GfpChannelConfigurationTx.NotifyObjectChanged -= new EventHandler(m_GfpChannelConfigurationTx_NotifyObjectChanged);
+				if(m_GfpChannelInjection != null)
+					m_GfpChannelInjection.NotifyObjectChanged -= new EventHandler(m_GfpChannelInjection_NotifyObjectChanged);
 
 				// release Instrument OLE Objects
-				InstrumentInterface.Release(m_GfpChannelConfigurationTx);
-				InstrumentInterface.Release(m_GfpChannelInjection);
+				if(m_GfpChannelConfigurationTx != null)
+					InstrumentInterface.Release(m_GfpChannelConfigurationTx);
+				if(m_GfpChannelInjection != null)
+					InstrumentInterface.Release(m_GfpChannelInjection);
 			}
 
 			base.Dispose( disposing );
