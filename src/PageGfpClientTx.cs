@@ -531,6 +531,11 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 				v.IsValid = false;
 				v.ErrorMessage = "Invalid entry. Please try again";
 			}
+			catch(System.FormatException)
+			{
+				v.IsValid = false;
+				v.ErrorMessage = "Invalid entry. Please try again";
+			}
 		}
 
 		#endregion
