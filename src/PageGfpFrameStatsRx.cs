@@ -153,13 +153,16 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
                 {
                     components.Dispose();
                 }
-                // Unsubscribe before releasing the instrument object, so that no change
-                // notification can reach this page once its statistics object has been handed
-                // back.
-                m_gfpStatisticRx.NotifyObjectChanged -= new EventHandler(m_gfpStatisticRx_NotifyObjectChanged);
-                // The object was obtained with InstrumentInterface.Request in Page_Load, and it is
-                // returned here with the matching Release call.
-                InstrumentInterface.Release(m_gfpStatisticRx);
+                if (m_gfpStatisticRx != null)
+                {
+                    // Unsubscribe before releasing the instrument object, so that no change
+                    // notification can reach this page once its statistics object has been handed
+                    // back.
+                    m_gfpStatisticRx.NotifyObjectChanged -= new EventHandler(m_gfpStatisticRx_NotifyObjectChanged);
+                    // The object was obtained with InstrumentInterface.Request in Page_Load, and it is
+                    // returned here with the matching Release call.
+                    InstrumentInterface.Release(m_gfpStatisticRx);
+                }
             }
             base.Dispose(disposing);
         }
