@@ -61,9 +61,12 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 
 				// Unsubscribe before releasing the interface so a late change notification cannot
 				// reach a page whose controls are being torn down.
-				m_gfpStatisticTx.NotifyObjectChanged -= new EventHandler(m_gfpStatisticTx_NotifyObjectChanged);
+				if (m_gfpStatisticTx != null)
+				{
+					m_gfpStatisticTx.NotifyObjectChanged -= new EventHandler(m_gfpStatisticTx_NotifyObjectChanged);
 				
-				InstrumentInterface.Release(m_gfpStatisticTx);
+					InstrumentInterface.Release(m_gfpStatisticTx);
+				}
 			}
 			base.Dispose(disposing);
 		}
