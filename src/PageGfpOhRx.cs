@@ -123,8 +123,8 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 		/// <param name="disposing">True if resources should be disposed.</param>
 		protected override void Dispose( bool disposing )
 		{
-			// The three instrument fields are set only in Page_Load, so disposing a page that was
-			// never loaded reaches these unsubscribe calls with null fields.
+			// The three instrument fields are set only in Page_Load, so each one is checked for
+			// null before it is unsubscribed or released.
 			if( disposing )
 			{
 				if(components != null)
@@ -134,15 +134,21 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 
 				// Handlers are detached before Release so that no further change notification
 				// reaches this page once its instrument interfaces are handed back.
-				m_gfpOhStatisticRxData.NotifyObjectChanged -= new EventHandler(m_gfpOhStatisticRxData_NotifyObjectChanged);
-				m_gfpOhStatisticRxMgnt.NotifyObjectChanged -= new EventHandler(m_gfpOhStatisticRxMgnt_NotifyObjectChanged);
-				m_gfpOhStatisticRxReserved.NotifyObjectChanged -= new EventHandler(m_gfpOhStatisticRxReserved_NotifyObjectChanged);
+				if (m_gfpOhStatisticRxData != null)
+					m_gfpOhStatisticRxData.NotifyObjectChanged -= new EventHandler(m_gfpOhStatisticRxData_NotifyObjectChanged);
+				if (m_gfpOhStatisticRxMgnt != null)
+					m_gfpOhStatisticRxMgnt.NotifyObjectChanged -= new EventHandler(m_gfpOhStatisticRxMgnt_NotifyObjectChanged);
+				if (m_gfpOhStatisticRxReserved != null)
+					m_gfpOhStatisticRxReserved.NotifyObjectChanged -= new EventHandler(m_gfpOhStatisticRxReserved_NotifyObjectChanged);
 
 				// Each interface obtained by Request in Page_Load is handed back here; the page
 				// owns all three until disposal.
-				Ralsanex.Protocol.SonetSdh.Instrument8100.InstrumentInterface.Release(m_gfpOhStatisticRxData);
-				Ralsanex.Protocol.SonetSdh.Instrument8100.InstrumentInterface.Release(m_gfpOhStatisticRxMgnt);
-				Ralsanex.Protocol.SonetSdh.Instrument8100.InstrumentInterface.Release(m_gfpOhStatisticRxReserved);
+				if (m_gfpOhStatisticRxData != null)
+					Ralsanex.Protocol.SonetSdh.Instrument8100.InstrumentInterface.Release(m_gfpOhStatisticRxData);
+				if (m_gfpOhStatisticRxMgnt != null)
+					Ralsanex.Protocol.SonetSdh.Instrument8100.InstrumentInterface.Release(m_gfpOhStatisticRxMgnt);
+				if (m_gfpOhStatisticRxReserved != null)
+					Ralsanex.Protocol.SonetSdh.Instrument8100.InstrumentInterface.Release(m_gfpOhStatisticRxReserved);
 			}
 			base.Dispose( disposing );
 		}
