@@ -66,10 +66,14 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100 {
                 if (components != null) {
                     components.Dispose();
                 }
-                m_gfpOhInjectionData.NotifyObjectChanged -= new EventHandler(m_gfpOhInjectionData_NotifyObjectChanged);
-                m_gfpOhInjectionMgt.NotifyObjectChanged -= new EventHandler(m_gfpOhInjectionMgt_NotifyObjectChanged);
-                InstrumentInterface.Release(m_gfpOhInjectionData);
-                InstrumentInterface.Release(m_gfpOhInjectionMgt);
+                if (m_gfpOhInjectionData != null) {
+                    m_gfpOhInjectionData.NotifyObjectChanged -= new EventHandler(m_gfpOhInjectionData_NotifyObjectChanged);
+                    InstrumentInterface.Release(m_gfpOhInjectionData);
+                }
+                if (m_gfpOhInjectionMgt != null) {
+                    m_gfpOhInjectionMgt.NotifyObjectChanged -= new EventHandler(m_gfpOhInjectionMgt_NotifyObjectChanged);
+                    InstrumentInterface.Release(m_gfpOhInjectionMgt);
+                }
             }
             base.Dispose(disposing);
         }
