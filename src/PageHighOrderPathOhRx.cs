@@ -57,18 +57,27 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 
         /// <summary>
         /// Handlers are detached before each Release so no notification reaches an interface that
-        /// has been released. This relies on Page_Load having requested all three interfaces.
+        /// has been released. Interfaces that Page_Load never requested are skipped.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
             if (disposing)
             {
-                m_hopOhStatsRx.NotifyObjectChanged -= new EventHandler(m_hopOhStatsRx_NotifyObjectChanged);
-                InstrumentInterface.Release(m_hopOhStatsRx);
-                m_hopStatsRx.NotifyObjectChanged -= new EventHandler(m_hopStatsRx_NotifyObjectChanged);
-                InstrumentInterface.Release(m_hopStatsRx);
-                m_hopInjectionRx.NotifyObjectChanged -= new EventHandler(m_hopInjectionRx_NotifyObjectChanged);
-                InstrumentInterface.Release(m_hopInjectionRx);
+                if (m_hopOhStatsRx != null)
+                {
+                    m_hopOhStatsRx.NotifyObjectChanged -= new EventHandler(m_hopOhStatsRx_NotifyObjectChanged);
+                    InstrumentInterface.Release(m_hopOhStatsRx);
+                }
+                if (m_hopStatsRx != null)
+                {
+                    m_hopStatsRx.NotifyObjectChanged -= new EventHandler(m_hopStatsRx_NotifyObjectChanged);
+                    InstrumentInterface.Release(m_hopStatsRx);
+                }
+                if (m_hopInjectionRx != null)
+                {
+                    m_hopInjectionRx.NotifyObjectChanged -= new EventHandler(m_hopInjectionRx_NotifyObjectChanged);
+                    InstrumentInterface.Release(m_hopInjectionRx);
+                }
             }
             base.Dispose(disposing);
         }
