@@ -122,17 +122,23 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 
 		protected override void Dispose( bool disposing )
 		{
-			// Dispose relies on Page_Load having requested both interfaces before the page is
+			// Each interface is released only if Page_Load has requested it before the page is
 			// disposed.
 			if( disposing )
 			{
 				// Release right away the interface 
-				m_hopStatisticRx.NotifyObjectChanged -= new EventHandler(m_hopStatisticRx_NotifyObjectChanged);
-				// Unsubscribe before Release so no handler runs against a released interface.
-				InstrumentInterface.Release(m_hopStatisticRx);
+				if(m_hopStatisticRx != null)
+				{
+					m_hopStatisticRx.NotifyObjectChanged -= new EventHandler(m_hopStatisticRx_NotifyObjectChanged);
+					// Unsubscribe before Release so no handler runs against a released interface.
+					InstrumentInterface.Release(m_hopStatisticRx);
+				}
 
-				m_hopInjectionRx.NotifyObjectChanged -= new EventHandler(m_hopInjectionRx_NotifyObjectChanged);
-				InstrumentInterface.Release(m_hopInjectionRx);
+				if(m_hopInjectionRx != null)
+				{
+					m_hopInjectionRx.NotifyObjectChanged -= new EventHandler(m_hopInjectionRx_NotifyObjectChanged);
+					InstrumentInterface.Release(m_hopInjectionRx);
+				}
 
 			}
 
