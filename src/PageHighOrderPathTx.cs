@@ -94,8 +94,11 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
                 }
                 // Detaching before Release keeps a late change notification from reaching a page
                 // that is being torn down.
-                m_hopInjection.NotifyObjectChanged -= new EventHandler(m_hopInjection_NotifyObjectChanged);
-                InstrumentInterface.Release(m_hopInjection);
+                if (m_hopInjection != null)
+                {
+                    m_hopInjection.NotifyObjectChanged -= new EventHandler(m_hopInjection_NotifyObjectChanged);
+                    InstrumentInterface.Release(m_hopInjection);
+                }
             }
             base.Dispose(disposing);
         }
