@@ -68,10 +68,13 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 					components.Dispose();
 
 				// Unsubscribing before the release stops a late change notification from reaching
-				// a page that is being torn down. This assumes Page_Load ran, because
-				// m_msInjection is only assigned there.
-				m_msInjection.NotifyObjectChanged -= new EventHandler(m_msInjection_NotifyObjectChanged);
-				InstrumentInterface.Release(m_msInjection);
+				// a page that is being torn down. m_msInjection is only assigned in Page_Load,
+				// so it is still null if the page never loaded.
+				if (m_msInjection != null)
+				{
+					m_msInjection.NotifyObjectChanged -= new EventHandler(m_msInjection_NotifyObjectChanged);
+					InstrumentInterface.Release(m_msInjection);
+				}
 			}
 			base.Dispose(disposing);
 		}
