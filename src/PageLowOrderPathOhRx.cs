@@ -64,13 +64,13 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 
 				// Handlers are removed before the interfaces are released, so no notification
 				// reaches this page after release.
-				m_lopOhStatsRx.NotifyObjectChanged -= new EventHandler( m_lopOhStatsRx_NotifyObjectChanged );
-				m_lopStatsRx.NotifyObjectChanged -= new EventHandler( m_lopStatsRx_NotifyObjectChanged );
-				m_injectionRx.NotifyObjectChanged -= new EventHandler( m_injectionRx_NotifyObjectChanged );
+				if( m_lopOhStatsRx != null ) m_lopOhStatsRx.NotifyObjectChanged -= new EventHandler( m_lopOhStatsRx_NotifyObjectChanged );
+				if( m_lopStatsRx != null ) m_lopStatsRx.NotifyObjectChanged -= new EventHandler( m_lopStatsRx_NotifyObjectChanged );
+				if( m_injectionRx != null ) m_injectionRx.NotifyObjectChanged -= new EventHandler( m_injectionRx_NotifyObjectChanged );
 
-				InstrumentInterface.Release( m_lopOhStatsRx );
-				InstrumentInterface.Release( m_lopStatsRx );
-				InstrumentInterface.Release( m_injectionRx );
+				if( m_lopOhStatsRx != null ) InstrumentInterface.Release( m_lopOhStatsRx );
+				if( m_lopStatsRx != null ) InstrumentInterface.Release( m_lopStatsRx );
+				if( m_injectionRx != null ) InstrumentInterface.Release( m_injectionRx );
 			}
 			base.Dispose( disposing );
 		}
