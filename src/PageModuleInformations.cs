@@ -140,7 +140,8 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 
                 m_moduleInventory = InstrumentInterface.Request(((Application8100)SuiBase.Instance).InstrumentInstance, "/Instrument8100/ModuleInventory");
 
-                updateModuleInformation((IModuleInventory)m_moduleInventory.InterfaceInstance);
+                if (m_moduleInventory != null)
+                    updateModuleInformation((IModuleInventory)m_moduleInventory.InterfaceInstance);
 
                 // The subscription is made only after the first fill, so every later refresh comes
                 // from the change callback.
