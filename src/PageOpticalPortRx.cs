@@ -86,7 +86,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
             // The statistics object is torn down only on the managed dispose path. The handler is
             // removed before the release so that no notification reaches this page for an object
             // it no longer holds.
-            if(disposing == true)
+            if(disposing == true && m_opticalConnectorStatisticsRx != null)
             {
                 m_opticalConnectorStatisticsRx.NotifyObjectChanged -= new EventHandler(m_opticalConnectorStatisticsRx_NotifyObjectChanged);
                 InstrumentInterface.Release(m_opticalConnectorStatisticsRx);
