@@ -80,14 +80,14 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
         }
 				// Handlers are removed before the interfaces are released so no notification
 				// reaches this page once its interfaces are gone. These fields are only set in
-				// Page_Load, so this assumes the page was loaded before disposal.
-				m_opticalConnectorConfigurationTx.NotifyObjectChanged-=new EventHandler(m_opticalConnectorConfigurationTx_NotifyObjectChanged);
-				m_opticalConnectorInjection.NotifyObjectChanged-=new EventHandler(m_opticalConnectorInjection_NotifyObjectChanged);
-                m_opticalConnectorStatisticsTx.NotifyObjectChanged-=new EventHandler(m_opticalConnectorStatisticsTx_NotifyObjectChanged);
+				// Page_Load, so each one is skipped when the page was never loaded.
+				if(m_opticalConnectorConfigurationTx!=null) m_opticalConnectorConfigurationTx.NotifyObjectChanged-=new EventHandler(m_opticalConnectorConfigurationTx_NotifyObjectChanged);
+				if(m_opticalConnectorInjection!=null) m_opticalConnectorInjection.NotifyObjectChanged-=new EventHandler(m_opticalConnectorInjection_NotifyObjectChanged);
+                if(m_opticalConnectorStatisticsTx!=null) m_opticalConnectorStatisticsTx.NotifyObjectChanged-=new EventHandler(m_opticalConnectorStatisticsTx_NotifyObjectChanged);
 				//Free the instrument interface
-				InstrumentInterface.Release(m_opticalConnectorConfigurationTx);
-				InstrumentInterface.Release(m_opticalConnectorInjection);
-				InstrumentInterface.Release(m_opticalConnectorStatisticsTx);
+				if(m_opticalConnectorConfigurationTx!=null) InstrumentInterface.Release(m_opticalConnectorConfigurationTx);
+				if(m_opticalConnectorInjection!=null) InstrumentInterface.Release(m_opticalConnectorInjection);
+				if(m_opticalConnectorStatisticsTx!=null) InstrumentInterface.Release(m_opticalConnectorStatisticsTx);
 			}
 			base.Dispose( disposing );
 		}
