@@ -104,10 +104,13 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 					components.Dispose();
 				}
 
-				// m_userPatternConfiguration is set only in Page_Load, so disposing a page that
-				// never loaded throws here.
-				m_userPatternConfiguration.NotifyObjectChanged -= new EventHandler(m_userPatternConfiguration_NotifyObjectChanged);
-				InstrumentInterface.Release(m_userPatternConfiguration);
+				// m_userPatternConfiguration is set only in Page_Load, so a page that never
+				// loaded has nothing to release here.
+				if (m_userPatternConfiguration != null)
+				{
+					m_userPatternConfiguration.NotifyObjectChanged -= new EventHandler(m_userPatternConfiguration_NotifyObjectChanged);
+					InstrumentInterface.Release(m_userPatternConfiguration);
+				}
 
 
 			}
