@@ -55,11 +55,15 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 				if(components != null)
 					components.Dispose();
 
-                m_patternConfigurationRx.NotifyObjectChanged -= new EventHandler(m_patternConfigurationRx_NotifyObjectChanged);
-                m_patternStatisticRx.NotifyObjectChanged -= new EventHandler(m_patternStatisticRx_NotifyObjectChanged);
+                if (m_patternConfigurationRx != null)
+                    m_patternConfigurationRx.NotifyObjectChanged -= new EventHandler(m_patternConfigurationRx_NotifyObjectChanged);
+                if (m_patternStatisticRx != null)
+                    m_patternStatisticRx.NotifyObjectChanged -= new EventHandler(m_patternStatisticRx_NotifyObjectChanged);
 
-				InstrumentInterface.Release(m_patternConfigurationRx);
-				InstrumentInterface.Release(m_patternStatisticRx);
+				if (m_patternConfigurationRx != null)
+					InstrumentInterface.Release(m_patternConfigurationRx);
+				if (m_patternStatisticRx != null)
+					InstrumentInterface.Release(m_patternStatisticRx);
 			}
 			base.Dispose(disposing);
 		}
