@@ -43,11 +43,15 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
                 }
                 // Handlers are unsubscribed before the interfaces are released, so that no
                 // notification reaches a disposed page.
-                m_patternConfigurationTx.NotifyObjectChanged -= new EventHandler(m_patternConfigurationTx_NotifyObjectChanged);
-                m_patternInjection.NotifyObjectChanged -= new EventHandler(m_patternInjection_NotifyObjectChanged);
+                if (m_patternConfigurationTx != null)
+                    m_patternConfigurationTx.NotifyObjectChanged -= new EventHandler(m_patternConfigurationTx_NotifyObjectChanged);
+                if (m_patternInjection != null)
+                    m_patternInjection.NotifyObjectChanged -= new EventHandler(m_patternInjection_NotifyObjectChanged);
 
-                Ralsanex.Protocol.SonetSdh.Instrument8100.InstrumentInterface.Release(m_patternConfigurationTx);
-                Ralsanex.Protocol.SonetSdh.Instrument8100.InstrumentInterface.Release(m_patternInjection);
+                if (m_patternConfigurationTx != null)
+                    Ralsanex.Protocol.SonetSdh.Instrument8100.InstrumentInterface.Release(m_patternConfigurationTx);
+                if (m_patternInjection != null)
+                    Ralsanex.Protocol.SonetSdh.Instrument8100.InstrumentInterface.Release(m_patternInjection);
             }
             base.Dispose(disposing);
         }
@@ -636,6 +640,11 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
                 v.IsValid = false;
                 v.ErrorMessage = "Invalid entry. Please try again";
             }
+            catch (System.FormatException)
+            {
+                v.IsValid = false;
+                v.ErrorMessage = "Invalid entry. Please try again";
+            }
  
 
         }
@@ -655,6 +664,11 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
                 patternInjection.AutomatedErrorRate = double.Parse(v.EnteredValue.ToString());
             }
             catch (System.Runtime.InteropServices.COMException)
+            {
+                v.IsValid = false;
+                v.ErrorMessage = "Invalid entry. Please try again";
+            }
+            catch (System.FormatException)
             {
                 v.IsValid = false;
                 v.ErrorMessage = "Invalid entry. Please try again";
