@@ -78,8 +78,11 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
                 // Detach the handler before releasing the interface so the instrument no longer
                 // calls back into a page that is being torn down. Request in Page_Load and Release
                 // here must stay paired.
-                this.m_rsInjection.NotifyObjectChanged -= new EventHandler(this.m_rsInjection_NotifyObjectChanged);
-                InstrumentInterface.Release(m_rsInjection);
+                if (this.m_rsInjection != null)
+                {
+                    this.m_rsInjection.NotifyObjectChanged -= new EventHandler(this.m_rsInjection_NotifyObjectChanged);
+                    InstrumentInterface.Release(m_rsInjection);
+                }
             }
 
             base.Dispose(disposing);
@@ -792,6 +795,16 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
                 v.IsValid = false;
                 v.ErrorMessage = "Invalid entry. Please try again";
             }
+            catch (FormatException)
+            {
+                v.IsValid = false;
+                v.ErrorMessage = "Invalid entry. Please try again";
+            }
+            catch (OverflowException)
+            {
+                v.IsValid = false;
+                v.ErrorMessage = "Invalid entry. Please try again";
+            }
         }
         private void autoErrorRateValidateProc(object sender, ValidationArgs v)
         {
@@ -803,6 +816,16 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
                 injection.AutomatedErrorRate = double.Parse(v.EnteredValue.ToString());
             }
             catch (COMException)
+            {
+                v.IsValid = false;
+                v.ErrorMessage = "Invalid entry. Please try again";
+            }
+            catch (FormatException)
+            {
+                v.IsValid = false;
+                v.ErrorMessage = "Invalid entry. Please try again";
+            }
+            catch (OverflowException)
             {
                 v.IsValid = false;
                 v.ErrorMessage = "Invalid entry. Please try again";
