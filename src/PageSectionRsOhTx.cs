@@ -257,9 +257,9 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
         {
             base.m_chkBinary_CheckedChanged(sender, e);
             // Keyboards are reconfigured on every base change so masks and limits follow the new
-            // base. This reads m_rsOhInjection, so a timeslot object must already have been
-            // requested.
-            setVirtualKeyboards((IRegeneratorSectionOhInjection)m_rsOhInjection.InterfaceInstance);
+            // base. This reads m_rsOhInjection when a timeslot object has been requested, and
+            // passes null otherwise.
+            setVirtualKeyboards(m_rsOhInjection != null ? (IRegeneratorSectionOhInjection)m_rsOhInjection.InterfaceInstance : null);
             m_ohByteBinarySetting.Value = m_chkBinary.Checked;
         }
 
