@@ -113,11 +113,15 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 				}
 				// Handlers are detached before the interfaces are released so no change
 				// notification reaches a disposed page.
-				m_rsStatisticRx.NotifyObjectChanged -= new System.EventHandler(m_rsStatisticRx_NotifyObjectChanged);
-				m_rsInjectionRx.NotifyObjectChanged -= new System.EventHandler(m_rsInjectionRx_NotifyObjectChanged);
+				if (m_rsStatisticRx != null)
+					m_rsStatisticRx.NotifyObjectChanged -= new System.EventHandler(m_rsStatisticRx_NotifyObjectChanged);
+				if (m_rsInjectionRx != null)
+					m_rsInjectionRx.NotifyObjectChanged -= new System.EventHandler(m_rsInjectionRx_NotifyObjectChanged);
 
-				InstrumentInterface.Release(m_rsStatisticRx);
-				InstrumentInterface.Release(m_rsInjectionRx);
+				if (m_rsStatisticRx != null)
+					InstrumentInterface.Release(m_rsStatisticRx);
+				if (m_rsInjectionRx != null)
+					InstrumentInterface.Release(m_rsInjectionRx);
 			}
 			base.Dispose( disposing );
 		}
