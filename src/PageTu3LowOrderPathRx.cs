@@ -162,10 +162,14 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
                 {
                     components.Dispose();
                 }
-                this.m_tu3LopStatisticRx.NotifyObjectChanged -= new System.EventHandler(m_tu3LopStatisticRx_NotifyObjectChanged);
-                this.m_tu3LopInjectionRx.NotifyObjectChanged -= new System.EventHandler(m_tu3LopInjectionRx_NotifyObjectChanged);
-                InstrumentInterface.Release(m_tu3LopStatisticRx);
-                InstrumentInterface.Release(m_tu3LopInjectionRx);
+                if (this.m_tu3LopStatisticRx != null)
+                    this.m_tu3LopStatisticRx.NotifyObjectChanged -= new System.EventHandler(m_tu3LopStatisticRx_NotifyObjectChanged);
+                if (this.m_tu3LopInjectionRx != null)
+                    this.m_tu3LopInjectionRx.NotifyObjectChanged -= new System.EventHandler(m_tu3LopInjectionRx_NotifyObjectChanged);
+                if (m_tu3LopStatisticRx != null)
+                    InstrumentInterface.Release(m_tu3LopStatisticRx);
+                if (m_tu3LopInjectionRx != null)
+                    InstrumentInterface.Release(m_tu3LopInjectionRx);
             }
             base.Dispose(disposing);
         }
