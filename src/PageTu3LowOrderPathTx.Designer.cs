@@ -30,9 +30,12 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 		{
 			if (disposing)
 			{
-				m_tu3LopInjection.NotifyObjectChanged -= new EventHandler(m_tu3LopInjection_NotifyObjectChanged);
+				if (m_tu3LopInjection != null)
+				{
+					m_tu3LopInjection.NotifyObjectChanged -= new EventHandler(m_tu3LopInjection_NotifyObjectChanged);
 
-				InstrumentInterface.Release(m_tu3LopInjection);
+					InstrumentInterface.Release(m_tu3LopInjection);
+				}
 
 				if (components != null)
 				{
