@@ -86,13 +86,13 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100{
 
             // Handlers are detached before the interfaces are released, so no notification reaches
             // this page once its instrument objects are gone.
-            this.m_vcgConfigurationRx.NotifyObjectChanged -= new EventHandler(m_vcgConfigurationRx_NotifyObjectChanged);
-            this.m_vcgInjectionRx.NotifyObjectChanged -= new EventHandler(m_vcgInjectionRx_NotifyObjectChanged);
-            this.m_vcgStatisticRx.NotifyObjectChanged -= new EventHandler(m_vcgStatisticRx_NotifyObjectChanged);
+            if (this.m_vcgConfigurationRx != null) this.m_vcgConfigurationRx.NotifyObjectChanged -= new EventHandler(m_vcgConfigurationRx_NotifyObjectChanged);
+            if (this.m_vcgInjectionRx != null) this.m_vcgInjectionRx.NotifyObjectChanged -= new EventHandler(m_vcgInjectionRx_NotifyObjectChanged);
+            if (this.m_vcgStatisticRx != null) this.m_vcgStatisticRx.NotifyObjectChanged -= new EventHandler(m_vcgStatisticRx_NotifyObjectChanged);
 
-            InstrumentInterface.Release(this.m_vcgConfigurationRx);
-            InstrumentInterface.Release(this.m_vcgInjectionRx);
-            InstrumentInterface.Release(this.m_vcgStatisticRx);
+            if (this.m_vcgConfigurationRx != null) InstrumentInterface.Release(this.m_vcgConfigurationRx);
+            if (this.m_vcgInjectionRx != null) InstrumentInterface.Release(this.m_vcgInjectionRx);
+            if (this.m_vcgStatisticRx != null) InstrumentInterface.Release(this.m_vcgStatisticRx);
             }
          base.Dispose (disposing);
          }
@@ -934,14 +934,19 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100{
                loaThreshold = int.Parse(v.EnteredValue.ToString());
             }
 
-            // The instrument decides validity. Only a COMException from this assignment marks the
-            // entry invalid. A parse failure is not caught here.
+            // The instrument decides validity. A COMException from this assignment, or an entry
+            // that cannot be parsed, marks the entry invalid.
             vcgInjectionRx.LoaThreshold = loaThreshold;
          }
          catch (System.Runtime.InteropServices.COMException)
          {
             // Setting IsValid to false keeps the input dialog open with this message, and the
             // instrument value stays unchanged.
+            v.IsValid = false;
+            v.ErrorMessage = "Invalid Value. Please try again.";
+         }
+         catch (FormatException)
+         {
             v.IsValid = false;
             v.ErrorMessage = "Invalid Value. Please try again.";
          }
