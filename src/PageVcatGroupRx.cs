@@ -90,12 +90,18 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
             // Handlers are unhooked before each interface is released, so no notification reaches
             // this page through an interface it has already given up. This runs whether or not
             // disposing is true, and the three fields are set only in Page_Load.
-            m_vcgConfigurationRx.NotifyObjectChanged -= new System.EventHandler(this.m_vcgConfigurationRx_NotifyObjectChanged);
-            m_vcgInjectionRx.NotifyObjectChanged -= new System.EventHandler(this.m_vcgInjectionRx_NotifyObjectChanged);
-            m_vcgStatisticRx.NotifyObjectChanged -= new System.EventHandler(this.m_vcgStatisticRx_NotifyObjectChanged);
-            InstrumentInterface.Release(m_vcgConfigurationRx);
-            InstrumentInterface.Release(m_vcgInjectionRx);
-            InstrumentInterface.Release(m_vcgStatisticRx);
+            if (m_vcgConfigurationRx != null)
+                m_vcgConfigurationRx.NotifyObjectChanged -= new System.EventHandler(this.m_vcgConfigurationRx_NotifyObjectChanged);
+            if (m_vcgInjectionRx != null)
+                m_vcgInjectionRx.NotifyObjectChanged -= new System.EventHandler(this.m_vcgInjectionRx_NotifyObjectChanged);
+            if (m_vcgStatisticRx != null)
+                m_vcgStatisticRx.NotifyObjectChanged -= new System.EventHandler(this.m_vcgStatisticRx_NotifyObjectChanged);
+            if (m_vcgConfigurationRx != null)
+                InstrumentInterface.Release(m_vcgConfigurationRx);
+            if (m_vcgInjectionRx != null)
+                InstrumentInterface.Release(m_vcgInjectionRx);
+            if (m_vcgStatisticRx != null)
+                InstrumentInterface.Release(m_vcgStatisticRx);
 
 			base.Dispose( disposing );
 		}
