@@ -46,7 +46,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 
 		/// <summary>
 		/// Event handlers are detached and the instrument interfaces released whether or not
-		/// disposing is true, so these fields must already be set; they are assigned in Page_Load.
+		/// disposing is true; these fields are assigned in Page_Load and skipped if still unset.
 		/// </summary>
 		protected override void Dispose( bool disposing )
 		{
@@ -58,11 +58,15 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 					components.Dispose();
 				}
 			}
-			m_vcgConfigurationTx.NotifyObjectChanged -= new EventHandler(m_vcgConfigurationTx_NotifyObjectChanged);
-			m_vcgInjection.NotifyObjectChanged -= new EventHandler(m_vcgInjection_NotifyObjectChanged);
+			if (m_vcgConfigurationTx != null)
+				m_vcgConfigurationTx.NotifyObjectChanged -= new EventHandler(m_vcgConfigurationTx_NotifyObjectChanged);
+			if (m_vcgInjection != null)
+				m_vcgInjection.NotifyObjectChanged -= new EventHandler(m_vcgInjection_NotifyObjectChanged);
 
-            InstrumentInterface.Release(m_vcgConfigurationTx);
-            InstrumentInterface.Release(m_vcgInjection);
+            if (m_vcgConfigurationTx != null)
+                InstrumentInterface.Release(m_vcgConfigurationTx);
+            if (m_vcgInjection != null)
+                InstrumentInterface.Release(m_vcgInjection);
             m_dynamicPanel.Dispose();
 			base.Dispose( disposing );
 		}
