@@ -64,8 +64,8 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 			}
 			set
 			{
-				// Setting forced-off twice in a row overwrites the saved mask with the empty one,
-				// losing the original mask.
+				// Setting forced-off twice in a row keeps the mask saved when forced-off was
+				// first entered.
 				m_previousObjectState = m_objectState;
 				m_objectState	= value;
 
@@ -94,7 +94,8 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 					case EObjectState.OBJECT_STATE_FORCED_OFF :
 						// Mask is saved and cleared before the text is set, so "--" is not
 						// rejected by the mask.
-						m_maskStringPendingBackup = this.MaskString;
+						if (m_previousObjectState != EObjectState.OBJECT_STATE_FORCED_OFF)
+							m_maskStringPendingBackup = this.MaskString;
 						this.MaskString     = string.Empty;
 						Visible = true;
 						Enabled = true;
