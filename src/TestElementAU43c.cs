@@ -161,8 +161,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 		/// </summary>
 		public override void SetAvailableIndex()
 		{
-			// Eight child types get an index object, but only seven receive SetInformation; vc4_1
-			// keeps the index as constructed.
+			// Eight child types get an index object, and each receives SetInformation.
 			ETestTreeNodeType au4_3c    = ETestTreeNodeType.eAu4_3_c;
 			ETestTreeNodeType au4_4c    = ETestTreeNodeType.eAu4_4_c;
 			ETestTreeNodeType au4_7c    = ETestTreeNodeType.eAu4_7_c;
@@ -191,6 +190,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 			((TestSonetSDHElementIndex)this.m_availableChildIndex[(object)(tu3_1v)]).SetInformation(1,-1,-1,-1,-1,tu3_1v,TestTreeNodeType);
 			((TestSonetSDHElementIndex)this.m_availableChildIndex[(object)(tug2_1_1v)]).SetInformation(1,-1,-1,-1,-1,tug2_1_1v,TestTreeNodeType);
 			((TestSonetSDHElementIndex)this.m_availableChildIndex[(object)(vc3_1)]).SetInformation(1,-1,-1,-1,-1,vc3_1,TestTreeNodeType);
+			((TestSonetSDHElementIndex)this.m_availableChildIndex[(object)(vc4_1)]).SetInformation(1,-1,-1,-1,-1,vc4_1,TestTreeNodeType);
 		}
 		#endregion
 	}
