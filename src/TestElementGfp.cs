@@ -274,8 +274,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 
 		/// <summary>
 		/// The entered value is checked by writing it to the instrument, which rejects it with a
-		/// COMException. A value that is not a number makes Parse throw an exception that is not
-		/// caught here.
+		/// COMException. A value that is not a number is marked invalid as well.
 		/// </summary>
 		protected void cidValidateProc(object sender, ValidationArgs v)
 		{
@@ -292,6 +291,11 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 			{
 				v.IsValid = false;
                 v.ErrorMessage = "Invalid value, please try again.";
+			}
+			catch(FormatException)
+			{
+				v.IsValid = false;
+				v.ErrorMessage = "Invalid value, please try again.";
 			}
 		}
 		#region Overridden Methods
