@@ -148,7 +148,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 
             ((TestSonetSDHElementIndex)m_availableChildIndex[ETestTreeNodeType.ETestTreeNodeType_STM4]).SetInformation(4, 4, -1, -1, -1, ETestTreeNodeType.ETestTreeNodeType_STM4, this.TestTreeNodeType);
             ((TestSonetSDHElementIndex)m_availableChildIndex[ETestTreeNodeType.ETestTreeNodeType_AigAlarm]).SetInformation(4, 4, -1, -1, -1, ETestTreeNodeType.ETestTreeNodeType_AigAlarm, this.TestTreeNodeType);
-            ((TestSonetSDHElementIndex)m_availableChildIndex[ETestTreeNodeType.ETestTreeNodeType_AU4AIS]).SetInformation(4, 3, -1, -1, -1, ETestTreeNodeType.ETestTreeNodeType_AU4AIS, this.TestTreeNodeType);
+            ((TestSonetSDHElementIndex)m_availableChildIndex[ETestTreeNodeType.ETestTreeNodeType_AU4AIS]).SetInformation(4, 4, -1, -1, -1, ETestTreeNodeType.ETestTreeNodeType_AU4AIS, this.TestTreeNodeType);
             ((TestSonetSDHElementIndex)m_availableChildIndex[ETestTreeNodeType.ETestTreeNodeType_AU4LOP]).SetInformation(4, 4, -1, -1, -1, ETestTreeNodeType.ETestTreeNodeType_AU4LOP, this.TestTreeNodeType);
             ((TestSonetSDHElementIndex)m_availableChildIndex[ETestTreeNodeType.ETestTreeNodeType_AU4TUG]).SetInformation(4, 3, -1, -1, -1, ETestTreeNodeType.ETestTreeNodeType_AU4TUG, this.TestTreeNodeType);
             ((TestSonetSDHElementIndex)m_availableChildIndex[ETestTreeNodeType.ETestTreeNodeType_AU4POINTER]).SetInformation(4, 2, -1, -1, -1, ETestTreeNodeType.ETestTreeNodeType_AU4POINTER, this.TestTreeNodeType);
