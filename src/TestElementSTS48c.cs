@@ -627,6 +627,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
             ETestTreeNodeType toLOOPOH = ETestTreeNodeType.eOverheadLOO1;
             m_availableChildIndex[toLOOPOH] = new TestSonetSDHElementIndex(1, 1, NUMEROTATION_DIRECTION.NUMBERING_FROM_TOP_TO_BOTTOM, 1 /* default rowNumber*/);
 
+            ((TestSonetSDHElementIndex)m_availableChildIndex[(object)toPP]).SetInformation(1, -1, -1, -1, -1, toPP, TestTreeNodeType);
             ((TestSonetSDHElementIndex)m_availableChildIndex[(object)toLOPOH]).SetInformation(1, -1, -1, -1, -1, toLOPOH, TestTreeNodeType);
             ((TestSonetSDHElementIndex)m_availableChildIndex[(object)toLOOPOH]).SetInformation(1, -1, -1, -1, -1, toLOOPOH, TestTreeNodeType);
         }
