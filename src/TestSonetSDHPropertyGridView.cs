@@ -76,9 +76,9 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
                 this.Cursor = Cursors.WaitCursor;
                 CheckBox checkBox = sender as CheckBox;
                 TestPropertyGridControl propertyControl = checkBox.Parent as TestPropertyGridControl;
-                // The control's position among the view's children is used as the attribute index,
-                // so the child order must match the order of visible attributes on the element.
-                int index = this.Controls.GetChildIndex(propertyControl);
+                // The control's position among the view's children counts visible attributes only,
+                // so it is mapped to the matching attribute position.
+                int index = getAttributeIndexFromVisibleIndex(this.Controls.GetChildIndex(propertyControl));
                 String newCurValue = propertyControl.CheckBox.Checked.ToString();
                 TestSonetSDHElement sonetsdhElement = m_TestDocument.CurrentEditTestElement as TestSonetSDHElement;
                 sonetsdhElement.SetAttribute(index, newCurValue);
@@ -104,7 +104,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
                 this.Cursor = Cursors.WaitCursor;
                 SuiLedButton8100 onOffButton = sender as SuiLedButton8100;
                 TestPropertyGridControl propertyControl = onOffButton.Parent as TestPropertyGridControl;
-                int index = this.Controls.GetChildIndex(propertyControl);
+                int index = getAttributeIndexFromVisibleIndex(this.Controls.GetChildIndex(propertyControl));
                 String newCurValue = propertyControl.OnOffButton.LedValue.ToString();
                 TestSonetSDHElement sonetsdhElement = m_TestDocument.CurrentEditTestElement as TestSonetSDHElement;
                 sonetsdhElement.SetAttribute(index, newCurValue);
@@ -405,10 +405,9 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
                 this.Cursor = Cursors.WaitCursor;
                 ComboBox comboBox = sender as ComboBox;
                 TestPropertyGridControl propertyControl = comboBox.Parent as TestPropertyGridControl;
-                // The child index of the edited control picks both the attribute to read and the
-                // attribute to write, so it only lines up while every visible attribute has a
-                // control at the same position.
-                int index = this.Controls.GetChildIndex(propertyControl);
+                // The child index of the edited control counts visible attributes only, so it is
+                // mapped to the matching attribute position, which is both read and written.
+                int index = getAttributeIndexFromVisibleIndex(this.Controls.GetChildIndex(propertyControl));
                 String newCurValue = (propertyControl.ComboBox.SelectedItem).ToString();
                 // The attribute type, not the control type, decides how the value is written; list
                 // attributes store the enum value, not the displayed text.
@@ -441,6 +440,24 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
             }
         } //ComboBox_SelectionChangeCommitted
 
+        private int getAttributeIndexFromVisibleIndex(int visibleIndex)
+        {
+            XmlAttributeCollection al = m_TestDocument.CurrentEditTestElement.Attributes;
+            int visibleCount = 0;
+            for (int i = 0; i < al.Count; i++)
+            {
+                if (((TestAttribute)al[i]).Visible)
+                {
+                    if (visibleCount == visibleIndex)
+                    {
+                        return i;
+                    }
+                    visibleCount++;
+                }
+            }
+            return visibleIndex;
+        }
+
         protected override void TextBox_TextChanged(object sender, System.EventArgs e)
         {
             try
@@ -452,7 +469,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
                 {
                     InputDialogTextBox inputDialogTextBox = sender as InputDialogTextBox;
                     TestPropertyGridControl propertyControl = inputDialogTextBox.Parent as TestPropertyGridControl;
-                    int index = this.Controls.GetChildIndex(propertyControl);
+                    int index = getAttributeIndexFromVisibleIndex(this.Controls.GetChildIndex(propertyControl));
                     String newCurValue = (propertyControl.TextBox.Text).ToString();
                     TestSonetSDHElement sonetsdhElement = m_TestDocument.CurrentEditTestElement as TestSonetSDHElement;
                     sonetsdhElement.SetAttribute(index, newCurValue);
