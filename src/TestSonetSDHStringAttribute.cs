@@ -66,7 +66,8 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
                         // The mask is saved and cleared because the placeholder text "--" would
                         // not fit it; it is restored when the state changes away from
                         // eAPINotImplemented.
-                        m_maskStringPendingBackup = ((XMaskTextbox)m_TestStringAttribute).MaskString;
+                        if (m_previousObjectState != EObjectState.eAPINotImplemented)
+                            m_maskStringPendingBackup = ((XMaskTextbox)m_TestStringAttribute).MaskString;
                         ((XMaskTextbox)m_TestStringAttribute).MaskString = string.Empty;
                         Visible = true;
                         Enabled = false;
