@@ -215,6 +215,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 				enableDisable();
 				if (e.Node is TestElementHOPVCG)
 				{
+					m_TestDocument.UnLockTheDocument();
 					Cursor = Cursors.Arrow;
 				}
 			}
