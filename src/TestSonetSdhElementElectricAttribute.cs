@@ -155,7 +155,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
                     // with the live value.
                     m_lboTxAttribute = (TestSonetSDHListAttribute)((TestSonetSDHDocument)m_parent.OwnerTestDocument).CreateAttribute("", translator.GetString("SonetSdh.ClockSync.Lbo"), "", ELbo.LBO_0_133_FT, lboList, "SonetSdh.ElectricalPort.Lbo", translator);
                     // Assumes the available LBO list has at least one entry; an empty list throws
-                    // here and the outer catch drops the remaining setup silently.
+                    // here and the outer catch logs the error and drops the remaining setup.
                     m_lboTxAttribute.InnerText= StringManipulations.GetStringFromEnumValue(typeof(ELbo), lboList[0], translator, "SonetSdh.ElectricalPort.Lbo");
                     m_lboTxAttribute.AttributeType = TestAttribute.ATTRIBUT_TYPE.ATTRIBUT_TYPE_PERSISTED;
 
@@ -247,11 +247,13 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
                     setTerminationModeRx2InTheAttribute();
                 }
 			}
-			catch (System.Runtime.InteropServices.COMException )
+			catch (System.Runtime.InteropServices.COMException ex)
 			{
+				m_parent.OwnerTestDocument.LogError(ex);
 			}
-			catch (Exception)
+			catch (Exception e)
 			{
+				m_parent.OwnerTestDocument.LogError(e);
 			}
 		}
 
