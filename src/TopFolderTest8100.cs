@@ -269,9 +269,10 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 					// Checked is true only when monitoring is stopped. Line 474 copies it into the
 					// test setup button, so setup is only allowed while stopped.
 					m_bttnStart.Checked        = ( curTestState == ETestState.TestStateMonitoringStopped );
-					// Start stays usable in both stopped states. It is disabled while monitoring
-					// runs and in every other state.
+					// Start stays usable in both stopped states and while monitoring runs, so the
+					// test can be stopped. It is disabled in every other state.
 					m_bttnStart.Enabled        = ( curTestState == ETestState.TestStateMonitoringStopped ) ||
+											     ( curTestState == ETestState.TestStateMonitoringStarted ) ||
 											     ( curTestState == ETestState.TestStateAnalysisStopped );
 				}
 			}

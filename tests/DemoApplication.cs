@@ -126,7 +126,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 			start.PerformClick();
 			// The folder stays locked on its first tab until the instrument reports the run.
 			Pump();
-			for (int wait = 0; wait < 40 && !start.Enabled; wait++)
+			for (int wait = 0; wait < 40 && (!start.Enabled || application.GetTopFolder(0).TopFolderIsLocked); wait++)
 				Pump();
 		}
 

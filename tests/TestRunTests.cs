@@ -313,7 +313,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				expected[ETestState.TestStateNotMounted] = "00000";
 				expected[ETestState.TestStateReady] = "00000";
 				expected[ETestState.TestStateMonitoringStopped] = "11100";
-				expected[ETestState.TestStateMonitoringStarted] = "00000";
+				expected[ETestState.TestStateMonitoringStarted] = "10000";
 				expected[ETestState.TestStateAnalysisStopped] = "10011";
 				expected[ETestState.TestStateLossOfClockReference] = "00000";
 				foreach (KeyValuePair<ETestState, string> state in expected)
