@@ -152,10 +152,12 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 
                 // Handlers are detached before the interfaces are released, so no notification can
                 // reach this page through an interface it no longer holds.
-                m_lopStatisticRx.NotifyObjectChanged -= new EventHandler(m_lopStatisticRx_NotifyObjectChanged);
-                m_lopInjectionRx.NotifyObjectChanged -= new EventHandler(m_lopInjectionRx_NotifyObjectChanged);
-                // Every interface requested in Page_Load is released here. Dispose relies on
-                // Page_Load having run, because it uses both fields without checking them.
+                if (m_lopStatisticRx != null)
+                    m_lopStatisticRx.NotifyObjectChanged -= new EventHandler(m_lopStatisticRx_NotifyObjectChanged);
+                if (m_lopInjectionRx != null)
+                    m_lopInjectionRx.NotifyObjectChanged -= new EventHandler(m_lopInjectionRx_NotifyObjectChanged);
+                // Every interface requested in Page_Load is released here. A field still null
+                // (Page_Load never ran or failed) is skipped; Release accepts null.
                 InstrumentInterface.Release(m_lopStatisticRx);
                 InstrumentInterface.Release(m_lopInjectionRx);
             }
