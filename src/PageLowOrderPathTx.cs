@@ -785,8 +785,8 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 		/// <summary>
 		/// Used as the input dialog's validator, so the value is written to the instrument here; a
 		/// COMException marks the entry invalid and the dialog stays open. int.Parse throws
-		/// FormatException or OverflowException on non-integer or out-of-range text, and those are
-		/// not caught here.
+		/// FormatException or OverflowException on non-integer or out-of-range text, and those
+		/// mark the entry invalid the same way.
 		/// </summary>
 		protected void manualErrorAmountValidateProc(object sender, ValidationArgs v)
 		{
@@ -800,11 +800,21 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 				v.IsValid = false;
 				v.ErrorMessage = "Invalid value, please try again.";
 			}
+			catch (System.FormatException)
+			{
+				v.IsValid = false;
+				v.ErrorMessage = "Invalid value, please try again.";
+			}
+			catch (System.OverflowException)
+			{
+				v.IsValid = false;
+				v.ErrorMessage = "Invalid value, please try again.";
+			}
 		}
 
 		/// <summary>
 		/// Same pattern as the manual amount: the instrument is the final judge of the rate, and
-		/// only a COMException becomes a validation failure.
+		/// a COMException or an unparsable rate becomes a validation failure.
 		/// </summary>
 		protected void autoErrorRateValidateProc(object sender, ValidationArgs v)
 		{
@@ -814,6 +824,11 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 				interfaceInstance.AutomatedErrorRate = double.Parse(v.EnteredValue.ToString());
 			}
 			catch (System.Runtime.InteropServices.COMException)
+			{
+				v.IsValid = false;
+				v.ErrorMessage = "Invalid value, please try again.";
+			}
+			catch (System.FormatException)
 			{
 				v.IsValid = false;
 				v.ErrorMessage = "Invalid value, please try again.";
