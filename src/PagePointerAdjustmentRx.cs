@@ -61,7 +61,8 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 
 				// Unsubscribe before releasing the interface so no change notification reaches
 				// this page after the instrument object is given back.
-				this.m_ptrAdjStatisticRx.NotifyObjectChanged -= new EventHandler(m_ptrAdjStatisticRx_NotifyObjectChanged);
+				if(this.m_ptrAdjStatisticRx != null)
+					this.m_ptrAdjStatisticRx.NotifyObjectChanged -= new EventHandler(m_ptrAdjStatisticRx_NotifyObjectChanged);
 				//Release Interface
 				Ralsanex.Protocol.SonetSdh.Instrument8100.InstrumentInterface.Release(this.m_ptrAdjStatisticRx);
 			}
