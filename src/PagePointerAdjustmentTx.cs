@@ -50,8 +50,10 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 				}
 				// The handlers are detached before the interfaces are released so that no change
 				// notification reaches a page that is being disposed.
-				m_ptrAdjInjection.NotifyObjectChanged -= new EventHandler( this.m_ptrAdjInjection_NotifyObjectChanged );
-                m_ptrAdjStatisticTx.NotifyObjectChanged -= new EventHandler(this.m_ptrAdjStatisticTx_NotifyObjectChanged);
+				if( m_ptrAdjInjection != null )
+					m_ptrAdjInjection.NotifyObjectChanged -= new EventHandler( this.m_ptrAdjInjection_NotifyObjectChanged );
+                if (m_ptrAdjStatisticTx != null)
+                    m_ptrAdjStatisticTx.NotifyObjectChanged -= new EventHandler(this.m_ptrAdjStatisticTx_NotifyObjectChanged);
                 InstrumentInterface.Release( m_ptrAdjInjection );
                 InstrumentInterface.Release(m_ptrAdjStatisticTx);
 			}
@@ -545,11 +547,21 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
             IPointerAdjustmentInjection injection = (IPointerAdjustmentInjection)m_ptrAdjInjection.InterfaceInstance;
             try
             {
-                // Only a COMException is caught, so a parse failure from Int32.Parse is not turned
-                // into the retry message here.
+                // A COMException or a parse failure from Int32.Parse is turned into the retry
+                // message here.
                 injection.PointerIncrementCount = Int32.Parse(v.EnteredValue.ToString());
             }
             catch (System.Runtime.InteropServices.COMException)
+            {
+                v.IsValid = false;
+                v.ErrorMessage = "Invalid Value, please retry.";
+            }
+            catch (System.FormatException)
+            {
+                v.IsValid = false;
+                v.ErrorMessage = "Invalid Value, please retry.";
+            }
+            catch (System.OverflowException)
             {
                 v.IsValid = false;
                 v.ErrorMessage = "Invalid Value, please retry.";
@@ -568,6 +580,16 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
                 v.IsValid = false;
                 v.ErrorMessage = "Invalid Value, please retry.";
             }
+            catch (System.FormatException)
+            {
+                v.IsValid = false;
+                v.ErrorMessage = "Invalid Value, please retry.";
+            }
+            catch (System.OverflowException)
+            {
+                v.IsValid = false;
+                v.ErrorMessage = "Invalid Value, please retry.";
+            }
         }
 
         /// <summary>
@@ -582,6 +604,16 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
                 injection.NewPointerValue = Int32.Parse(v.EnteredValue.ToString());
             }
             catch (System.Runtime.InteropServices.COMException)
+            {
+                v.IsValid = false;
+                v.ErrorMessage = "Invalid Value, please retry.";
+            }
+            catch (System.FormatException)
+            {
+                v.IsValid = false;
+                v.ErrorMessage = "Invalid Value, please retry.";
+            }
+            catch (System.OverflowException)
             {
                 v.IsValid = false;
                 v.ErrorMessage = "Invalid Value, please retry.";
