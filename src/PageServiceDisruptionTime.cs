@@ -1182,7 +1182,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
         /// <summary>
         /// Called by the input box after the user enters a value. The entry is converted to
         /// microseconds and written directly to the instrument. A COMException from the instrument
-        /// marks the entry invalid so the dialog stays open. A parse failure is not caught here.
+        /// marks the entry invalid so the dialog stays open. A parse failure is flagged the same way.
         /// </summary>
         protected void testPeriodValidateProc( object sender, ValidationArgs v)
         {
@@ -1201,6 +1201,11 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
                 v.IsValid = false;
                 v.ErrorMessage = "Invalid value, please try again.";
             }
+            catch (System.FormatException)
+            {
+                v.IsValid = false;
+                v.ErrorMessage = "Invalid value, please try again.";
+            }
         }
         protected void noDefectTimeValidateProc(object sender, ValidationArgs v)
         {
@@ -1213,6 +1218,11 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
                 }
             }
             catch (System.Runtime.InteropServices.COMException)
+            {
+                v.IsValid = false;
+                v.ErrorMessage = "Invalid value, please try again.";
+            }
+            catch (System.FormatException)
             {
                 v.IsValid = false;
                 v.ErrorMessage = "Invalid value, please try again.";
