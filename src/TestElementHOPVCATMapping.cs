@@ -53,8 +53,8 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 		}
 
 		/// <summary>
-		/// Writes the expected sequence indicator straight to the receive side. Only a COMException
-		/// marks the entry invalid; a FormatException from Int32.Parse propagates to the caller.
+		/// Writes the expected sequence indicator straight to the receive side. A COMException, or a
+		/// FormatException or OverflowException from Int32.Parse, marks the entry invalid.
 		/// </summary>
 		protected void validateSqRx(object sender, ValidationArgs v)
 		{
@@ -63,6 +63,16 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 				this.VcgMemberInjectionRx.ExpectedSequenceIndicator = Int32.Parse(v.EnteredValue.ToString());
 			}
 			catch( COMException )
+			{
+				v.IsValid = false;
+				v.ErrorMessage = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.InvalidValue");
+			}
+			catch( FormatException )
+			{
+				v.IsValid = false;
+				v.ErrorMessage = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.InvalidValue");
+			}
+			catch( OverflowException )
 			{
 				v.IsValid = false;
 				v.ErrorMessage = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.InvalidValue");
@@ -80,6 +90,16 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 				this.VcgMemberInjectionTx.SequenceIndicator = Int32.Parse(v.EnteredValue.ToString());
 			}
 			catch( COMException )
+			{
+				v.IsValid = false;
+				v.ErrorMessage = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.InvalidValue");
+			}
+			catch( FormatException )
+			{
+				v.IsValid = false;
+				v.ErrorMessage = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.InvalidValue");
+			}
+			catch( OverflowException )
 			{
 				v.IsValid = false;
 				v.ErrorMessage = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.InvalidValue");
