@@ -96,18 +96,22 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 		protected override void Dispose(bool disposing)
 		{
 			// Handlers are detached before the interfaces are released, so no notification is
-			// routed to this page through an interface it has already given up. This relies on
-			// Page_Load having run and set the four fields.
+			// routed to this page through an interface it has already given up. A field that
+			// Page_Load has not set (not run yet, or failed part way) is skipped while still null.
 			if(disposing)
 			{
 				if(components != null)
 				{
 					components.Dispose();
 				}
-				m_externalTimingConfigurationTx.NotifyObjectChanged -= new EventHandler(m_externalTimingConfigurationTx_NotifyObjectChanged);
-				m_externalTimingStatisticTx.NotifyObjectChanged -= new EventHandler(m_externalTimingStatisticTx_NotifyObjectChanged);
-				m_externalTimingConfigurationRx.NotifyObjectChanged -= new EventHandler(m_externalTimingConfigurationRx_NotifyObjectChanged);
-				m_externalTimingStatisticRx.NotifyObjectChanged -= new EventHandler(m_externalTimingStatisticRx_NotifyObjectChanged);
+				if (m_externalTimingConfigurationTx != null)
+					m_externalTimingConfigurationTx.NotifyObjectChanged -= new EventHandler(m_externalTimingConfigurationTx_NotifyObjectChanged);
+				if (m_externalTimingStatisticTx != null)
+					m_externalTimingStatisticTx.NotifyObjectChanged -= new EventHandler(m_externalTimingStatisticTx_NotifyObjectChanged);
+				if (m_externalTimingConfigurationRx != null)
+					m_externalTimingConfigurationRx.NotifyObjectChanged -= new EventHandler(m_externalTimingConfigurationRx_NotifyObjectChanged);
+				if (m_externalTimingStatisticRx != null)
+					m_externalTimingStatisticRx.NotifyObjectChanged -= new EventHandler(m_externalTimingStatisticRx_NotifyObjectChanged);
 				InstrumentInterface.Release(m_externalTimingConfigurationTx);
 				InstrumentInterface.Release(m_externalTimingStatisticTx);
 				InstrumentInterface.Release(m_externalTimingConfigurationRx);
