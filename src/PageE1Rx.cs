@@ -118,8 +118,10 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 				}
 				
 				// Delete event Handlers
-				m_e1ConfigurationRx.NotifyObjectChanged -= new System.EventHandler(m_e1ConfigurationRx_NotifyObjectChanged);
-				m_e1StatisticRx.NotifyObjectChanged		-= new System.EventHandler(m_e1StatisticRx_NotifyObjectChanged);
+				if (m_e1ConfigurationRx != null)
+					m_e1ConfigurationRx.NotifyObjectChanged -= new System.EventHandler(m_e1ConfigurationRx_NotifyObjectChanged);
+				if (m_e1StatisticRx != null)
+					m_e1StatisticRx.NotifyObjectChanged		-= new System.EventHandler(m_e1StatisticRx_NotifyObjectChanged);
 
 				// 8100 Interface Release
 				InstrumentInterface.Release(m_e1ConfigurationRx);
