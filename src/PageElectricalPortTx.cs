@@ -963,6 +963,16 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 				v.IsValid = false;
 				v.ErrorMessage = "Invalid value, please try again.";
 			}
+			catch ( System.FormatException )
+			{
+				v.IsValid = false;
+				v.ErrorMessage = "Invalid value, please try again.";
+			}
+			catch ( System.OverflowException )
+			{
+				v.IsValid = false;
+				v.ErrorMessage = "Invalid value, please try again.";
+			}
 		}
 		/// <summary>
 		/// Like manualErrorAmountValidateProc, the rate is written to the instrument during
@@ -982,6 +992,11 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 			}
 			catch ( System.Runtime.InteropServices.COMException )
 			{ 
+				v.IsValid = false;
+				v.ErrorMessage = "Invalid value, please try again.";
+			}
+			catch ( System.FormatException )
+			{
 				v.IsValid = false;
 				v.ErrorMessage = "Invalid value, please try again.";
 			}
