@@ -67,8 +67,10 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 
                 // Unsubscribe before Release so no change notification reaches a page whose
                 // interfaces have been handed back.
-                m_gfpConfigurationTx.NotifyObjectChanged -= new EventHandler(m_gfpConfigurationTx_NotifyObjectChanged);
-                m_gfpInjection.NotifyObjectChanged -= new EventHandler(m_gfpInjection_NotifyObjectChanged);
+                if (m_gfpConfigurationTx != null)
+                    m_gfpConfigurationTx.NotifyObjectChanged -= new EventHandler(m_gfpConfigurationTx_NotifyObjectChanged);
+                if (m_gfpInjection != null)
+                    m_gfpInjection.NotifyObjectChanged -= new EventHandler(m_gfpInjection_NotifyObjectChanged);
 
                 InstrumentInterface.Release(m_gfpConfigurationTx);
                 InstrumentInterface.Release(m_gfpInjection);
@@ -834,8 +836,8 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 
 		/// <summary>
 		/// Writing to the instrument is the validation: a COMException marks the entry invalid and
-		/// keeps the dialog open. A non-numeric entry throws FormatException from Int32.Parse,
-		/// which is not caught here; an empty entry throws the same way.
+		/// keeps the dialog open. A non-numeric, empty or too large entry (FormatException or
+		/// OverflowException from Int32.Parse) is marked invalid the same way.
 		/// </summary>
 		protected void manualErrorAmountValidateProc(object sender, ValidationArgs v)
 		{
@@ -846,6 +848,16 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 				injection.AmountOfManualErrors = Int32.Parse(v.EnteredValue.ToString());
 			}
 			catch (COMException)
+			{
+				v.IsValid = false;
+				v.ErrorMessage = "Invalid value, please try again.";
+			}
+			catch (System.FormatException)
+			{
+				v.IsValid = false;
+				v.ErrorMessage = "Invalid value, please try again.";
+			}
+			catch (System.OverflowException)
 			{
 				v.IsValid = false;
 				v.ErrorMessage = "Invalid value, please try again.";
@@ -866,6 +878,11 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 				injection.AutomatedErrorRate = Double.Parse(v.EnteredValue.ToString());
 			}
 			catch (COMException)
+			{
+				v.IsValid = false;
+				v.ErrorMessage = "Invalid value, please try again.";
+			}
+			catch (System.FormatException)
 			{
 				v.IsValid = false;
 				v.ErrorMessage = "Invalid value, please try again.";
