@@ -512,8 +512,9 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
         }
 
         /// <summary>
-        /// Only a COM rejection of the entered value becomes a validation error with a message. On
-        /// success the value is written straight to the data object.
+        /// A COM rejection of the entered value, or an entry that does not parse, becomes a
+        /// validation error with a message. On success the value is written straight to the data
+        /// object.
         /// </summary>
         protected override void validateSq(object sender, ValidationArgs v)
         {
@@ -523,6 +524,16 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
                 vcgMemberInjectionRx.ExpectedSequenceIndicator = Int32.Parse(v.EnteredValue.ToString());
             }
             catch (System.Runtime.InteropServices.COMException)
+            {
+                v.IsValid = false;
+                v.ErrorMessage = "Invalid Value. Please try again.";
+            }
+            catch (System.FormatException)
+            {
+                v.IsValid = false;
+                v.ErrorMessage = "Invalid Value. Please try again.";
+            }
+            catch (System.OverflowException)
             {
                 v.IsValid = false;
                 v.ErrorMessage = "Invalid Value. Please try again.";
