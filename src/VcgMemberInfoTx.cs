@@ -259,6 +259,16 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 				v.IsValid = false;
 				v.ErrorMessage = "Invalid Value. Please try again.";
 			}
+			catch (System.FormatException)
+			{
+				v.IsValid = false;
+				v.ErrorMessage = "Invalid Value. Please try again.";
+			}
+			catch (System.OverflowException)
+			{
+				v.IsValid = false;
+				v.ErrorMessage = "Invalid Value. Please try again.";
+			}
 		}
 		#endregion
 
