@@ -969,6 +969,16 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 				v.IsValid																	= false;
 				v.ErrorMessage																= "Invalid value, please try again.";
 			}
+			catch (System.FormatException)
+			{
+				v.IsValid																	= false;
+				v.ErrorMessage																= "Invalid value, please try again.";
+			}
+			catch (System.OverflowException)
+			{
+				v.IsValid																	= false;
+				v.ErrorMessage																= "Invalid value, please try again.";
+			}
 		}
 
 		protected override void autoErrorRateValidateProc(object sender, ValidationArgs v)
@@ -982,6 +992,11 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 				e1Injection.AutomatedErrorRate												= double.Parse(v.EnteredValue.ToString());
 			}
 			catch (System.Runtime.InteropServices.COMException)
+			{
+				v.IsValid																	= false;
+				v.ErrorMessage																= "Invalid value, please try again.";
+			}
+			catch (System.FormatException)
 			{
 				v.IsValid																	= false;
 				v.ErrorMessage																= "Invalid value, please try again.";

@@ -800,6 +800,16 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 				v.IsValid = false;
 				v.ErrorMessage = "Invalid value, please try again.";
 			}
+			catch(System.FormatException)
+			{
+				v.IsValid = false;
+				v.ErrorMessage = "Invalid value, please try again.";
+			}
+			catch(System.OverflowException)
+			{
+				v.IsValid = false;
+				v.ErrorMessage = "Invalid value, please try again.";
+			}
 		}
 
 		protected void userDefinedUpiValidateProc (object sender,ValidationArgs v)
@@ -834,6 +844,16 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 				v.IsValid = false;
 				v.ErrorMessage = "Invalid value, please try again.";
 			}
+			catch(System.FormatException)
+			{
+				v.IsValid = false;
+				v.ErrorMessage = "Invalid value, please try again.";
+			}
+			catch(System.OverflowException)
+			{
+				v.IsValid = false;
+				v.ErrorMessage = "Invalid value, please try again.";
+			}
 		}
 
 		protected void autoErrorRateValidateProc (object sender,ValidationArgs v)
@@ -850,6 +870,11 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 				v.IsValid = false;
 				v.ErrorMessage = "Invalid value, please try again.";
 			}
+			catch(System.FormatException)
+			{
+				v.IsValid = false;
+				v.ErrorMessage = "Invalid value, please try again.";
+			}
 		}
 
 		protected void periodeValidateProc (object sender,ValidationArgs v)
@@ -862,6 +887,16 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 				
 			}
 			catch(System.Runtime.InteropServices.COMException)
+			{
+				v.IsValid = false;
+				v.ErrorMessage = "Invalid value, please try again.";
+			}
+			catch(System.FormatException)
+			{
+				v.IsValid = false;
+				v.ErrorMessage = "Invalid value, please try again.";
+			}
+			catch(System.OverflowException)
 			{
 				v.IsValid = false;
 				v.ErrorMessage = "Invalid value, please try again.";

@@ -573,6 +573,12 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100 {
             } catch (System.Runtime.InteropServices.COMException) {
                 v.IsValid = false;
                 v.ErrorMessage = "Invalid value, please try again.";
+            } catch (System.FormatException) {
+                v.IsValid = false;
+                v.ErrorMessage = "Invalid value, please try again.";
+            } catch (System.OverflowException) {
+                v.IsValid = false;
+                v.ErrorMessage = "Invalid value, please try again.";
             }
         }
 

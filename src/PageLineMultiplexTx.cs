@@ -634,6 +634,16 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 				v.IsValid = false;
 				v.ErrorMessage = "Invalid value, please try again.";
 			}
+			catch (System.FormatException)
+			{
+				v.IsValid = false;
+				v.ErrorMessage = "Invalid value, please try again.";
+			}
+			catch (System.OverflowException)
+			{
+				v.IsValid = false;
+				v.ErrorMessage = "Invalid value, please try again.";
+			}
 		}
 		
 		protected void autoErrorRateValidateProc(object sender, ValidationArgs v)
@@ -646,6 +656,11 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
                 injection.AutomatedErrorRate = Double.Parse(v.EnteredValue.ToString());
 			}
 			catch (System.Runtime.InteropServices.COMException)
+			{
+				v.IsValid = false;
+				v.ErrorMessage = "Invalid value, please try again.";
+			}
+			catch (System.FormatException)
 			{
 				v.IsValid = false;
 				v.ErrorMessage = "Invalid value, please try again.";

@@ -675,6 +675,16 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 				v.IsValid = false;
 				v.ErrorMessage = "Invalid value, please try again.";
 			}
+			catch(FormatException)
+			{
+				v.IsValid = false;
+				v.ErrorMessage = "Invalid value, please try again.";
+			}
+			catch(OverflowException)
+			{
+				v.IsValid = false;
+				v.ErrorMessage = "Invalid value, please try again.";
+			}
 		}
 		
 		protected void autoErrorRateValidateProc(object sender, ValidationArgs v)
@@ -686,6 +696,11 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 				injection.AutomatedErrorRate = double.Parse(v.EnteredValue.ToString());
 			}
 			catch(COMException)
+			{
+				v.IsValid = false;
+				v.ErrorMessage = "Invalid value, please try again.";
+			}
+			catch(FormatException)
 			{
 				v.IsValid = false;
 				v.ErrorMessage = "Invalid value, please try again.";
