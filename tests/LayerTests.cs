@@ -123,6 +123,8 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				ValidationArgs refused = Enter(tx, "m_tbManualErrorInjectionAmount", "5000");
 				Assert.False(refused.IsValid);
 				Assert.Equal("Invalid value, please try again.", refused.ErrorMessage);
+				// An empty entry is refused the same way.
+				Assert.Equal("Invalid value, please try again.", Enter(tx, "m_tbManualErrorInjectionAmount", "").ErrorMessage);
 
 				// The first error type offered is B2; the refused amount left 3 in place.
 				Button send = DemoApplication.Named<Button>(tx, "m_btnSend");
