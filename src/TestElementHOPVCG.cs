@@ -70,7 +70,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 			{
 				OwnerTestDocument.LogError(exception);
 			}
-			catch {/*Bugzilla #11051: Test Expert - An undefined decimal value in a DB creates test element problems and then crashes Test Expert.*/}
+			catch {/*An undefined decimal value in a DB creates test element problems and then crashes Test Expert.*/}
 		}
 
 		/// <summary>
@@ -90,7 +90,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 			{
 				OwnerTestDocument.LogError(exception);
 			}
-			catch {/*Bugzilla #11051: Test Expert - An undefined decimal value in a DB creates test element problems and then crashes Test Expert.*/}
+			catch {/*An undefined decimal value in a DB creates test element problems and then crashes Test Expert.*/}
 		}
 
 		#region SetAttributes
@@ -122,7 +122,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 			{
 				OwnerTestDocument.LogError(exception);
 			}
-			catch {/*Bugzilla #11051: Test Expert - An undefined decimal value in a DB creates test element problems and then crashes Test Expert.*/}
+			catch {/*An undefined decimal value in a DB creates test element problems and then crashes Test Expert.*/}
 
 
 		}

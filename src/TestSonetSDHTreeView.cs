@@ -120,8 +120,6 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 					// extension is appended.
 					if (((TestSonetSDHDocument)TestDocument).TestMode == ETestMode.Concatenated)
 					{
-						//DDTS-4087974 
-						//fix/developing of the logic where we attach the T1,4 conn1 to the connector, test case
 						m_connectorNode.Text = m_connectorNode.Text+firstModeExtension+
 																						","+
 																						node.UITestElementName+

@@ -50,11 +50,8 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 		public NUMEROTATION_DIRECTION NumerotationDirection = NUMEROTATION_DIRECTION.NUMBERING_FROM_TOP_TO_BOTTOM;
 
 
-		/// Step 2 :: V2 columns headers
-		/// 
 		protected ArrayList m_columnHeaderStrings = new ArrayList ();
 		protected ArrayList m_rowHeaderStrings = new ArrayList ();
-		/// End step 2 :: V2 columns headers 
 
 
 		#endregion  
@@ -328,7 +325,6 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 
 		#endregion  
 
-		// step 2 of V2 :
 		public ArrayList ColumnHeaderStringList
 		{ 
 			get
