@@ -565,31 +565,31 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 		/// </summary>
 		public override void LoadStrings()
 		{
-			Kernos.Globalization.Translator appTranslator = Application8100.Instance.ProtocolTranslator;
+			Kernos.Globalization.Translator protocolTranslator = Application8100.Instance.ProtocolTranslator;
 			Kernos.Globalization.Translator sonetSdhTranslator = ((Application8100)(SuiBase.Instance)).SonetSdhTranslator;
 
-			m_gbConfiguration.Text = appTranslator.GetString( "Protocol.Common.Configuration" );
+			m_gbConfiguration.Text = protocolTranslator.GetString( "Protocol.Common.Configuration" );
 			m_lblLineCoding.Text = sonetSdhTranslator.GetString( "SonetSdh.ClockSync.LineCoding" );
 			m_lblLbo.Text        = sonetSdhTranslator.GetString( "SonetSdh.ClockSync.Lbo" );
 
-			m_gbSignalAnalysis.Text = appTranslator.GetString( "Protocol.Statistics.SignalAnalysis" );
-			m_lblOutputPresence.Text = appTranslator.GetString( "Protocol.Statistics.SignalAnalysis.OutputPresence" );
+			m_gbSignalAnalysis.Text = protocolTranslator.GetString( "Protocol.Statistics.SignalAnalysis" );
+			m_lblOutputPresence.Text = protocolTranslator.GetString( "Protocol.Statistics.SignalAnalysis.OutputPresence" );
 
-			m_gbAlarmGeneration.Text = appTranslator.GetString( "Protocol.Injection.AlarmGeneration" );
-			m_btnSend.Text           = appTranslator.GetString( "Protocol.Presentation.Send" );
-			string type              = appTranslator.GetString( "Protocol.Common.Type" );
+			m_gbAlarmGeneration.Text = protocolTranslator.GetString( "Protocol.Injection.AlarmGeneration" );
+			m_btnSend.Text           = protocolTranslator.GetString( "Protocol.Presentation.Send" );
+			string type              = protocolTranslator.GetString( "Protocol.Common.Type" );
 			m_lblAlarmType.Text      = type; 
 			m_lblAutoErrorType.Text  = type; 
 			m_lblManualErrorType.Text= type; 
 
-			m_gbErrorInjection.Text  = appTranslator.GetString("Protocol.Injection.ErrorInjection");
-			m_sepManual.Text         = appTranslator.GetString("Protocol.Injection.Manual");
-			m_sepAuto.Text           = appTranslator.GetString("Protocol.Injection.Automated");
-			m_lblManualErrorAmount.Text = appTranslator.GetString("Protocol.Common.Amount");
-			m_lblAutoErrorRate.Text  = appTranslator.GetString("Protocol.Common.Rate");
-			m_chkAutoContinuous.Text = appTranslator.GetString("Protocol.Injection.Continuous");
+			m_gbErrorInjection.Text  = protocolTranslator.GetString("Protocol.Injection.ErrorInjection");
+			m_sepManual.Text         = protocolTranslator.GetString("Protocol.Injection.Manual");
+			m_sepAuto.Text           = protocolTranslator.GetString("Protocol.Injection.Automated");
+			m_lblManualErrorAmount.Text = protocolTranslator.GetString("Protocol.Common.Amount");
+			m_lblAutoErrorRate.Text  = protocolTranslator.GetString("Protocol.Common.Rate");
+			m_chkAutoContinuous.Text = protocolTranslator.GetString("Protocol.Injection.Continuous");
 
-			string onOff             = appTranslator.GetString( "Protocol.Presentation.OnOff" );
+			string onOff             = protocolTranslator.GetString( "Protocol.Presentation.OnOff" );
 			m_btnAlarmOnOff.Text     = onOff;
 			m_btnAutoErrorOnOff.Text = onOff;
 		}

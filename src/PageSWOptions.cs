@@ -313,17 +313,17 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 
         protected override void displayOpenSaveException(OpenSaveException ose, string filename)
         {
-            Translator appTranslator = SuiBase.Instance.ProtocolTranslator;
-            Translator instTranslator = ((Application8100)(SuiBase.Instance)).ApplicationTranslator;
+            Translator protocolTranslator = SuiBase.Instance.ProtocolTranslator;
+            Translator appTranslator = ((Application8100)(SuiBase.Instance)).ApplicationTranslator;
 
             // The exception message picks the resource key suffix. In the format string, {0}
             // receives the application name and {1} the file name.
-            String message = String.Format(appTranslator.GetString("Protocol.OpenFile." + ose.Message),
-                                            instTranslator.GetString("Application8100.Name"),
+            String message = String.Format(protocolTranslator.GetString("Protocol.OpenFile." + ose.Message),
+                                            appTranslator.GetString("Application8100.Name"),
                                             filename);
 
             MessageBox.Show(message,
-                            instTranslator.GetString("Application8100.Name"),
+                            appTranslator.GetString("Application8100.Name"),
                             MessageBoxButtons.OK,
                             MessageBoxIcon.Information);
 

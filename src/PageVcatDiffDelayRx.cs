@@ -804,48 +804,48 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100{
          #region Group members
          
          // Group members
-         Translator protocolTranslator = ((Application8100)Ralsanex.Protocol.Design.Sui.SuiBase.Instance).SonetSdhTranslator;
-         this.m_gbMembers.Text = protocolTranslator.GetString("SonetSdh.Vcat.Group.GroupMembers");
-         this.m_lblMember.Text = protocolTranslator.GetString("SonetSdh.Vcat.Member");
-         this.m_lblAlarmAnalysisLoa.Text = protocolTranslator.GetString("SonetSdh.Vcat.DifferentialDelay.Loa");
-         this.m_lblSq.Text = protocolTranslator.GetString("SonetSdh.Vcat.AcSq");
-         this.m_lblDiffDelay.Text = protocolTranslator.GetString("SonetSdh.Vcat.DifferentialDelay");
+         Translator sonetSdhTranslator = ((Application8100)Ralsanex.Protocol.Design.Sui.SuiBase.Instance).SonetSdhTranslator;
+         this.m_gbMembers.Text = sonetSdhTranslator.GetString("SonetSdh.Vcat.Group.GroupMembers");
+         this.m_lblMember.Text = sonetSdhTranslator.GetString("SonetSdh.Vcat.Member");
+         this.m_lblAlarmAnalysisLoa.Text = sonetSdhTranslator.GetString("SonetSdh.Vcat.DifferentialDelay.Loa");
+         this.m_lblSq.Text = sonetSdhTranslator.GetString("SonetSdh.Vcat.AcSq");
+         this.m_lblDiffDelay.Text = sonetSdhTranslator.GetString("SonetSdh.Vcat.DifferentialDelay");
 
          #endregion
 
          #region Diiferential Delay Group
          
          // Diiferential Delay Group
-         this.m_gbReferenceMember.Text = protocolTranslator.GetString("SonetSdh.Vcat.DifferentialDelay.ReferenceMember");
-         this.m_chkAutoReference.Text = protocolTranslator.GetString("SonetSdh.Vcat.DifferentialDelay.ReferenceMemberAuto");
+         this.m_gbReferenceMember.Text = sonetSdhTranslator.GetString("SonetSdh.Vcat.DifferentialDelay.ReferenceMember");
+         this.m_chkAutoReference.Text = sonetSdhTranslator.GetString("SonetSdh.Vcat.DifferentialDelay.ReferenceMemberAuto");
 
-         this.m_lblMaximumValue.Text = protocolTranslator.GetString("SonetSdh.Vcat.DifferentialDelay.MaximumValue");
-         this.m_lblSlowestMember.Text = protocolTranslator.GetString("SonetSdh.Vcat.DifferentialDelay.SlowestMember");
-         this.m_lblFastestMember.Text = protocolTranslator.GetString("SonetSdh.Vcat.DifferentialDelay.FastestMember");
-         this.m_gbMaximumDiffDelay.Text = protocolTranslator.GetString("SonetSdh.Vcat.DifferentialDelay");
+         this.m_lblMaximumValue.Text = sonetSdhTranslator.GetString("SonetSdh.Vcat.DifferentialDelay.MaximumValue");
+         this.m_lblSlowestMember.Text = sonetSdhTranslator.GetString("SonetSdh.Vcat.DifferentialDelay.SlowestMember");
+         this.m_lblFastestMember.Text = sonetSdhTranslator.GetString("SonetSdh.Vcat.DifferentialDelay.FastestMember");
+         this.m_gbMaximumDiffDelay.Text = sonetSdhTranslator.GetString("SonetSdh.Vcat.DifferentialDelay");
 
-         this.m_lblLoaThreshold.Text = protocolTranslator.GetString("SonetSdh.Vcat.DifferentialDelay.LoaThreshold");
+         this.m_lblLoaThreshold.Text = sonetSdhTranslator.GetString("SonetSdh.Vcat.DifferentialDelay.LoaThreshold");
 
          #endregion
 
          #region Alarm Analysis
          
          // Alarm Analysis
-         Translator independentTranslator = Ralsanex.Protocol.Design.Sui.SuiBase.Instance.ProtocolTranslator;
-         this.m_gbAlarmAnalysis.Text = independentTranslator.GetString("Protocol.Statistics.AlarmAnalysis");
-         this.m_lblAlarmAnalysisC.Text = independentTranslator.GetString("Protocol.Statistics.C");
-         this.m_lblAlarmAnalysisH.Text = independentTranslator.GetString("Protocol.Statistics.H");
-         this.m_lblAlarmAnalysisSeconds.Text = independentTranslator.GetString("Protocol.Statistics.Seconds");
+         Translator protocolTranslator = Ralsanex.Protocol.Design.Sui.SuiBase.Instance.ProtocolTranslator;
+         this.m_gbAlarmAnalysis.Text = protocolTranslator.GetString("Protocol.Statistics.AlarmAnalysis");
+         this.m_lblAlarmAnalysisC.Text = protocolTranslator.GetString("Protocol.Statistics.C");
+         this.m_lblAlarmAnalysisH.Text = protocolTranslator.GetString("Protocol.Statistics.H");
+         this.m_lblAlarmAnalysisSeconds.Text = protocolTranslator.GetString("Protocol.Statistics.Seconds");
 
          #endregion
 
          #region Measurement Unit
          // Measurement Unit
-         this.m_gbMeasurementUnit.Text = independentTranslator.GetString("Protocol.Presentation.MeasurementUnit");
+         this.m_gbMeasurementUnit.Text = protocolTranslator.GetString("Protocol.Presentation.MeasurementUnit");
          // Items are cleared first so that reloading strings does not duplicate the unit entries.
          m_cbMeasurementUnit.Items.Clear();
-         m_cbMeasurementUnit.Items.Add(new ComboBoxItem(independentTranslator.GetString("Protocol.Presentation.MeasurementUnit.ms"), DifferentialDelayMeasurementUnit.Milliseconds));
-         m_cbMeasurementUnit.Items.Add(new ComboBoxItem(independentTranslator.GetString("Protocol.Presentation.MeasurementUnit.µs"), DifferentialDelayMeasurementUnit.Microseconds));
+         m_cbMeasurementUnit.Items.Add(new ComboBoxItem(protocolTranslator.GetString("Protocol.Presentation.MeasurementUnit.ms"), DifferentialDelayMeasurementUnit.Milliseconds));
+         m_cbMeasurementUnit.Items.Add(new ComboBoxItem(protocolTranslator.GetString("Protocol.Presentation.MeasurementUnit.µs"), DifferentialDelayMeasurementUnit.Microseconds));
          // This resets the selection to the first unit and does not restore the stored setting.
          // Page_Load sets the stored index separately.
          m_cbMeasurementUnit.SelectedIndex = 0;
@@ -883,9 +883,9 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100{
 
       private void setVirtualKeyboard(Ralsanex.Protocol.SonetSdh.Instrument8100.Interop.IVcgInjectionRx vcgInjectionRx)
       {
-         Translator protocolTranslator = ((Application8100)Ralsanex.Protocol.Design.Sui.SuiBase.Instance).SonetSdhTranslator;
-         m_tbLoaThreshold.EditLabel = protocolTranslator.GetString("SonetSdh.InputDialog.EditLabel.EnterLoaThreshold");
-         m_tbLoaThreshold.InputDialogTitle = protocolTranslator.GetString("SonetSdh.InputDialog.Title.LoaThreshold");
+         Translator sonetSdhTranslator = ((Application8100)Ralsanex.Protocol.Design.Sui.SuiBase.Instance).SonetSdhTranslator;
+         m_tbLoaThreshold.EditLabel = sonetSdhTranslator.GetString("SonetSdh.InputDialog.EditLabel.EnterLoaThreshold");
+         m_tbLoaThreshold.InputDialogTitle = sonetSdhTranslator.GetString("SonetSdh.InputDialog.Title.LoaThreshold");
 
          // These limits are read again on every injection update, so after a unit change the
          // dialog's range and keyboard follow the new unit.

@@ -265,12 +265,12 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
         {
             base.LoadStrings();
             m_lblSq.Text = ((Application8100)Design.Sui.SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.Vcat.Sq");
-            Kernos.Globalization.Translator m_appTranslator = Design.Sui.SuiBase.Instance.ProtocolTranslator;
-            m_sepAlarmGeneration.Text = m_appTranslator.GetString("Protocol.Injection.AlarmGeneration");
-            m_lblAlarmType.Text = m_appTranslator.GetString("Protocol.Common.Type");
+            Kernos.Globalization.Translator protocolTranslator = Design.Sui.SuiBase.Instance.ProtocolTranslator;
+            m_sepAlarmGeneration.Text = protocolTranslator.GetString("Protocol.Injection.AlarmGeneration");
+            m_lblAlarmType.Text = protocolTranslator.GetString("Protocol.Common.Type");
             // Clearing the local variable has no effect past this method; it only drops the
             // reference early.
-            m_appTranslator = null;  
+            protocolTranslator = null;  
         }
 
         /// <summary>
@@ -289,8 +289,8 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
             {
                 if (comException.ErrorCode == NOT_VALID_SEQUENCE_INDICATOR_RESULT)
                 {
-                    Kernos.Globalization.Translator m_appTranslator = ((Application8100)Design.Sui.SuiBase.Instance).SonetSdhTranslator;
-                    MessageBox.Show(this, m_appTranslator.GetString("SonetSdh.Vcat.ApplySqInvalidResult"), m_appTranslator.GetString("SonetSdh.Vcat.InvalidSqCaption") );
+                    Kernos.Globalization.Translator sonetSdhTranslator = ((Application8100)Design.Sui.SuiBase.Instance).SonetSdhTranslator;
+                    MessageBox.Show(this, sonetSdhTranslator.GetString("SonetSdh.Vcat.ApplySqInvalidResult"), sonetSdhTranslator.GetString("SonetSdh.Vcat.InvalidSqCaption") );
                 }
                 updateVcgInjection(vcgInjection);
             }
