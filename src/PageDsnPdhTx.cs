@@ -549,29 +549,29 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 		/// </summary>
 		protected void setInjectionCommonControlsStates(IBaseObject baseObject)
 		{
-			EObjectState s1 = baseObject.GetMemberState("AlarmType");
-			setControlsStates(s1, m_lblAlarmType, m_cbAlarmType);
+			EObjectState alarmTypeState = baseObject.GetMemberState("AlarmType");
+			setControlsStates(alarmTypeState, m_lblAlarmType, m_cbAlarmType);
 
-			EObjectState s2 = baseObject.GetMemberState("ManualErrorType");
-			setControlsStates(s2, m_lblManualErrorInjectionType, m_cbManualErrorInjectionType);
+			EObjectState manualErrorTypeState = baseObject.GetMemberState("ManualErrorType");
+			setControlsStates(manualErrorTypeState, m_lblManualErrorInjectionType, m_cbManualErrorInjectionType);
 
-			EObjectState s3 = baseObject.GetMemberState("AutomatedErrorType");
-			setControlsStates(s3, m_lblAutoErrorInjectionType, m_cbAutoErrorInjectionType);
+			EObjectState automatedErrorTypeState = baseObject.GetMemberState("AutomatedErrorType");
+			setControlsStates(automatedErrorTypeState, m_lblAutoErrorInjectionType, m_cbAutoErrorInjectionType);
 
-			EObjectState s9 = baseObject.GetMemberState("AlarmGenerationStatus");
-			setControlsStates(s9, m_btnAlarmGenerationOnOff);
+			EObjectState alarmGenerationStatusState = baseObject.GetMemberState("AlarmGenerationStatus");
+			setControlsStates(alarmGenerationStatusState, m_btnAlarmGenerationOnOff);
 
-			EObjectState s5 = baseObject.GetMemberState("SendManualError");
-			setControlsStates(s5, m_btnSend);
+			EObjectState sendManualErrorState = baseObject.GetMemberState("SendManualError");
+			setControlsStates(sendManualErrorState, m_btnSend);
 
-			EObjectState s12 = baseObject.GetMemberState("AutomatedErrorGenerationStatus");
-			setControlsStates(s12, m_btnAutoErrorInjectionOnOff);
+			EObjectState automatedErrorGenerationStatusState = baseObject.GetMemberState("AutomatedErrorGenerationStatus");
+			setControlsStates(automatedErrorGenerationStatusState, m_btnAutoErrorInjectionOnOff);
 
-			EObjectState s6 = baseObject.GetMemberState("AmountOfManualErrors");
-			setControlsStates(s6, m_lblManualErrorInjectionAmount, m_tbManualErrorInjectionAmount);
+			EObjectState amountOfManualErrorsState = baseObject.GetMemberState("AmountOfManualErrors");
+			setControlsStates(amountOfManualErrorsState, m_lblManualErrorInjectionAmount, m_tbManualErrorInjectionAmount);
 
-			EObjectState s7 = baseObject.GetMemberState("AutomatedErrorRate");
-			setControlsStates(s7, m_lblAutoErrorInjectionRate, m_tbAutoErrorInjectionRate);
+			EObjectState automatedErrorRateState = baseObject.GetMemberState("AutomatedErrorRate");
+			setControlsStates(automatedErrorRateState, m_lblAutoErrorInjectionRate, m_tbAutoErrorInjectionRate);
 
 			// The check box follows the continuous-mode member state and has no label of its own.
 			m_chkContinuous.ObjectState = baseObject.GetMemberState("AutomatedErrorContinuousModeStatus");

@@ -423,16 +423,16 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 		
 		private void m_cbPathSignalLabelSelection_SelectionChangeCommitted (object sender, EventArgs e)
 		{
-			IHighOrderOhInjection _hopOhInjetion = (IHighOrderOhInjection)m_hopOhInjection.InterfaceInstance;
+			IHighOrderOhInjection hopOhInjection = (IHighOrderOhInjection)m_hopOhInjection.InterfaceInstance;
 			try
 			{
-				_hopOhInjetion.PathSignalLabel = (EPathSignalLabelSdh)m_cbPathSignalLabel.SelectedEnumValue;
+				hopOhInjection.PathSignalLabel = (EPathSignalLabelSdh)m_cbPathSignalLabel.SelectedEnumValue;
 			}
 			catch(System.Runtime.InteropServices.COMException)
 			{
 				// When the label is rejected, the page reloads from the instrument so the combo
 				// shows the value it actually holds.
-				updateOhInjection(_hopOhInjetion);
+				updateOhInjection(hopOhInjection);
 			}
 		}
 		

@@ -657,11 +657,11 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
         private void loadConfigurationRx(SdtConfigurationRx configRx)
         {
             ISdtLayerList validLayers = configRx.GetAvailableLayers();
-            string po = ".International";
-            string net = ".SONETNode";
+            string regionSuffix = ".International";
+            string nodeSuffix = ".SONETNode";
             if (((Application8100)SuiBase.Instance).SDHApplication)
             {
-                po = ".SDH";
+                regionSuffix = ".SDH";
             }
             // The data path comes from the page's own configuration interface, not from the
             // configRx argument, so this method assumes m_sdtConfigurationRx has already been
@@ -671,16 +671,16 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
             bool isSDH = DataPathBuilder.IsSdh(activeDatapath);
             if (isSDH)
             {
-                net = ".SDHNode";
+                nodeSuffix = ".SDHNode";
             }
             // The translation key combines the region and node variant, so the combo text depends
             // on both the application mode and the active data path.
-            m_cbLayer.FillFromList( validLayers, typeof(ESdtLayer), ((Application8100)SuiBase.Instance).SonetSdhTranslator, "SonetSdh.SDT.Layer" + po + net );
+            m_cbLayer.FillFromList( validLayers, typeof(ESdtLayer), ((Application8100)SuiBase.Instance).SonetSdhTranslator, "SonetSdh.SDT.Layer" + regionSuffix + nodeSuffix );
             EObjectState state = configRx.GetMemberState( "Layer");
             this.setControlsStates( state, m_cbLayer, m_lblLayer );
   
             ISdtTriggerList validTriggers = configRx.GetAvailableTriggers();
-            m_cbDefectSelection.FillFromList( validTriggers, typeof(ESdtTrigger), ((Application8100)SuiBase.Instance).SonetSdhTranslator, "SonetSdh.SDT.DefectSelection" + net );
+            m_cbDefectSelection.FillFromList( validTriggers, typeof(ESdtTrigger), ((Application8100)SuiBase.Instance).SonetSdhTranslator, "SonetSdh.SDT.DefectSelection" + nodeSuffix );
             EObjectState state1 = configRx.GetMemberState( "Trigger");
             this.setControlsStates( state1, m_cbDefectSelection, m_lblDefectSelection );
         }

@@ -508,8 +508,8 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 				strRetVal = pageInv.GetPageTitleString(this.PageInfo);
 
 				//Append Instrument/Layer/Stage informations
-				TestSonetSDHElement currentSynbolHierarchy = (TestSonetSDHElement)this.m_TestDocument.CurrentLayerTestElement;				
-				ITestTreeNodeConfiguration testTreeNodeConfiguration = currentSynbolHierarchy.CurTestTreeNodeConfiguration;
+				TestSonetSDHElement currentLayerElement = (TestSonetSDHElement)this.m_TestDocument.CurrentLayerTestElement;				
+				ITestTreeNodeConfiguration testTreeNodeConfiguration = currentLayerElement.CurTestTreeNodeConfiguration;
 				if(testTreeNodeConfiguration != null)
 				{
 					ITestTreeNodeDataPathList dataPathList = testTreeNodeConfiguration.NodeInformation.DatapathList;					

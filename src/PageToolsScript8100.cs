@@ -118,22 +118,22 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100 {
                 }
 
                 /*Generating the ScriptRecorder.GenerateCodeFor.ObjectAssignments*/
-                IDictionaryEnumerator oence = NotificationManager.Instance.HashtableEnumerator;
-                while (oence.MoveNext())
+                IDictionaryEnumerator entryEnumerator = NotificationManager.Instance.HashtableEnumerator;
+                while (entryEnumerator.MoveNext())
                 {
-                    if (oence.Current is DictionaryEntry)
+                    if (entryEnumerator.Current is DictionaryEntry)
                     {
-                        DictionaryEntry de = (DictionaryEntry) oence.Current;
+                        DictionaryEntry dictionaryEntry = (DictionaryEntry) entryEnumerator.Current;
 
-                        if (de.Value is InstrumentInterface)
+                        if (dictionaryEntry.Value is InstrumentInterface)
                         {
-                            InstrumentInterface ii = (InstrumentInterface) de.Value;
+                            InstrumentInterface instrumentInterface = (InstrumentInterface) dictionaryEntry.Value;
                             // Only entries whose value is an InstrumentInterface with a
                             // RecorderProxy become assignments. Each one is fetched from
                             // myInstrument through GetInterfaceInstance, using the entry's key.
-                            if (ii.RecorderProxy != null)
-                                ScriptRecorder.GenerateObjectAssignment(ii.RecorderProxy,
-                                    iMr8100Proxy, true, "GetInterfaceInstance", de.Key);
+                            if (instrumentInterface.RecorderProxy != null)
+                                ScriptRecorder.GenerateObjectAssignment(instrumentInterface.RecorderProxy,
+                                    iMr8100Proxy, true, "GetInterfaceInstance", dictionaryEntry.Key);
                         }
                     }
                 }

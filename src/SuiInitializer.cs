@@ -23,10 +23,9 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 		#region Constants
 
 		/// <summary>
-		/// Used both as a sleep time and as the 50 percent progress value for Start and for the
-		/// power-up validating stage, so changing it moves the splash bar too.
+		/// The 50 percent progress value shown for Start and for the power-up validating stage.
 		/// </summary>
-		private const int THREAD_CONTEXT_SLEEP_TIME = 50;
+		private const int HALF_PROGRESS_PERCENT = 50;
 		
 		/// <summary>
 		/// Constant string used to define the XML tag that must be used for this particular Sui.
@@ -254,7 +253,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 				case ProgressState.Start :
 					connectionState		= SuiBase.Instance.ProtocolTranslator.GetString("Protocol.State.InProgress");
 					// Start shows the bar at 50 percent, not 0.
-					currentPercentage	= THREAD_CONTEXT_SLEEP_TIME;
+					currentPercentage	= HALF_PROGRESS_PERCENT;
 					break;
 				case ProgressState.Finish :
 					connectionState		= SuiBase.Instance.ProtocolTranslator.GetString("Protocol.Result.Complete");
@@ -297,7 +296,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 							break;
 						case EPowerUpOperationState.epuosPROCESSING :
 							connectionState		+= SuiBase.Instance.ProtocolTranslator.GetString("Protocol.State.Validating");
-							currentPercentage	= THREAD_CONTEXT_SLEEP_TIME;
+							currentPercentage	= HALF_PROGRESS_PERCENT;
 							break;
 					}
 					break;

@@ -142,9 +142,9 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 				ScriptRecorder.UseOutputForNextInputParameter(1);
 				bufferLoad = oFile.LoadFile(strFileName);
 			}
-			catch (System.IO.IOException htex)
+			catch (System.IO.IOException ioException)
 			{
-				SuiException ex = new SuiException("Failed to Load configuration", htex);
+				SuiException ex = new SuiException("Failed to Load configuration", ioException);
 				ex.TableKey = "Protocol.LoadConfigurationError.FailToLoad";
 				throw ex;
 			}

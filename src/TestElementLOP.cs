@@ -256,10 +256,10 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 
 				// One header per column, 1 to 7, matching the 7 columns of both grids; with a
 				// label "X" the first header reads "X [1]".
-				for(int vt155=1; vt155<=7; vt155++)
+				for(int columnIndex=1; columnIndex<=7; columnIndex++)
 				{
-					((TestSonetSDHElementIndex)m_availableChildIndex[eLowerLayeringTestType]).ColumnHeaderStringList.Add(String.Format(ds2HeaderString, vt155));
-					((TestSonetSDHElementIndex)m_availableChildIndex[eLowOrderTestType]).ColumnHeaderStringList.Add(String.Format(ds2HeaderString, vt155));
+					((TestSonetSDHElementIndex)m_availableChildIndex[eLowerLayeringTestType]).ColumnHeaderStringList.Add(String.Format(ds2HeaderString, columnIndex));
+					((TestSonetSDHElementIndex)m_availableChildIndex[eLowOrderTestType]).ColumnHeaderStringList.Add(String.Format(ds2HeaderString, columnIndex));
 				}
 			}
 			catch(System.Runtime.InteropServices.COMException exception)

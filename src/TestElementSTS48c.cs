@@ -420,18 +420,18 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 
                 // The clock mode choices come from what the instrument reports, not a fixed list;
                 // eLineClock is only the initial default.
-                IClockModeList cml = m_testConfiguration.GetAvailableClockModes();
+                IClockModeList clockModes = m_testConfiguration.GetAvailableClockModes();
                 m_ClockMode = (TestSonetSDHListAttribute)((TestSonetSDHDocument)OwnerTestDocument).CreateAttribute("", "ClockMode", "", EClockMode.eLineClock,
-                    (System.Collections.IEnumerable)cml, "SonetSdh.ClockSync.ClockMode", ((Application8100)SuiBase.Instance).SonetSdhTranslator);
+                    (System.Collections.IEnumerable)clockModes, "SonetSdh.ClockSync.ClockMode", ((Application8100)SuiBase.Instance).SonetSdhTranslator);
                 m_ClockMode.UITestAttributeName = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.ClockSync.ClockMode");
 
                 SetAttributeNode(m_ClockMode);
 
                 // The test mode choices likewise come from the instrument, with eBert as the
                 // initial default.
-                ITestModeList tml = m_testConfiguration.GetAvailableTestModes();
+                ITestModeList testModes = m_testConfiguration.GetAvailableTestModes();
                 m_TestMode = (TestSonetSDHListAttribute)((TestSonetSDHDocument)OwnerTestDocument).CreateAttribute("", "TestMode", "", ETestMode.eBert,
-                    (System.Collections.IEnumerable)tml, "Protocol.TestMode", SuiBase.Instance.ProtocolTranslator);
+                    (System.Collections.IEnumerable)testModes, "Protocol.TestMode", SuiBase.Instance.ProtocolTranslator);
                 m_TestMode.UITestAttributeName = ((Application8100)SuiBase.Instance).SonetSdhTranslator.GetString("SonetSdh.TestMode");
 
                 SetAttributeNode(m_TestMode);

@@ -12,7 +12,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 	/// </summary>
 	public class TestSonetSDHDataPathSelectorView : TestDataPathSelectorView
 	{
-        private ArrayList m_multiDeleteEvent = new ArrayList();
+        private ArrayList m_nodesToDelete = new ArrayList();
 
 		public TestSonetSDHDataPathSelectorView() : base()
 		{
@@ -37,26 +37,26 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 						// happens in TestNodeAfterRemoved once the last queued member has been
 						// removed, or in the catch block on failure.
 						m_TestDocument.LockTheDocument();
-						lock (m_multiDeleteEvent.SyncRoot)
+						lock (m_nodesToDelete.SyncRoot)
 						{
-							this.m_multiDeleteEvent.Clear();
+							this.m_nodesToDelete.Clear();
 							// The list is replaced, not refilled, so the Clear above only empties
 							// the previous list; each entry later drives one step of the countdown
 							// in TestNodeAfterRemoved.
-							this.m_multiDeleteEvent = ((TestElementHOPVCG)currentTestElement).GetAllVCATMemberAndChild();
+							this.m_nodesToDelete = ((TestElementHOPVCG)currentTestElement).GetAllVCATMemberAndChild();
 							// The edit element is cleared before the members are deleted from the
 							// shared parent.
 							m_TestDocument.CurrentEditTestElement = null;
-							for(int i=0; i< m_multiDeleteEvent.Count;i++)
+							for(int i=0; i< m_nodesToDelete.Count;i++)
 							{
-								TestSonetSDHElement node = (TestSonetSDHElement)m_multiDeleteEvent[i];
+								TestSonetSDHElement node = (TestSonetSDHElement)m_nodesToDelete[i];
 								// Every member is deleted from the parent of the selected group
 								// element, not from its own parent.
 								TestSonetSDHElement parentNode = (TestSonetSDHElement)currentTestElement.ParentNode;
 								parentNode.DeleteChild(node);
 							}
 							// An empty group removes nothing, so no removal event would unlock.
-							if (m_multiDeleteEvent.Count == 0)
+							if (m_nodesToDelete.Count == 0)
 							{
 								m_TestDocument.UnLockTheDocument();
 								ParentForm.Cursor = Cursors.Arrow;
@@ -81,14 +81,14 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 
         protected override void m_TestDocument_TestNodeAfterRemoved(object sender, TestXmlNodeChangedEventArgs e)
         {
-            lock (m_multiDeleteEvent.SyncRoot)
+            lock (m_nodesToDelete.SyncRoot)
             {
-                if (m_multiDeleteEvent.Count > 0)
+                if (m_nodesToDelete.Count > 0)
                 {
                     // Each removal event drops the first queued entry, whichever node was removed;
                     // with three queued members the document unlocks on the third event.
-                    this.m_multiDeleteEvent.Remove(m_multiDeleteEvent[0]);
-                    if (m_multiDeleteEvent.Count == 0)
+                    this.m_nodesToDelete.Remove(m_nodesToDelete[0]);
+                    if (m_nodesToDelete.Count == 0)
                     {
                         m_TestDocument.UnLockTheDocument();
                         ParentForm.Cursor = Cursors.Arrow;

@@ -264,11 +264,11 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
         /// This asks the instrument to add the child. The tree node itself is expected to appear
         /// later through the NodeAdded notification, not here.
         /// </summary>
-        private void addChildIntheInstrument(ITestTreeNodeConfiguration curTestTreeNodeConfiguration, ETestTreeNodeType currentAddedNodeType, int firstIndex, int secondIndex, int thirdIndex, int fourhtIndex, int fifthIndex)
+        private void addChildIntheInstrument(ITestTreeNodeConfiguration curTestTreeNodeConfiguration, ETestTreeNodeType currentAddedNodeType, int firstIndex, int secondIndex, int thirdIndex, int fourthIndex, int fifthIndex)
         {
             try
             {
-                curTestTreeNodeConfiguration.AddChild(currentAddedNodeType, firstIndex, secondIndex, thirdIndex, fourhtIndex, fifthIndex);
+                curTestTreeNodeConfiguration.AddChild(currentAddedNodeType, firstIndex, secondIndex, thirdIndex, fourthIndex, fifthIndex);
             }
             catch (COMException comException)
             {
@@ -947,14 +947,14 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
             XmlNodeList allNode = this.SelectNodes("//*");
             foreach (XmlNode node in allNode)
             {
-                TestElement tetestElement = (TestElement)node;
+                TestElement testElement = (TestElement)node;
                 for (int i = 1; i < testTreeNodeList.Count + 1; i++)
                 {
-                    int count = tetestElement.DataPathList.IndexOf((object)((ITestTreeNodeDataPath)testTreeNodeList[i]).DataPath);
-                    if (count >= 0)
+                    int position = testElement.DataPathList.IndexOf((object)((ITestTreeNodeDataPath)testTreeNodeList[i]).DataPath);
+                    if (position >= 0)
                     {
                         // path equal
-                        nodeFound = tetestElement;
+                        nodeFound = testElement;
                         break;
                     }
                 }
