@@ -708,8 +708,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
             // throws ArgumentOutOfRangeException.
             get
             {
-                IMSLoggerInterop.ILogRecord ret = (IMSLoggerInterop.ILogRecord)m_filteredList.GetByIndex(key);
-                return ret;
+                return (IMSLoggerInterop.ILogRecord)m_filteredList.GetByIndex(key);
             }
         }
 

@@ -1153,7 +1153,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
                 // The new value is written only when the member is in PutMemory state. In any
                 // other state the user's choice is ignored and the combo keeps showing it until
                 // the next configuration notification.
-                if (((EObjectState)configRx.GetMemberState(EOpticalConnConfigurationRxOpByte.TerminationMode.ToString())).Equals(EObjectState.PutMemory))
+                if (configRx.GetMemberState(EOpticalConnConfigurationRxOpByte.TerminationMode.ToString()).Equals(EObjectState.PutMemory))
 				{
 					configRx.TerminationMode=(ETerminationMode)m_cbTerminationMode.SelectedEnumValue;
 				}
@@ -1174,7 +1174,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 			try
 			{
                 // The same PutMemory-only rule applies here as for termination mode.
-                if (((EObjectState)configRx.GetMemberState(EOpticalConnConfigurationRxOpByte.LineCoding.ToString())).Equals(EObjectState.PutMemory))
+                if (configRx.GetMemberState(EOpticalConnConfigurationRxOpByte.LineCoding.ToString()).Equals(EObjectState.PutMemory))
 				{
 					configRx.LineCoding=(ELineCoding)m_cbLineCoding.SelectedEnumValue;
 				}

@@ -396,16 +396,16 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 					switch (pTopFolderDlg.TopFolderType)
 					{
 						case (int)TopFolderType.TEST:
-							pagebase = (PageBase) this.createTestPages(pTopFolderDlg, pagePosIndex, pageInfo);
+							pagebase = this.createTestPages(pTopFolderDlg, pagePosIndex, pageInfo);
 							break;
 						case (int)TopFolderType.SYSTEM:
-							pagebase = (PageBase) this.createSystemPages(pTopFolderDlg, pagePosIndex, pageInfo);
+							pagebase = this.createSystemPages(pTopFolderDlg, pagePosIndex, pageInfo);
 							break;
 						case (int)TopFolderType.TOOLS:
-							pagebase = (PageBase) this.createToolsPages(pTopFolderDlg, pagePosIndex, pageInfo);
+							pagebase = this.createToolsPages(pTopFolderDlg, pagePosIndex, pageInfo);
 							break;
 						case (int)TopFolderType.ABOUT:
-							pagebase = (PageBase) this.createAboutPage(pTopFolderDlg, pagePosIndex, pageInfo);
+							pagebase = this.createAboutPage(pTopFolderDlg, pagePosIndex, pageInfo);
 							break;
 						default:
 							pagebase = null;

@@ -561,7 +561,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100{
             m_tbLoaThreshold.Text = ((float)(loaThreshold / (float)1000)).ToString();
          }
          // The threshold state drives both the input box and its label.
-         EObjectState loaThresholdState = (EObjectState)vcgInjectionRx.GetMemberState("LoaThreshold");
+         EObjectState loaThresholdState = vcgInjectionRx.GetMemberState("LoaThreshold");
          setControlsStates(loaThresholdState,
             m_tbLoaThreshold,
             m_lblLoaThreshold);
@@ -573,7 +573,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100{
          // holding the member the statistic reports. In manual mode it is the combo box holding
          // the configured member.
          m_chkAutoReference.Checked = (bool)vcgInjectionRx.AutomaticDiffDelayReferenceMemberStatus;
-         m_chkAutoReference.ObjectState = (EObjectState)vcgInjectionRx.GetMemberState("AutomaticDiffDelayReferenceMemberStatus");
+         m_chkAutoReference.ObjectState = vcgInjectionRx.GetMemberState("AutomaticDiffDelayReferenceMemberStatus");
          if (m_chkAutoReference.Checked)
          {
             m_cbReferenceMember.Visible = false;
@@ -590,7 +590,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100{
             m_tbReferenceMember.Visible = false;
             m_cbReferenceMember.Visible = true;
             selectReferenceMember((string)vcgInjectionRx.ManualDiffDelayReferenceMember);
-            m_cbReferenceMember.ObjectState = (EObjectState)vcgInjectionRx.GetMemberState("ManualDiffDelayReferenceMember");
+            m_cbReferenceMember.ObjectState = vcgInjectionRx.GetMemberState("ManualDiffDelayReferenceMember");
          }
          #endregion
       }
@@ -619,7 +619,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100{
             m_cbReferenceMember.Visible = false;
             m_tbReferenceMember.Visible = true;
             m_tbReferenceMember.Text = getMemberNameFromComboBoxItem(vcgStatisticRx.DiffDelayReferenceMember);
-            m_tbReferenceMember.ObjectState = (EObjectState)vcgStatisticRx.GetMemberState("DiffDelayReferenceMember");
+            m_tbReferenceMember.ObjectState = vcgStatisticRx.GetMemberState("DiffDelayReferenceMember");
          }         
          #endregion
 
@@ -636,12 +636,12 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100{
             m_tbFastestMember.Text = DataPathBuilder.GetVcatMemberName(vcgStatisticRx.FastestDifferentialDelayMember);
          }
 
-         EObjectState fastestObjectState = (EObjectState)vcgStatisticRx.GetMemberState("FastestDifferentialDelayMember");
+         EObjectState fastestObjectState = vcgStatisticRx.GetMemberState("FastestDifferentialDelayMember");
          setControlsStates(fastestObjectState,
             m_tbFastestMember,
             m_lblFastestMember);
 
-         EObjectState slowestObjectState = (EObjectState)vcgStatisticRx.GetMemberState("SlowestDifferentialDelayMember");
+         EObjectState slowestObjectState = vcgStatisticRx.GetMemberState("SlowestDifferentialDelayMember");
          setControlsStates(slowestObjectState,
             m_tbSlowestMember,
             m_lblSlowestMember);
@@ -649,7 +649,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100{
          #endregion
 
          #region Maximum Diff Delay
-         EObjectState maximumDiffDelayState = (EObjectState)vcgStatisticRx.GetMemberState("MaximumDifferentialDelay");
+         EObjectState maximumDiffDelayState = vcgStatisticRx.GetMemberState("MaximumDifferentialDelay");
          setControlsStates(maximumDiffDelayState,
                                    m_tbMaximumValue,
                                    m_lblMaximumValue);
@@ -664,7 +664,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100{
 
          // One state governs the whole LOA row, including the threshold label, while the threshold
          // text box follows its own state in setVcgInjectionRx.
-         EObjectState loaObjectState = (EObjectState)vcgStatisticRx.GetMemberState("AlarmLoa");
+         EObjectState loaObjectState = vcgStatisticRx.GetMemberState("AlarmLoa");
          setControlsStates(loaObjectState,
                                               m_lblAlarmAnalysisLoa,
                                               m_ledHistoryLoa,
@@ -744,7 +744,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100{
 
          try
          {
-            vcgInjectionRx.AutomaticDiffDelayReferenceMemberStatus = (bool)m_chkAutoReference.Checked;
+            vcgInjectionRx.AutomaticDiffDelayReferenceMemberStatus = m_chkAutoReference.Checked;
          }
          catch (System.Runtime.InteropServices.COMException)
          {

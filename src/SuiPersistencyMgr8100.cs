@@ -243,8 +243,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 				catch( System.NullReferenceException)
 				{
 					//*** Return an empty string***
-					string strEmpty = string.Empty;
-					return strEmpty;
+					return string.Empty;
 				}
 				finally
 				{					

@@ -101,8 +101,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
         {
             // Only the first index is shown. Example: first index 5 gives " [5]", with a leading
             // space.
-            string returnValue = " [" + m_firstIndex.ToString() + "]";
-            return returnValue;
+            return " [" + m_firstIndex.ToString() + "]";
         }
         #endregion 
     }

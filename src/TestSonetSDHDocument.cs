@@ -367,8 +367,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
                             // the element being edited. Otherwise nothing is selected for editing.
                             if (parentNode is TestElementTestCase)
                             {
-                                TestElement testNode = (TestElement)parentNode;
-                                CurrentLayerTestElement = (TestElement)testNode.ParentNode;
+                                CurrentLayerTestElement = (TestElement)parentNode.ParentNode;
                                 CurrentEditTestElement = m_TestCaseElement;
                             }
                             else

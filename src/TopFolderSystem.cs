@@ -62,7 +62,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 						if ( pageInventory.IsPageActivated(this, currentPageIdentifier) )
 						{
 							//Always ask for a pagesection
-							Report8100Section reportSection = (Report8100Section)reportSectionFactory.CreateReportSection(currentDoc, currentPageIdentifier, getKeySettingsPagePath(currentPageIdentifier));
+							Report8100Section reportSection = reportSectionFactory.CreateReportSection(currentDoc, currentPageIdentifier, getKeySettingsPagePath(currentPageIdentifier));
 							// The factory may return no section for a page; such pages are
 							// skipped.
 							if ( reportSection != null)

@@ -282,8 +282,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 		#region Page Layout Methods
 		public override Ralsanex.Protocol.Design.Sui.IPageLayoutIterator GetPageLayoutIterator( ArrayList pageLayoutMap )
 		{
-			IPageLayoutIterator layoutIterator = new PageLayoutTestIterator( pageLayoutMap, this );
-			return layoutIterator;
+			return new PageLayoutTestIterator( pageLayoutMap, this );
 		}
 		#endregion
 
