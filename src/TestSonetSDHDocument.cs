@@ -378,8 +378,8 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
                             if (onNodeAfterRemovedDelegate != null)
                             {
                                 // The after-removal event has a null node, because the node is
-                                // already gone. Only the parent is reported.
-                                TestXmlNodeChangedEventArgs nodeArgs = new TestXmlNodeChangedEventArgs(null, nodeToRemoved.ParentNode, nodeToRemoved.ParentNode, XmlNodeChangedAction.Remove);
+                                // already gone. Only the parent it was removed from is reported.
+                                TestXmlNodeChangedEventArgs nodeArgs = new TestXmlNodeChangedEventArgs(null, parent, parent, XmlNodeChangedAction.Remove);
                                 if (m_documentSubscriber.InvokeRequired)
                                     m_documentSubscriber.BeginInvoke(onNodeAfterRemovedDelegate, new object[] { this, nodeArgs });
                                 else

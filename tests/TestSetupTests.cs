@@ -158,10 +158,14 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				// Setup lays the editors out again: the buttons stay beside the tree.
 				Assert.False(page.m_bttnSetup.Bounds.IntersectsWith(Assert.Single(DemoApplication.Find<TestSonetSDHTogglerGridTree>(page)).Bounds));
 
+				// Once a node is removed, the event that follows reports the parent it left.
+				ArrayList leftParents = new ArrayList();
+				DemoApplication.Document(page).TestNodeAfterRemoved += delegate(object sender, TestXmlNodeChangedEventArgs e) { leftParents.Add(e.OldParent); };
 				SelectInTree(page, oc48);
 				AnswerYes(delegate { DemoApplication.Press(page, "Delete"); });
 
 				Assert.Null(oc48.ParentNode);
+				Assert.Same(optical, leftParents[leftParents.Count - 1]);
 				Assert.Equal(0, optical.ChildNodes.Count);
 				Assert.True(page.Enabled);
 				Assert.Equal(1, PagesOf<PageOpticalPortTx>(application));
