@@ -874,7 +874,8 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
         /// <summary>
         /// Called by the virtual keyboard when an amount is entered. The assignment itself is the
         /// check: the instrument refuses values it cannot accept with a COMException, and that
-        /// becomes a validation error. Only COMException is caught here.
+        /// becomes a validation error. An entry that does not parse (FormatException, or
+        /// OverflowException for the amount) is marked invalid the same way.
         /// </summary>
         protected void manualErrorAmountValidateProc(object sender, Ralsanex.Kernos.UI.VirtualKeyboard.ValidationArgs v)
         {
@@ -884,6 +885,16 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
                 injection.AmountOfManualErrors = Int32.Parse(v.EnteredValue.ToString());
             }
             catch (System.Runtime.InteropServices.COMException exc)
+            {
+                v.IsValid = false;
+                v.ErrorMessage = "Invalid value, please try again.";
+            }
+            catch (System.FormatException)
+            {
+                v.IsValid = false;
+                v.ErrorMessage = "Invalid value, please try again.";
+            }
+            catch (System.OverflowException)
             {
                 v.IsValid = false;
                 v.ErrorMessage = "Invalid value, please try again.";
@@ -900,6 +911,11 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
                 injection.AutomatedErrorRate = Double.Parse(v.EnteredValue.ToString());
             }
             catch (System.Runtime.InteropServices.COMException exc)
+            {
+                v.IsValid = false;
+                v.ErrorMessage = "Invalid value, please try again.";
+            }
+            catch (System.FormatException)
             {
                 v.IsValid = false;
                 v.ErrorMessage = "Invalid value, please try again.";

@@ -620,7 +620,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 		/// <summary>
 		/// Validation works by writing the value straight to the instrument. Acceptance commits it,
 		/// and a COMException marks the entry invalid. Parse errors (FormatException,
-		/// OverflowException) are not caught here.
+		/// OverflowException) mark it invalid the same way.
 		/// </summary>
 		protected void manualErrorAmountValidateProc(object sender, ValidationArgs v)
 		{

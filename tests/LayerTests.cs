@@ -137,6 +137,9 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 				TextBox erroredSeconds = DemoApplication.Named<TextBox>(rx, "m_tbB2Seconds");
 				PumpWhile(erroredSeconds, "0");
 				Assert.Equal("1", erroredSeconds.Text);
+
+				// The path layer's Tx page refuses a fractional amount the same way.
+				Assert.Equal("Invalid value, please try again.", Enter(Show<PageHighOrderPathTx>(application), "m_tbManualErrorInjectionAmount", "2.5").ErrorMessage);
 			});
 		}
 
