@@ -256,6 +256,11 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
                 }
               
                 // Add historical event handlers before the data from instrument are gathered, otherwise the events could be missed.
+                // Handlers added by an earlier start are removed first, so each is added once.
+                m_testLogger.LogCreated -= new EventHandler(m_testLogger_LogCreated);
+                m_testLogger.LogCleared -= new EventHandler(m_testLogger_LogCleared);
+                m_testLogger.LogRecordAdded -= new LogRecordEventHandler(m_testLogger_LogRecordAdded);
+                m_testLogger.LogRecordUpdated -= new LogRecordEventHandler(m_testLogger_LogRecordUpdated);
                 m_testLogger.LogCreated += new EventHandler(m_testLogger_LogCreated);
                 // A record that arrives between subscription and the Count read below can be both
                 // fetched and received by event. processNewLogRecord then throws on the duplicate
@@ -267,8 +272,8 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
                 // Store latest identifier in log.
                 m_lastIdentifierToSynchronize = ((Ralsanex.Protocol.SonetSdh.Instrument8100.TestLogger)m_testLogger.InterfaceInstance).Count;
               
-                // Throws ThreadStateException if this instance has been started before, even after
-                // the previous run finished.
+                // A thread runs once, so each start gathers on a new one.
+                workerThread = new System.Threading.Thread(new System.Threading.ThreadStart(LogGatheringWorkerThread));
                 workerThread.Start();
             }
             else

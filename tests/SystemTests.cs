@@ -313,7 +313,9 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 		{
 			run(delegate(Application8100 application)
 			{
-				mountAndStartTest(application);
+				mountTest(application);
+				TestRunTests.SwitchLaser(application, true);
+				startTest(application);
 				raiseLosForSeconds(application, 1);
 				TestLoggerDataModel model = new TestLoggerDataModel();
 				bool synchronized = false;
@@ -325,6 +327,23 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100.Tests
 					Assert.True(model.Count > 0);
 					Assert.Equal(1, model[0].Identifier);
 					Assert.Contains("Optical", model[0].Source);
+
+					// Started again, it fetches the log anew, then takes each new record once.
+					int count = model.Count;
+					synchronized = false;
+					model.StartLogger();
+					Assert.True(pumpUntil(delegate { return synchronized; }, 3000));
+					Assert.Equal(count, model.Count);
+					int added = 0;
+					model.ModelLogRecordAdded += delegate { added++; };
+					IOpticalConnectorInjection injection = (IOpticalConnectorInjection)InstrumentInterface.Request(application.InstrumentInstance,
+						ObjectPaths.Test1WithSlash + "Tx/Optical[@id='1']/Injection", false).InterfaceInstance;
+					injection.AlarmGenerationStatus = false;
+					pumpUntil(delegate { return false; }, 1500);
+					injection.AlarmGenerationStatus = true;
+					Assert.True(pumpUntil(delegate { return added > 0; }, 3000));
+					Assert.Equal(1, added);
+					Assert.Equal(count + 1, model.Count);
 				}
 				finally
 				{
