@@ -291,7 +291,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 					((TopFolderTest8100)this.m_topFolderHandler).EnableTestControls(ETestState.TestStateReady);
 				}
 				// The document stays locked after Mount. It is unlocked by the SYNC_GUI sync event
-				// or by the Ready state in the statistic handler, not here.
+				// or by the Ready state in the statistic handler, or below when Mount fails.
 				m_testConfiguration.Mount();
                                                
 
@@ -309,10 +309,17 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 			
 			catch(COMException comEx)
 			{
+				// No sync event follows a failed mount: the page is unlocked here.
+				((TestSonetSDHDocument)m_TestDocument).AllowDeleteNode = true;
+				m_TestDocument.UnLockTheDocument();
+				this.Cursor = Cursors.Arrow;
 				m_TestDocument.LogError(comEx);
 			}
 			catch(Exception ex)
 			{
+				((TestSonetSDHDocument)m_TestDocument).AllowDeleteNode = true;
+				m_TestDocument.UnLockTheDocument();
+				this.Cursor = Cursors.Arrow;
 				m_TestDocument.LogError(ex);
 			}
 		}
@@ -354,6 +361,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 			catch(Exception ex)
 			{
 				//Refresh interface in case of problems on clearing
+				m_clearButtonState = false;
 				m_TestDocument.UnLockTheDocument();
 				m_TestDocument.LogError(ex);
 				return;
