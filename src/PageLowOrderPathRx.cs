@@ -1048,7 +1048,7 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
             // 
             this.m_tbExpectedMessageEntry.EditLabel = "";
             this.m_tbExpectedMessageEntry.InputDialogTitle = "";
-            this.m_tbExpectedMessageEntry.KeyboardType = Ralsanex.Kernos.UI.VirtualKeyboard.KeyboardType.Numeric;
+            this.m_tbExpectedMessageEntry.KeyboardType = Ralsanex.Kernos.UI.VirtualKeyboard.KeyboardType.AlphanumericShiftFull;
             this.m_tbExpectedMessageEntry.Location = new System.Drawing.Point(208, 32);
             this.m_tbExpectedMessageEntry.MaskFormat = "0.00E-00";
             this.m_tbExpectedMessageEntry.MaskString = "";
