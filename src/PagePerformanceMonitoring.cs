@@ -113,7 +113,17 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
             m_epmsStandardSelectionSetting = (SettingElementLong)GetSettingsElement( "Epms_Standard" );
 			fillcbStandard();
 
-			requestEpmsInstrumentInterface();
+			// With no standard offered nothing is selected: nothing is requested and both groups
+			// are hidden, as for an end that cannot be requested.
+			if(m_cbStandard.SelectedItem != null)
+			{
+				requestEpmsInstrumentInterface();
+			}
+			else
+			{
+				this.m_gbNearEnd.Visible = false;
+				this.m_gbFarEnd.Visible = false;
+			}
 
 			#endregion
 
@@ -427,15 +437,10 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
 
 		protected virtual void requestEpmsInstrumentInterface()
 		{
-			// With no standard offered nothing is selected: nothing is requested and both groups
-			// are hidden, as for an end that cannot be requested.
+			// SelectedItem is cast and dereferenced with no null check, so this needs
+			// fillcbStandard to have selected an item; with an empty list or no selection the next
+			// line throws.
 			ObjectItemData stdSelected = (ObjectItemData)m_cbStandard.SelectedItem;
-			if(stdSelected == null)
-			{
-				this.m_gbNearEnd.Visible = false;
-				this.m_gbFarEnd.Visible = false;
-				return;
-			}
 			string stdName = stdSelected.ItemData.ToString();
 
 			// Set lblEc caption following selected standard

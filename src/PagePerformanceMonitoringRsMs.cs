@@ -210,12 +210,6 @@ namespace Ralsanex.Protocol.SonetSdh.Sui8100
         protected override void requestEpmsInstrumentInterface()
         {
             ObjectItemData standard = (ObjectItemData)m_cbStandard.SelectedItem;
-            if (standard == null)
-            {
-                this.m_gbNearEnd.Visible = false;
-                this.m_gbFarEnd.Visible = false;
-                return;
-            }
             string option = standard.ItemData.ToString();
 
             char[] delimiter = new char[] { ' ' };
